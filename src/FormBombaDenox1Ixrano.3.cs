@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace PumpConection
+{
+    public partial class FormBombaDenox1Ixrano : Form
+    {
+        /// <summary>
+        /// Parameterless screen-update callback.
+        /// </summary>
+        private delegate void FuncDelegate();
+        /// <summary>
+        /// Hands pump-link data to the UI thread.
+        /// </summary>
+        private delegate void FuncDelegateTeste(string[] _ComunicData);
+    }
+}
