@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Traducao;
+using static PumpConection.Traducao;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.IO;
 using System.Media;

@@ -4,7 +4,7 @@ using System.Security.Cryptography;
 using System.IO;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
-using Traducao;
+using static PumpConection.Traducao;
 using System.Drawing;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Linq;

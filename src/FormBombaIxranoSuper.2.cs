@@ -23,7 +23,7 @@ using PdfSharp;
 using static System.Resources.ResXFileRef;
 using MigraDoc.DocumentObjectModel.Fields;
 using System.Security.Policy;
-using Traducao;
+using static PumpConection.Traducao;
 
 namespace PumpConection
 {

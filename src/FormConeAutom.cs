@@ -144,6 +144,8 @@ namespace PumpConection
             //aguarda timer finalizar
             timerWait.Join();
 
+            _SerialPortSelect = SerialComPort.PortName;
+
             // Set before Close so the caller can tell a pump was found.
             this.DialogResult = DialogResult.OK;
 

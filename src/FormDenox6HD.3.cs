@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
-using Traducao;
+using static PumpConection.Traducao;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace PumpConection

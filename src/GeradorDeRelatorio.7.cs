@@ -318,7 +318,7 @@ namespace PumpConection
 
             // The false argument selects non-Unicode (WinAnsi) text encoding. The accented letters
             // used by the four languages fit in that encoding.
-            PdfDocumentRenderer renderer = new PdfDocumentRenderer(false);
+            PdfDocumentRenderer renderer = new PdfDocumentRenderer();
 
             renderer.Document = document;
 

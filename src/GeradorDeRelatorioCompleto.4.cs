@@ -10,60 +10,11 @@ using PdfSharp.Pdf;
 using MigraDoc.DocumentObjectModel.Tables;
 using PdfSharp.Pdf.IO;
 using PdfSharp.Drawing;
-using MigraDoc.Rendering.Printing;
 
 namespace PumpConection
 {
     partial class GeradorDeRelatorioCompleto
     {
-
-        private string Rel_Nome_Cliente;
-        private string Rel_Bomba;
-        private string Rel_Nome_Tecnico;
-        private string Rel_FalhaAlegada;
-        private string Rel_InicioTeste;
-        private string Rel_Ordem;
-        private string Rel_Placa;
-        private string Rel_Peca;
-        private string Rel_Serial;
-
-        /// <summary>
-        /// Pass or fail results. Each one counts only when its matching Rel_Teste flag shows the
-        /// test was performed.
-        /// </summary>
-        private bool CircArAprov;
-        private bool DosagemAprov;
-        private bool DosagemAprovFH4;
-        private bool DesempenhoAprov;
-        private bool EscBomba;
-        private bool VarPress;
-        private bool IdentifMotor;
-
-        /// <summary>
-        /// Performed flags. Each decides between the performed and not-performed text in the Status
-        /// column and gates the matching approval cell.
-        /// </summary>
-        private bool Rel_TesteIdent;
-        private bool Rel_TesteIdentMotor;
-        private bool Rel_TesteFalhas;
-        private bool Rel_TesteSensores;
-        private bool Rel_TesteCircAr;
-        private bool Rel_TesteEscSist;
-        private bool Rel_TesteEscBom;
-        private bool Rel_TesteDesemp;
-        private bool Rel_TesteDrenagem;
-        private bool Rel_TesteDosagem;
-        private bool Rel_TestePreparacao;
-        private bool Rel_TesteInjetor;
-        private bool Rel_TesteValvAr;
-        private bool Rel_TesteBomba;
-        private bool Rel_TesteVarPress;
-        private bool Rel_TestePurga;
-        private bool Rel_TesteDosagemFH4;
-        private bool Rel_TesteValv4x2;
-
-        public bool Rel_TesteCompleto;
-        public bool AprovacaoUDST { get; set; }
 
         /// <summary>
         /// The order of these names is the row order of the Denox22 table and has to match
@@ -86,8 +37,8 @@ namespace PumpConection
         /// </summary>
         private string[] TestesDenox226HD =
         {
-                "Identificação Motor",
                 "Escorva da bomba",
+                "Identificação Motor",
                 "Pressão alta após desligamento",
                 "Variação da pressão IEPA",
                 "Vazão IEPA",
@@ -529,7 +480,7 @@ namespace PumpConection
                 gfx.DrawImage(image, rect);
             }
 
-            XFont font = new XFont("Arial", 9, XFontStyle.Bold);
+            XFont font = new XFont("Arial", 9, XFontStyleEx.Bold);
             // The labels are fixed positions in points, chosen for the two chart slots above.
             // Moving a slot means moving its label too.
             gfx.DrawString("Gráfico de referência", font, XBrushes.Black, 250, 319);

@@ -180,33 +180,6 @@ namespace PumpConection
       };
 
 
-        string[] TestesDenox22 = new string[]
-      {
-
-                    Traducao.Termos.EscorvaBomba(),
-                    Traducao.Termos.Desempenho(),
-                    Traducao.Termos.VariacaoPressao(),
-                    Traducao.Termos.Injetor(),
-                    Traducao.Termos.Valvula4x2(),
-                    Traducao.Termos.Dosagem(),
-
-
-      };
-
-        string[] TestesDenox226HD = new string[]
-      {
-
-                    Traducao.Termos.EscorvaBomba(),
-                      Traducao.Termos.IdentificacaoMotor(),
-                    Traducao.Termos.Desempenho(),
-                    Traducao.Termos.VariacaoPressao(),
-                    Traducao.Termos.Injetor(),
-                    Traducao.Termos.Valvula4x2(),
-                    Traducao.Termos.Dosagem(),
-
-
-      };
-
         /// <summary>
         /// The " FH4" suffix is appended untranslated, so this row label keeps it in every
         /// language.
@@ -797,7 +770,7 @@ namespace PumpConection
             document.UseCmykColor = true;
             // The false argument chooses the renderer's non-Unicode font encoding. UseCmykColor
             // must be set before RenderDocument, which lays out the whole document.
-            PdfDocumentRenderer renderer = new PdfDocumentRenderer(false)
+            PdfDocumentRenderer renderer = new PdfDocumentRenderer()
             {
                 Document = document
             };

@@ -448,7 +448,7 @@ namespace PumpConection
             // Must be set before RenderDocument so that colours are written as CMYK.
             document.UseCmykColor = true;
 
-            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(false)
+            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer()
             {
                 Document = document
             };

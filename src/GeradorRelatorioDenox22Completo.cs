@@ -52,7 +52,7 @@ namespace PumpConection
             // while it renders.
             MigraDoc.DocumentObjectModel.Document doc = CreateDocument();
             doc.UseCmykColor = true;
-            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(false);
+            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer();
             pdfRenderer.Document = doc;
             pdfRenderer.RenderDocument();
             try
@@ -295,7 +295,7 @@ namespace PumpConection
                 XRect rect = new XRect(x, y, width, height);
                 gfx.DrawImage(img, rect);
 
-                XFont font = new XFont("Arial", 9, XFontStyle.Bold);
+                XFont font = new XFont("Arial", 9, XFontStyleEx.Bold);
 
                 // Data and Hora_Inicio are printed with spaces, slashes and colons removed, so the
                 // separators do not show.
@@ -319,7 +319,7 @@ namespace PumpConection
             // three pages.
             PdfPage page = doc.Pages[2];
             XGraphics gfx = XGraphics.FromPdfPage(page);
-            XFont font = new XFont("Arial", 10, XFontStyle.Regular);
+            XFont font = new XFont("Arial", 10, XFontStyleEx.Regular);
 
 
 
@@ -395,7 +395,7 @@ namespace PumpConection
                 gfx.DrawImage(img, rect);
             }
 
-            font = new XFont("Arial", 9, XFontStyle.Bold);
+            font = new XFont("Arial", 9, XFontStyleEx.Bold);
             // The captions are drawn even when a chart image file is missing.
             gfx.DrawString(("Gráfico de referência"), font, XBrushes.Black, 250, 319);
             gfx.DrawString(("Gráfico obtido no teste"), font, XBrushes.Black, 250, 600);
@@ -479,11 +479,9 @@ namespace PumpConection
             XImage img = XImage.FromFile(dadosRelatorio.Assinatura);
 
 
-            // PixelWidth / 100 is integer division. A 250px image gives a divisor of 2 and is
-            // drawn 125×(h/2), while anything from 101 to 199px keeps its size. The divisor is at
-            // least 1, so it cannot be zero.
-            double width = MigraDoc.DocumentObjectModel.Unit.FromPoint((img.PixelWidth > 100) ? img.PixelWidth / (img.PixelWidth / 100) : img.PixelWidth);
-            double height = MigraDoc.DocumentObjectModel.Unit.FromPoint((img.PixelWidth > 100) ? img.PixelHeight / (img.PixelWidth / 100) : img.PixelHeight);
+            // A signature wider than 100px is scaled to 100 wide, keeping its proportions.
+            double width = MigraDoc.DocumentObjectModel.Unit.FromPoint((img.PixelWidth > 100) ? img.PixelWidth / (img.PixelWidth / 100.0) : img.PixelWidth);
+            double height = MigraDoc.DocumentObjectModel.Unit.FromPoint((img.PixelWidth > 100) ? img.PixelHeight / (img.PixelWidth / 100.0) : img.PixelHeight);
 
             double x = 390;
             double y = 730;

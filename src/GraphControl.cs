@@ -1,4 +1,3 @@
-using PumpConection._ControlTeste;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

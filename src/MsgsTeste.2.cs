@@ -195,8 +195,8 @@ namespace PumpConection
         //DENOX1.1 MAN 
         //Identificacao
         public static char Denox11MANIden { get { return MgsTesteDenox11MANIden; } }
-        public static char Denox11MANSensores { get { return MgsTesteDenox11MANSensores; } }
-        public static char Denox11MANFalhasApagar { get { return MgsTesteDenox11MANFalhasApagar; } }
+        public const char Denox11MANSensores = MgsTesteDenox11MANSensores;
+        public const char Denox11MANFalhasApagar = MgsTesteDenox11MANFalhasApagar;
         public static char Denox11MANCircAr { get { return MgsTesteDenox11MANCircAr; } }
         public static char Denox11MANEscorvaSist { get { return MgsTesteDenox11MANEscorvaSist; } }
         public static char Denox11MANEscorvaBomba { get { return MgsTesteDenox11MANEscorvaBomba; } }
@@ -241,14 +241,14 @@ namespace PumpConection
 
         //DENOX2.2 e 4.1  
         //Identificacao
-        public static char Denox222Dosagem { get { return mgsTesteDenox222Dosagem; }}
-        public static char Denox222DosagemFH4 { get { return mgsTesteDenox222DosagemFH4; } }
-        public static char Denox222Desempenho { get { return mgsTesteDenox222Desempenho; }}
-        public static char Denox222Injetor { get { return mgsTesteDenox222Injetor; } }
-        public static char Denox222Valvula { get { return mgsTesteDenox222Valvula; } }
-        public static char Denox222VariPressao { get { return mgsTesteDenox222VariPressao; } }
-        public static char Denox222Escorva { get { return mgsTesteDenox222Escorva; } }
-        public static char Denox222Identificacao { get { return mgsTesteDenox222Identificacao; }}
+        public const char Denox222Dosagem = mgsTesteDenox222Dosagem;
+        public const char Denox222DosagemFH4 = mgsTesteDenox222DosagemFH4;
+        public const char Denox222Desempenho = mgsTesteDenox222Desempenho;
+        public const char Denox222Injetor = mgsTesteDenox222Injetor;
+        public const char Denox222Valvula = mgsTesteDenox222Valvula;
+        public const char Denox222VariPressao = mgsTesteDenox222VariPressao;
+        public const char Denox222Escorva = mgsTesteDenox222Escorva;
+        public const char Denox222Identificacao = mgsTesteDenox222Identificacao;
 
         //DENOX HD 
         //Identificacao

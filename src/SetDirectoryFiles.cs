@@ -1,4 +1,5 @@
 using PumpConection.Properties;
+using System;
 using System.IO;
 
 namespace PumpConection
@@ -18,9 +19,22 @@ namespace PumpConection
         private static string Tenneco;
 
 
+        /// <summary>
+        /// Creates the folders the program writes to and puts the report pictures shipped beside
+        /// the program (Data/) in C:/Hybrid/Data when they are not there yet.
+        /// </summary>
         public static void StartDirectorys()
         {
+            foreach (string folder in new[] { "C:/Hybrid/Relatorios", "C:/Hybrid/RelatoriosPumpTester", "C:/Hybrid/Data", basicPath })
+                Directory.CreateDirectory(folder);
 
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            if (Directory.Exists(shipped))
+                foreach (string file in Directory.GetFiles(shipped))
+                    if (!File.Exists("C:/Hybrid/Data/" + Path.GetFileName(file)))
+                        File.Copy(file, "C:/Hybrid/Data/" + Path.GetFileName(file));
+
+            CreateReferenceTexts();
         }
         /// <summary>
         /// Writes the Resources.Teste text to one fixed path, and only when no file is there yet.

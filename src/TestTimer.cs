@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using PumpConection.Class.Database;
 using System.IO.Ports;
 using System.Security.Cryptography;
 

@@ -11,7 +11,7 @@ using PumpConection;
 using PumpConection.Properties;
 using PumpConection.UI;
 using Raspando_Dados.PDF_Builder;
-using Traducao;
+using static PumpConection.Traducao;
 
 namespace PumpConection
 {

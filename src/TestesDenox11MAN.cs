@@ -1,4 +1,4 @@
-using PumpConection.Traducao;
+using static PumpConection.Traducao;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;

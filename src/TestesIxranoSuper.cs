@@ -4,7 +4,7 @@ using System.Security.Policy;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Traducao;
+using static PumpConection.Traducao;
 
 using static PumpConection.Global;
 
