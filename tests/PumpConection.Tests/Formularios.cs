@@ -1,0 +1,87 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace PumpConection.Tests
+{
+    /// <summary>
+    /// Test helpers: reach a form's private members as the program's own code does, and answer
+    /// the modal dialogs (MessageBox and the program's dialogs) a job opens.
+    /// </summary>
+    static class Formularios
+    {
+        const BindingFlags Todos = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        static MemberInfo Membro(Type tipo, string nome)
+        {
+            for (; tipo != null; tipo = tipo.BaseType)
+            {
+                MemberInfo membro = (MemberInfo)tipo.GetField(nome, Todos) ?? tipo.GetProperty(nome, Todos);
+                if (membro != null) return membro;
+            }
+            throw new MissingMemberException(nome);
+        }
+
+        public static T Campo<T>(this object alvo, string nome)
+        {
+            MemberInfo membro = Membro(alvo.GetType(), nome);
+            return (T)(membro is FieldInfo f ? f.GetValue(alvo) : ((PropertyInfo)membro).GetValue(alvo));
+        }
+
+        public static void Definir(this object alvo, string nome, object valor)
+        {
+            MemberInfo membro = Membro(alvo.GetType(), nome);
+            if (membro is FieldInfo f) f.SetValue(alvo, valor); else ((PropertyInfo)membro).SetValue(alvo, valor);
+        }
+
+        public static object Chamar(this object alvo, string nome, params object[] argumentos)
+        {
+            for (Type tipo = alvo.GetType(); tipo != null; tipo = tipo.BaseType)
+            {
+                MethodInfo metodo = tipo.GetMethods(Todos).FirstOrDefault(m => m.Name == nome && m.GetParameters().Length == argumentos.Length);
+                if (metodo != null)
+                {
+                    try { return metodo.Invoke(alvo, argumentos); }
+                    catch (TargetInvocationException e) { throw e.InnerException; }
+                }
+            }
+            throw new MissingMethodException(nome);
+        }
+
+        /// <summary>
+        /// Clicks a control's Click handlers as the operator would.
+        /// </summary>
+        public static void Clicar(this Control controle)
+        {
+            typeof(Control).GetMethod("OnClick", Todos).Invoke(controle, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs acao while a timer answers every modal form that opens: the first dialog of each
+        /// type found in preparar is filled by it, then closed with resposta. Returns the texts of
+        /// the dialogs that were closed.
+        /// </summary>
+        public static System.Collections.Generic.List<string> ResponderDialogos(Action acao, DialogResult resposta = DialogResult.OK, Action<Form> preparar = null)
+        {
+            var vistos = new System.Collections.Generic.List<string>();
+            var abertos = Application.OpenForms.Cast<Form>().ToList();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (abertos.Contains(f) || !f.Modal) continue;
+                    vistos.Add(f.GetType().Name + ": " + string.Join(" | ", f.Controls.Cast<Control>().Select(c => c.Text).Where(t => t != "")) + " " + f.Text);
+                    preparar?.Invoke(f);
+                    f.DialogResult = resposta;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { acao(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return vistos;
+        }
+    }
+}
