@@ -337,7 +337,7 @@ namespace PumpConection
                 case "BTN_TesteFalhas":
                     MsgTesteAtual = 0x98;
                     break;
-                case "BTN_TesteApagaralhas":
+                case "BTN_ApagarFalhas":
                     MsgTesteAtual = 0x99;
                     break;
                 case "BTN_TesteSensores":
@@ -714,7 +714,7 @@ namespace PumpConection
                 // A verdict is shown only at 80%. At any other opening the label is forced red and
                 // the text to Aguarde, whatever the pressure.
                 LBLCircArPreColor = auxPorcentage == " (%): 80" ? LBLCircArPreColor : Color.Red;
-                OKNOKPre = auxPressPre <= pre20 ? Termos.NaoOK() :
+                OKNOKPre = auxPressPre < pre20 ? Termos.NaoOK() :
                     auxPressPre <= pre40 ? "Ok" : Termos.NaoOK();
                 OKNOKPre = auxPorcentage == " (%): 80" ? OKNOKPre : Termos.Aguarde();
                 LBL_PressArPreCircAr.ForeColor = LBLCircArPreColor;
