@@ -11,6 +11,7 @@ using MigraDoc;
 using PdfSharp;
 using MigraDoc.Rendering;
 using MigraDoc.DocumentObjectModel;
+using Color = System.Drawing.Color;
 using System.Globalization;
 using System.IO.Ports;
 using System.Drawing.Printing;

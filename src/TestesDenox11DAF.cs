@@ -4,7 +4,6 @@ using System.Linq;
 using System.Timers;
 using System.Windows.Forms;
 
-using dados;
 
 
 using System.Collections;
