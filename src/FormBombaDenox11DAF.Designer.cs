@@ -537,9 +537,9 @@ namespace PumpConection
             this.label1.Visible = false;
 
             this.label22.Font = new Font("Microsoft Sans Serif", 30.25f, FontStyle.Bold);
-            this.label22.Location = new Point(5, 6);
+            this.label22.Location = new Point(5, 4);
             this.label22.Name = "label22";
-            this.label22.Size = new Size(1012, 47);
+            this.label22.Size = new Size(1012, 54);
             this.label22.TabIndex = 2;
             this.label22.Tag = "Translate";
             this.label22.Text = "Identificação";
@@ -680,9 +680,9 @@ namespace PumpConection
             this.panel7.TabIndex = 2;
 
             this.LBL_StaticFalhas.Font = new Font("Microsoft Sans Serif", 30.25f, FontStyle.Bold);
-            this.LBL_StaticFalhas.Location = new Point(5, 6);
+            this.LBL_StaticFalhas.Location = new Point(5, 4);
             this.LBL_StaticFalhas.Name = "LBL_StaticFalhas";
-            this.LBL_StaticFalhas.Size = new Size(1012, 47);
+            this.LBL_StaticFalhas.Size = new Size(1012, 54);
             this.LBL_StaticFalhas.TabIndex = 3;
             this.LBL_StaticFalhas.Tag = "Translate";
             this.LBL_StaticFalhas.Text = "Falhas";
@@ -806,9 +806,9 @@ namespace PumpConection
             this.label30.Text = "Leia as instruções antes de realizar os testes.";
 
             this.label31.Font = new Font("Microsoft Sans Serif", 30.25f, FontStyle.Bold);
-            this.label31.Location = new Point(5, 6);
+            this.label31.Location = new Point(5, 4);
             this.label31.Name = "label31";
-            this.label31.Size = new Size(1012, 47);
+            this.label31.Size = new Size(1012, 54);
             this.label31.TabIndex = 3;
             this.label31.Tag = "Translate";
             this.label31.Text = "Sensores";
@@ -979,9 +979,9 @@ namespace PumpConection
             this.chart1.Text = "chart1";
 
             this.lbl_injetor.Font = new Font("Microsoft Sans Serif", 30.25f, FontStyle.Bold);
-            this.lbl_injetor.Location = new Point(5, 6);
+            this.lbl_injetor.Location = new Point(5, 4);
             this.lbl_injetor.Name = "lbl_injetor";
-            this.lbl_injetor.Size = new Size(1012, 47);
+            this.lbl_injetor.Size = new Size(1012, 54);
             this.lbl_injetor.TabIndex = 4;
             this.lbl_injetor.Tag = "Translate";
             this.lbl_injetor.Text = "Injetor";
@@ -1008,7 +1008,7 @@ namespace PumpConection
             this.PNL_TesteCircAr.Visible = false;
 
             this.LBL_OkNOkPre.Font = new Font("Microsoft Sans Serif", 10.25f, FontStyle.Bold);
-            this.LBL_OkNOkPre.Location = new Point(215, 200);
+            this.LBL_OkNOkPre.Location = new Point(222, 130);
             this.LBL_OkNOkPre.Name = "LBL_OkNOkPre";
             this.LBL_OkNOkPre.Size = new Size(60, 20);
             this.LBL_OkNOkPre.TabIndex = 0;
@@ -1016,7 +1016,7 @@ namespace PumpConection
             this.LBL_OkNOkPre.TextAlign = ContentAlignment.MiddleCenter;
 
             this.LBL_OkNOkPos.Font = new Font("Microsoft Sans Serif", 10.25f, FontStyle.Bold);
-            this.LBL_OkNOkPos.Location = new Point(215, 410);
+            this.LBL_OkNOkPos.Location = new Point(222, 336);
             this.LBL_OkNOkPos.Name = "LBL_OkNOkPos";
             this.LBL_OkNOkPos.Size = new Size(60, 20);
             this.LBL_OkNOkPos.TabIndex = 1;
@@ -1067,7 +1067,7 @@ namespace PumpConection
             this.GGE_PressPosCircAr.BaseArcSweep = 270;
             this.GGE_PressPosCircAr.BaseArcWidth = 2;
             this.GGE_PressPosCircAr.GaugeAutoSize = false;
-            this.GGE_PressPosCircAr.Location = new Point(10, 232);
+            this.GGE_PressPosCircAr.Location = new Point(10, 256);
             this.GGE_PressPosCircAr.MaxValue = 10F;
             this.GGE_PressPosCircAr.MinValue = 0F;
             this.GGE_PressPosCircAr.Name = "GGE_PressPosCircAr";
@@ -1107,7 +1107,7 @@ namespace PumpConection
             this.GGE_PressPreCircAr.BaseArcSweep = 270;
             this.GGE_PressPreCircAr.BaseArcWidth = 2;
             this.GGE_PressPreCircAr.GaugeAutoSize = false;
-            this.GGE_PressPreCircAr.Location = new Point(10, 52);
+            this.GGE_PressPreCircAr.Location = new Point(10, 50);
             this.GGE_PressPreCircAr.MaxValue = 10F;
             this.GGE_PressPreCircAr.MinValue = 0F;
             this.GGE_PressPreCircAr.Name = "GGE_PressPreCircAr";
@@ -1152,7 +1152,7 @@ namespace PumpConection
 
             this.LBL_PressArPosCircAr.AutoSize = true;
             this.LBL_PressArPosCircAr.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressArPosCircAr.Location = new Point(10, 410);
+            this.LBL_PressArPosCircAr.Location = new Point(10, 434);
             this.LBL_PressArPosCircAr.Name = "LBL_PressArPosCircAr";
             this.LBL_PressArPosCircAr.Size = new Size(100, 24);
             this.LBL_PressArPosCircAr.TabIndex = 7;
@@ -1170,7 +1170,7 @@ namespace PumpConection
 
             this.LBL_PressArPreCircAr.AutoSize = true;
             this.LBL_PressArPreCircAr.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressArPreCircAr.Location = new Point(10, 200);
+            this.LBL_PressArPreCircAr.Location = new Point(10, 228);
             this.LBL_PressArPreCircAr.Name = "LBL_PressArPreCircAr";
             this.LBL_PressArPreCircAr.Size = new Size(100, 24);
             this.LBL_PressArPreCircAr.TabIndex = 9;
@@ -1197,9 +1197,9 @@ namespace PumpConection
             this.CHART_CircAr.Text = "CHART_CircAr";
 
             this.LBL_TitleCircAr.Font = new Font("Microsoft Sans Serif", 30.25f, FontStyle.Bold);
-            this.LBL_TitleCircAr.Location = new Point(5, 6);
+            this.LBL_TitleCircAr.Location = new Point(5, 4);
             this.LBL_TitleCircAr.Name = "LBL_TitleCircAr";
-            this.LBL_TitleCircAr.Size = new Size(1012, 47);
+            this.LBL_TitleCircAr.Size = new Size(1012, 54);
             this.LBL_TitleCircAr.TabIndex = 11;
             this.LBL_TitleCircAr.Tag = "Translate";
             this.LBL_TitleCircAr.Text = "Circuito de Ar";
@@ -1299,9 +1299,9 @@ namespace PumpConection
             this.LBL_PressEscBom.Text = "Pressão: ";
 
             this.LBL_TitleEscBomba.Font = new Font("Microsoft Sans Serif", 30.25f, FontStyle.Bold);
-            this.LBL_TitleEscBomba.Location = new Point(5, 6);
+            this.LBL_TitleEscBomba.Location = new Point(5, 4);
             this.LBL_TitleEscBomba.Name = "LBL_TitleEscBomba";
-            this.LBL_TitleEscBomba.Size = new Size(1012, 47);
+            this.LBL_TitleEscBomba.Size = new Size(1012, 54);
             this.LBL_TitleEscBomba.TabIndex = 5;
             this.LBL_TitleEscBomba.Tag = "Translate";
             this.LBL_TitleEscBomba.Text = "Escorva da Bomba";
@@ -1367,9 +1367,9 @@ namespace PumpConection
             this.label23.Text = "Leia as instruções antes de realizar os testes.";
 
             this.label24.Font = new Font("Microsoft Sans Serif", 30.25f, FontStyle.Bold);
-            this.label24.Location = new Point(5, 6);
+            this.label24.Location = new Point(5, 4);
             this.label24.Name = "label24";
-            this.label24.Size = new Size(1012, 47);
+            this.label24.Size = new Size(1012, 54);
             this.label24.TabIndex = 1;
             this.label24.Tag = "Translate";
             this.label24.Text = "Escorva do Sistema";
@@ -1435,20 +1435,20 @@ namespace PumpConection
 
             this.LBL_TimerDesp.AutoSize = true;
             this.LBL_TimerDesp.Font = new Font("Microsoft Sans Serif", 16.25f);
-            this.LBL_TimerDesp.Location = new Point(10, 422);
+            this.LBL_TimerDesp.Location = new Point(10, 428);
             this.LBL_TimerDesp.Name = "LBL_TimerDesp";
             this.LBL_TimerDesp.Size = new Size(100, 26);
             this.LBL_TimerDesp.TabIndex = 0;
             this.LBL_TimerDesp.Text = "__:__";
 
-            this.PrBar_Desp.Location = new Point(94, 432);
+            this.PrBar_Desp.Location = new Point(94, 440);
             this.PrBar_Desp.Name = "PrBar_Desp";
             this.PrBar_Desp.Size = new Size(923, 11);
             this.PrBar_Desp.TabIndex = 1;
 
             this.LBL_DesPressMedia.AutoSize = true;
             this.LBL_DesPressMedia.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_DesPressMedia.Location = new Point(10, 390);
+            this.LBL_DesPressMedia.Location = new Point(10, 376);
             this.LBL_DesPressMedia.Name = "LBL_DesPressMedia";
             this.LBL_DesPressMedia.Size = new Size(100, 24);
             this.LBL_DesPressMedia.TabIndex = 2;
@@ -1457,7 +1457,7 @@ namespace PumpConection
 
             this.LBL_DesPressFinal.AutoSize = true;
             this.LBL_DesPressFinal.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_DesPressFinal.Location = new Point(10, 364);
+            this.LBL_DesPressFinal.Location = new Point(10, 352);
             this.LBL_DesPressFinal.Name = "LBL_DesPressFinal";
             this.LBL_DesPressFinal.Size = new Size(100, 24);
             this.LBL_DesPressFinal.TabIndex = 3;
@@ -1467,7 +1467,7 @@ namespace PumpConection
 
             this.LBL_DesPressInicial.AutoSize = true;
             this.LBL_DesPressInicial.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_DesPressInicial.Location = new Point(10, 338);
+            this.LBL_DesPressInicial.Location = new Point(10, 328);
             this.LBL_DesPressInicial.Name = "LBL_DesPressInicial";
             this.LBL_DesPressInicial.Size = new Size(100, 24);
             this.LBL_DesPressInicial.TabIndex = 4;
@@ -1489,7 +1489,7 @@ namespace PumpConection
             this.GGE_PressDesp.BaseArcSweep = 270;
             this.GGE_PressDesp.BaseArcWidth = 2;
             this.GGE_PressDesp.GaugeAutoSize = false;
-            this.GGE_PressDesp.Location = new Point(20, 55);
+            this.GGE_PressDesp.Location = new Point(40, 50);
             this.GGE_PressDesp.MaxValue = 10F;
             this.GGE_PressDesp.MinValue = 0F;
             this.GGE_PressDesp.Name = "GGE_PressDesp";
@@ -1525,7 +1525,7 @@ namespace PumpConection
 
             this.LBL_CorrDesp.AutoSize = true;
             this.LBL_CorrDesp.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_CorrDesp.Location = new Point(10, 260);
+            this.LBL_CorrDesp.Location = new Point(10, 256);
             this.LBL_CorrDesp.Name = "LBL_CorrDesp";
             this.LBL_CorrDesp.Size = new Size(100, 24);
             this.LBL_CorrDesp.TabIndex = 7;
@@ -1534,7 +1534,7 @@ namespace PumpConection
 
             this.LBL_RotDesp.AutoSize = true;
             this.LBL_RotDesp.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_RotDesp.Location = new Point(10, 286);
+            this.LBL_RotDesp.Location = new Point(10, 280);
             this.LBL_RotDesp.Name = "LBL_RotDesp";
             this.LBL_RotDesp.Size = new Size(100, 24);
             this.LBL_RotDesp.TabIndex = 8;
@@ -1543,7 +1543,7 @@ namespace PumpConection
 
             this.LBL_PressDesp.AutoSize = true;
             this.LBL_PressDesp.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressDesp.Location = new Point(10, 234);
+            this.LBL_PressDesp.Location = new Point(10, 232);
             this.LBL_PressDesp.Name = "LBL_PressDesp";
             this.LBL_PressDesp.Size = new Size(100, 24);
             this.LBL_PressDesp.TabIndex = 9;
@@ -1551,9 +1551,9 @@ namespace PumpConection
             this.LBL_PressDesp.Text = "Pressão: ";
 
             this.label26.Font = new Font("Microsoft Sans Serif", 30.25f, FontStyle.Bold);
-            this.label26.Location = new Point(5, 6);
+            this.label26.Location = new Point(5, 4);
             this.label26.Name = "label26";
-            this.label26.Size = new Size(1012, 47);
+            this.label26.Size = new Size(1012, 54);
             this.label26.TabIndex = 10;
             this.label26.Tag = "Translate";
             this.label26.Text = "Desempenho / Variação de pressão";
@@ -1580,7 +1580,7 @@ namespace PumpConection
 
             this.LBL_Valvula.AutoSize = true;
             this.LBL_Valvula.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_Valvula.Location = new Point(10, 312);
+            this.LBL_Valvula.Location = new Point(10, 304);
             this.LBL_Valvula.Name = "LBL_Valvula";
             this.LBL_Valvula.Size = new Size(100, 24);
             this.LBL_Valvula.TabIndex = 12;
@@ -1611,13 +1611,13 @@ namespace PumpConection
 
             this.LBL_TimerDosg.AutoSize = true;
             this.LBL_TimerDosg.Font = new Font("Microsoft Sans Serif", 16.25f);
-            this.LBL_TimerDosg.Location = new Point(10, 422);
+            this.LBL_TimerDosg.Location = new Point(10, 428);
             this.LBL_TimerDosg.Name = "LBL_TimerDosg";
             this.LBL_TimerDosg.Size = new Size(100, 26);
             this.LBL_TimerDosg.TabIndex = 0;
             this.LBL_TimerDosg.Text = "__:__";
 
-            this.PrBar_Dosg.Location = new Point(94, 432);
+            this.PrBar_Dosg.Location = new Point(94, 440);
             this.PrBar_Dosg.Name = "PrBar_Dosg";
             this.PrBar_Dosg.Size = new Size(923, 11);
             this.PrBar_Dosg.TabIndex = 1;
@@ -1638,7 +1638,7 @@ namespace PumpConection
             this.GGE_PressDosAlta.BaseArcSweep = 270;
             this.GGE_PressDosAlta.BaseArcWidth = 2;
             this.GGE_PressDosAlta.GaugeAutoSize = false;
-            this.GGE_PressDosAlta.Location = new Point(20, 55);
+            this.GGE_PressDosAlta.Location = new Point(40, 50);
             this.GGE_PressDosAlta.MaxValue = 10F;
             this.GGE_PressDosAlta.MinValue = 0F;
             this.GGE_PressDosAlta.Name = "GGE_PressDosAlta";
@@ -1674,7 +1674,7 @@ namespace PumpConection
 
             this.LBL_ValvArDosAlta.AutoSize = true;
             this.LBL_ValvArDosAlta.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_ValvArDosAlta.Location = new Point(10, 364);
+            this.LBL_ValvArDosAlta.Location = new Point(10, 376);
             this.LBL_ValvArDosAlta.Name = "LBL_ValvArDosAlta";
             this.LBL_ValvArDosAlta.Size = new Size(100, 24);
             this.LBL_ValvArDosAlta.TabIndex = 4;
@@ -1683,7 +1683,7 @@ namespace PumpConection
 
             this.LBL_InjDosAlta.AutoSize = true;
             this.LBL_InjDosAlta.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_InjDosAlta.Location = new Point(10, 338);
+            this.LBL_InjDosAlta.Location = new Point(10, 352);
             this.LBL_InjDosAlta.Name = "LBL_InjDosAlta";
             this.LBL_InjDosAlta.Size = new Size(100, 24);
             this.LBL_InjDosAlta.TabIndex = 5;
@@ -1692,7 +1692,7 @@ namespace PumpConection
 
             this.LBL_PressArPosDosAlta.AutoSize = true;
             this.LBL_PressArPosDosAlta.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressArPosDosAlta.Location = new Point(10, 312);
+            this.LBL_PressArPosDosAlta.Location = new Point(10, 328);
             this.LBL_PressArPosDosAlta.Name = "LBL_PressArPosDosAlta";
             this.LBL_PressArPosDosAlta.Size = new Size(100, 24);
             this.LBL_PressArPosDosAlta.TabIndex = 6;
@@ -1701,7 +1701,7 @@ namespace PumpConection
 
             this.LBL_PressArPreDosAlta.AutoSize = true;
             this.LBL_PressArPreDosAlta.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressArPreDosAlta.Location = new Point(10, 286);
+            this.LBL_PressArPreDosAlta.Location = new Point(10, 304);
             this.LBL_PressArPreDosAlta.Name = "LBL_PressArPreDosAlta";
             this.LBL_PressArPreDosAlta.Size = new Size(100, 24);
             this.LBL_PressArPreDosAlta.TabIndex = 7;
@@ -1710,7 +1710,7 @@ namespace PumpConection
 
             this.LBL_CorrDosAlta.AutoSize = true;
             this.LBL_CorrDosAlta.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_CorrDosAlta.Location = new Point(10, 260);
+            this.LBL_CorrDosAlta.Location = new Point(10, 256);
             this.LBL_CorrDosAlta.Name = "LBL_CorrDosAlta";
             this.LBL_CorrDosAlta.Size = new Size(100, 24);
             this.LBL_CorrDosAlta.TabIndex = 8;
@@ -1719,7 +1719,7 @@ namespace PumpConection
 
             this.LBL_RotDosAlta.AutoSize = true;
             this.LBL_RotDosAlta.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_RotDosAlta.Location = new Point(10, 390);
+            this.LBL_RotDosAlta.Location = new Point(10, 280);
             this.LBL_RotDosAlta.Name = "LBL_RotDosAlta";
             this.LBL_RotDosAlta.Size = new Size(100, 24);
             this.LBL_RotDosAlta.TabIndex = 9;
@@ -1728,7 +1728,7 @@ namespace PumpConection
 
             this.LBL_PressDosAlta.AutoSize = true;
             this.LBL_PressDosAlta.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressDosAlta.Location = new Point(10, 234);
+            this.LBL_PressDosAlta.Location = new Point(10, 232);
             this.LBL_PressDosAlta.Name = "LBL_PressDosAlta";
             this.LBL_PressDosAlta.Size = new Size(100, 24);
             this.LBL_PressDosAlta.TabIndex = 10;
@@ -1755,9 +1755,9 @@ namespace PumpConection
             this.CHART_DosAlta.Text = "CHART_DosAlta";
 
             this.label20.Font = new Font("Microsoft Sans Serif", 30.25f, FontStyle.Bold);
-            this.label20.Location = new Point(5, 6);
+            this.label20.Location = new Point(5, 4);
             this.label20.Name = "label20";
-            this.label20.Size = new Size(1012, 47);
+            this.label20.Size = new Size(1012, 54);
             this.label20.TabIndex = 12;
             this.label20.Tag = "Translate";
             this.label20.Text = "Dosagem";
@@ -1765,7 +1765,7 @@ namespace PumpConection
 
             this.lblDosValvPurga.AutoSize = true;
             this.lblDosValvPurga.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.lblDosValvPurga.Location = new Point(300, 395);
+            this.lblDosValvPurga.Location = new Point(10, 400);
             this.lblDosValvPurga.Name = "lblDosValvPurga";
             this.lblDosValvPurga.Size = new Size(100, 24);
             this.lblDosValvPurga.TabIndex = 13;
@@ -1796,7 +1796,7 @@ namespace PumpConection
             this.GGE_PressDosBaixa.BaseArcSweep = 270;
             this.GGE_PressDosBaixa.BaseArcWidth = 2;
             this.GGE_PressDosBaixa.GaugeAutoSize = false;
-            this.GGE_PressDosBaixa.Location = new Point(20, 55);
+            this.GGE_PressDosBaixa.Location = new Point(40, 50);
             this.GGE_PressDosBaixa.MaxValue = 10F;
             this.GGE_PressDosBaixa.MinValue = 0F;
             this.GGE_PressDosBaixa.Name = "GGE_PressDosBaixa";
@@ -1832,7 +1832,7 @@ namespace PumpConection
 
             this.LBL_ValvArDosBaixa.AutoSize = true;
             this.LBL_ValvArDosBaixa.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_ValvArDosBaixa.Location = new Point(10, 364);
+            this.LBL_ValvArDosBaixa.Location = new Point(10, 376);
             this.LBL_ValvArDosBaixa.Name = "LBL_ValvArDosBaixa";
             this.LBL_ValvArDosBaixa.Size = new Size(100, 24);
             this.LBL_ValvArDosBaixa.TabIndex = 1;
@@ -1841,7 +1841,7 @@ namespace PumpConection
 
             this.LBL_InjDosBaixa.AutoSize = true;
             this.LBL_InjDosBaixa.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_InjDosBaixa.Location = new Point(10, 338);
+            this.LBL_InjDosBaixa.Location = new Point(10, 352);
             this.LBL_InjDosBaixa.Name = "LBL_InjDosBaixa";
             this.LBL_InjDosBaixa.Size = new Size(100, 24);
             this.LBL_InjDosBaixa.TabIndex = 2;
@@ -1850,7 +1850,7 @@ namespace PumpConection
 
             this.LBL_PressArPosDosBaixa.AutoSize = true;
             this.LBL_PressArPosDosBaixa.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressArPosDosBaixa.Location = new Point(10, 312);
+            this.LBL_PressArPosDosBaixa.Location = new Point(10, 328);
             this.LBL_PressArPosDosBaixa.Name = "LBL_PressArPosDosBaixa";
             this.LBL_PressArPosDosBaixa.Size = new Size(100, 24);
             this.LBL_PressArPosDosBaixa.TabIndex = 3;
@@ -1859,7 +1859,7 @@ namespace PumpConection
 
             this.LBL_PressArPreDosBaixa.AutoSize = true;
             this.LBL_PressArPreDosBaixa.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressArPreDosBaixa.Location = new Point(10, 286);
+            this.LBL_PressArPreDosBaixa.Location = new Point(10, 304);
             this.LBL_PressArPreDosBaixa.Name = "LBL_PressArPreDosBaixa";
             this.LBL_PressArPreDosBaixa.Size = new Size(100, 24);
             this.LBL_PressArPreDosBaixa.TabIndex = 4;
@@ -1868,7 +1868,7 @@ namespace PumpConection
 
             this.LBL_CorrDosBaixa.AutoSize = true;
             this.LBL_CorrDosBaixa.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_CorrDosBaixa.Location = new Point(10, 260);
+            this.LBL_CorrDosBaixa.Location = new Point(10, 256);
             this.LBL_CorrDosBaixa.Name = "LBL_CorrDosBaixa";
             this.LBL_CorrDosBaixa.Size = new Size(100, 24);
             this.LBL_CorrDosBaixa.TabIndex = 5;
@@ -1877,7 +1877,7 @@ namespace PumpConection
 
             this.LBL_RotDosBaixa.AutoSize = true;
             this.LBL_RotDosBaixa.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_RotDosBaixa.Location = new Point(10, 390);
+            this.LBL_RotDosBaixa.Location = new Point(10, 280);
             this.LBL_RotDosBaixa.Name = "LBL_RotDosBaixa";
             this.LBL_RotDosBaixa.Size = new Size(100, 24);
             this.LBL_RotDosBaixa.TabIndex = 6;
@@ -1886,7 +1886,7 @@ namespace PumpConection
 
             this.LBL_PressDosBaixa.AutoSize = true;
             this.LBL_PressDosBaixa.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressDosBaixa.Location = new Point(10, 234);
+            this.LBL_PressDosBaixa.Location = new Point(10, 232);
             this.LBL_PressDosBaixa.Name = "LBL_PressDosBaixa";
             this.LBL_PressDosBaixa.Size = new Size(100, 24);
             this.LBL_PressDosBaixa.TabIndex = 7;
@@ -1913,9 +1913,9 @@ namespace PumpConection
             this.CHART_DosBaixa.Text = "CHART_DosBaixa";
 
             this.label28.Font = new Font("Microsoft Sans Serif", 30.25f, FontStyle.Bold);
-            this.label28.Location = new Point(5, 6);
+            this.label28.Location = new Point(5, 4);
             this.label28.Name = "label28";
-            this.label28.Size = new Size(1012, 47);
+            this.label28.Size = new Size(1012, 54);
             this.label28.TabIndex = 9;
             this.label28.Tag = "Translate";
             this.label28.Text = "Dosagem Baixa";
@@ -1955,7 +1955,7 @@ namespace PumpConection
             this.GGE_PressDren.BaseArcSweep = 270;
             this.GGE_PressDren.BaseArcWidth = 2;
             this.GGE_PressDren.GaugeAutoSize = false;
-            this.GGE_PressDren.Location = new Point(20, 55);
+            this.GGE_PressDren.Location = new Point(40, 50);
             this.GGE_PressDren.MaxValue = 10F;
             this.GGE_PressDren.MinValue = 0F;
             this.GGE_PressDren.Name = "GGE_PressDren";
@@ -1991,7 +1991,7 @@ namespace PumpConection
 
             this.LBL_ValvArDren.AutoSize = true;
             this.LBL_ValvArDren.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_ValvArDren.Location = new Point(10, 390);
+            this.LBL_ValvArDren.Location = new Point(10, 376);
             this.LBL_ValvArDren.Name = "LBL_ValvArDren";
             this.LBL_ValvArDren.Size = new Size(100, 24);
             this.LBL_ValvArDren.TabIndex = 2;
@@ -2000,7 +2000,7 @@ namespace PumpConection
 
             this.LBL_ValvPurgaDren.AutoSize = true;
             this.LBL_ValvPurgaDren.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_ValvPurgaDren.Location = new Point(10, 364);
+            this.LBL_ValvPurgaDren.Location = new Point(10, 352);
             this.LBL_ValvPurgaDren.Name = "LBL_ValvPurgaDren";
             this.LBL_ValvPurgaDren.Size = new Size(100, 24);
             this.LBL_ValvPurgaDren.TabIndex = 3;
@@ -2009,7 +2009,7 @@ namespace PumpConection
 
             this.LBL_PressArPosDren.AutoSize = true;
             this.LBL_PressArPosDren.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressArPosDren.Location = new Point(10, 338);
+            this.LBL_PressArPosDren.Location = new Point(10, 328);
             this.LBL_PressArPosDren.Name = "LBL_PressArPosDren";
             this.LBL_PressArPosDren.Size = new Size(100, 24);
             this.LBL_PressArPosDren.TabIndex = 4;
@@ -2018,7 +2018,7 @@ namespace PumpConection
 
             this.LBL_PressArPreDren.AutoSize = true;
             this.LBL_PressArPreDren.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressArPreDren.Location = new Point(10, 312);
+            this.LBL_PressArPreDren.Location = new Point(10, 304);
             this.LBL_PressArPreDren.Name = "LBL_PressArPreDren";
             this.LBL_PressArPreDren.Size = new Size(100, 24);
             this.LBL_PressArPreDren.TabIndex = 5;
@@ -2027,7 +2027,7 @@ namespace PumpConection
 
             this.LBL_CorrDren.AutoSize = true;
             this.LBL_CorrDren.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_CorrDren.Location = new Point(10, 260);
+            this.LBL_CorrDren.Location = new Point(10, 256);
             this.LBL_CorrDren.Name = "LBL_CorrDren";
             this.LBL_CorrDren.Size = new Size(100, 24);
             this.LBL_CorrDren.TabIndex = 6;
@@ -2036,7 +2036,7 @@ namespace PumpConection
 
             this.LBL_RotDren.AutoSize = true;
             this.LBL_RotDren.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_RotDren.Location = new Point(10, 286);
+            this.LBL_RotDren.Location = new Point(10, 280);
             this.LBL_RotDren.Name = "LBL_RotDren";
             this.LBL_RotDren.Size = new Size(100, 24);
             this.LBL_RotDren.TabIndex = 7;
@@ -2045,7 +2045,7 @@ namespace PumpConection
 
             this.LBL_PressDren.AutoSize = true;
             this.LBL_PressDren.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressDren.Location = new Point(10, 234);
+            this.LBL_PressDren.Location = new Point(10, 232);
             this.LBL_PressDren.Name = "LBL_PressDren";
             this.LBL_PressDren.Size = new Size(100, 24);
             this.LBL_PressDren.TabIndex = 8;
@@ -2072,9 +2072,9 @@ namespace PumpConection
             this.CHART_Dren.Text = "CHART_Dren";
 
             this.label21.Font = new Font("Microsoft Sans Serif", 30.25f, FontStyle.Bold);
-            this.label21.Location = new Point(5, 6);
+            this.label21.Location = new Point(5, 4);
             this.label21.Name = "label21";
-            this.label21.Size = new Size(1012, 47);
+            this.label21.Size = new Size(1012, 54);
             this.label21.TabIndex = 10;
             this.label21.Tag = "Translate";
             this.label21.Text = "Drenagem";
