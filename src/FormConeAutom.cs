@@ -214,12 +214,13 @@ namespace PumpConection
                 try
                 {
                     SerialComPort.Open();
-                    // The reply wait starts only once Open succeeds.
-                    timerSearchDelay.Enabled = true;
                 }
                 catch
                 {
                 }
+                // A port that cannot be opened gets its wait too, so the search goes on to the
+                // next port.
+                timerSearchDelay.Enabled = true;
             }
         }
 

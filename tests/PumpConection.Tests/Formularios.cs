@@ -72,7 +72,9 @@ namespace PumpConection.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (abertos.Contains(f) || !f.Modal) continue;
-                    vistos.Add(f.GetType().Name + ": " + string.Join(" | ", f.Controls.Cast<Control>().Select(c => c.Text).Where(t => t != "")) + " " + f.Text);
+                    // Mono's MessageBox draws its text, which it keeps in msgbox_text.
+                    string mensagem = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string;
+                    vistos.Add(f.GetType().Name + ": " + mensagem + " " + string.Join(" | ", f.Controls.Cast<Control>().Select(c => c.Text).Where(t => t != "")) + " " + f.Text);
                     preparar?.Invoke(f);
                     f.DialogResult = resposta;
                     f.Close();
