@@ -316,8 +316,7 @@ namespace PumpConection
             // Colours are written to the PDF in CMYK rather than RGB.
             document.UseCmykColor = true;
 
-            // The false argument selects non-Unicode (WinAnsi) text encoding. The accented letters
-            // used by the four languages fit in that encoding.
+            // Text is always rendered as Unicode.
             PdfDocumentRenderer renderer = new PdfDocumentRenderer();
 
             renderer.Document = document;

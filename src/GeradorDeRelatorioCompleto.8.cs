@@ -768,8 +768,7 @@ namespace PumpConection
 
             // Create a renderer and prepare (=layout) the document
             document.UseCmykColor = true;
-            // The false argument chooses the renderer's non-Unicode font encoding. UseCmykColor
-            // must be set before RenderDocument, which lays out the whole document.
+            // UseCmykColor must be set before RenderDocument, which lays out the whole document.
             PdfDocumentRenderer renderer = new PdfDocumentRenderer()
             {
                 Document = document
