@@ -447,8 +447,8 @@ namespace PumpConection
                 // injector is still 0 or held at 30.
                 for (int i = 0; i < cycleCorrected.Count; i++)
                 {
-                    hasBegin = cycle[i].dutty != 0 | hasBegin;
-                    hasStop = (cycle[i].dutty < 70 & hasBegin) | hasStop;
+                    hasBegin = cycleCorrected[i].dutty != 0 | hasBegin;
+                    hasStop = (cycleCorrected[i].dutty < 70 & hasBegin) | hasStop;
                     begginOf30 = cycleCorrected[i].inj != 0 | begginOf30;
                     endOf30 = cycleCorrected[i].inj != 30 & begginOf30;
                     // Each kept-window sample moves the marker offset by one. For example, 12 such

@@ -516,7 +516,7 @@ namespace PumpConection
                 this.areInTest = true;
 
                 // Se for identificação, zera pendências
-                if (InfoAtual == "Denox226HDIdentificacao")
+                if (InfoAtual == "Denox22Identificacao")
                 {
                     identificacaoFinalizada = false;
                     testeJaFinalizado = false;
@@ -580,6 +580,10 @@ namespace PumpConection
         {
 
         }
+
+        private delegate void FuncDelegate();
+
+        private delegate void FuncDelegateTeste(string[] comunicData);
 
         protected override void Dispose(bool disposing)
         {

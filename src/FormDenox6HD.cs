@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Numerics;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Web;
-using Devices;
 
 namespace PumpConection
 {

@@ -137,6 +137,10 @@ namespace PumpConection
         private const char mgsTesteDenox6HDValvula = 'i';
         private const char mgsTesteDenox6HDVariPressao = 'k';
         private const char mgsTesteDenox6HDEscorva = 's';
+        /// <summary>
+        /// The complete test has a code of its own: 'y' would stop the bench instead.
+        /// </summary>
+        private const char mgsTesteDenox6HDTesteCompleto = 'W';
 
         //  DENOX Tenneco
         //Identificacao
@@ -259,6 +263,7 @@ namespace PumpConection
         public static char Denox6HDValvula { get { return mgsTesteDenox6HDValvula; } }
         public static char Denox6HDVariPressao { get { return mgsTesteDenox6HDVariPressao; } }
         public static char Denox6HDEscorva { get { return mgsTesteDenox6HDEscorva; } }
+        public static char Denox6HDTesteCompleto { get { return mgsTesteDenox6HDTesteCompleto; } }
 
         //DENOX TENNECO     
         //Identificacao
