@@ -162,6 +162,12 @@ KINDS = {
                      pump(9.3, 45, 2.4, rot_nd=1)),
     'd22_fh4': K('FH4 dosing / Denox 5.1 draining: 9.0 bar, 120 s clock from 5 bar', 132,
                  pump(9.0, 42, 2.2, rise=8, rot_nd=1)),
+    'd6hd_completo': K('6HD complete test: pump to 9.4 bar and stop, injector 30 % hold, purge to -0.3 bar', 95,
+                       [('AD6', P((0, 0), (5, 0), (30, 9.4), (50, 9.4), (70, 9.0), (72, -0.3), noise=0.01)),
+                        ('AD50', P((0, 0), (5, 0), (5.1, 90), (40, 90), (40.1, 0), nd=0)),
+                        ('AD40', P((0, 0.3), (5, 2.3), (40, 2.3), (40.1, 0.4), noise=0.02)),
+                        ('AD55', P((0, 0), (50, 0), (50.1, 30), (70, 30), (70.1, 100), (78, 100), (78.1, 0), nd=0)),
+                        ('AD56', P((0, 0), (5, 0), (5.1, 100), (78, 100), (78.1, 0), nd=0))]),
     'injetor': K('injector: AD40 current', 20, [('AD40', P((0, 0), (1, 1.1), noise=0.12))]),
     'valvula': K('valve (4x2, Iveco, Emitec): AD40 current', 20, [('AD40', P((0, 0), (1, 0.85), noise=0.05))]),
 
@@ -273,7 +279,7 @@ KINDS = {
 COMMANDS = {
     # Denox 2.2 family (MsgsTeste.2.cs Denox222*; FormDenox6HD uses the same codes).
     's': 'd22_escorva', 'Á': 'd22_ident', '?': 'd22_ident', 'g': 'd22_desempenho', 'k': 'varpress',
-    'h': 'injetor', 'i': 'valvula', 'j': 'd22_dosagem', 'd': 'd22_fh4',
+    'h': 'injetor', 'i': 'valvula', 'j': 'd22_dosagem', 'd': 'd22_fh4', 'W': 'd6hd_completo',
     # Denox 1.1 MAN; '*' '@' 'c' '=' '1' are also sent by the Denox 2.2 family and Denox 5.1.
     'P': 'man_ident', '*': 'apagar', 'c': 'sens_man', '$': 'd1_circ_ar', '@': 'd1_escorva_sist',
     '!': 'd1_escorva', '#': 'd1_desempenho', '&': 'd1_dosagem', '%': 'd1_drenagem',
