@@ -1007,18 +1007,18 @@ namespace PumpConection
             this.PNL_TesteCircAr.TabIndex = 9;
             this.PNL_TesteCircAr.Visible = false;
 
-            this.LBL_OkNOkPre.Font = new Font("Microsoft Sans Serif", 10.25f, FontStyle.Bold);
-            this.LBL_OkNOkPre.Location = new Point(222, 130);
+            this.LBL_OkNOkPre.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
+            this.LBL_OkNOkPre.Location = new Point(218, 130);
             this.LBL_OkNOkPre.Name = "LBL_OkNOkPre";
-            this.LBL_OkNOkPre.Size = new Size(60, 20);
+            this.LBL_OkNOkPre.Size = new Size(72, 20);
             this.LBL_OkNOkPre.TabIndex = 0;
             this.LBL_OkNOkPre.Text = "";
             this.LBL_OkNOkPre.TextAlign = ContentAlignment.MiddleCenter;
 
-            this.LBL_OkNOkPos.Font = new Font("Microsoft Sans Serif", 10.25f, FontStyle.Bold);
-            this.LBL_OkNOkPos.Location = new Point(222, 336);
+            this.LBL_OkNOkPos.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
+            this.LBL_OkNOkPos.Location = new Point(218, 336);
             this.LBL_OkNOkPos.Name = "LBL_OkNOkPos";
-            this.LBL_OkNOkPos.Size = new Size(60, 20);
+            this.LBL_OkNOkPos.Size = new Size(72, 20);
             this.LBL_OkNOkPos.TabIndex = 1;
             this.LBL_OkNOkPos.Text = "";
             this.LBL_OkNOkPos.TextAlign = ContentAlignment.MiddleCenter;
@@ -1185,14 +1185,14 @@ namespace PumpConection
             this.CHART_CircAr.ChartAreas.Add(chartArea2);
             legend2.Name = "Legend1";
             this.CHART_CircAr.Legends.Add(legend2);
-            this.CHART_CircAr.Location = new Point(290, 58);
+            this.CHART_CircAr.Location = new Point(294, 58);
             this.CHART_CircAr.Name = "CHART_CircAr";
             series2.ChartArea = "ChartArea1";
             series2.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Spline;
             series2.Legend = "Legend1";
             series2.Name = "Series1";
             this.CHART_CircAr.Series.Add(series2);
-            this.CHART_CircAr.Size = new Size(727, 365);
+            this.CHART_CircAr.Size = new Size(723, 365);
             this.CHART_CircAr.TabIndex = 10;
             this.CHART_CircAr.Text = "CHART_CircAr";
 
