@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO.Ports;
+using System.Media;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -9,6 +10,219 @@ namespace PumpConection
 {
     public partial class FormBombaDenox1MAN : Form
     {
+        private void Gen_Button_Method(Button button, Panel panel)
+        {
+            Chart chartAux = null;
+            if (areInTest)
+            {
+                SystemSounds.Beep.Play();
+                MessageBox.Show(Traducao.Termos.AvisoEncerreTesteSair());
+                return;
+            }
+            // The handler is rebound only when another test is chosen; choosing the same test
+            // again still starts its readings afresh below.
+            if (TesteAtual != button.Name)
+            {
+                TesteAtual = button.Name;
+                Reset_Buttons_Background();
+                // The pressure calibration button is never shown, so its choice lights the
+                // calibration button.
+                if (button.Name != "BTN_TesteCalibracaoPressao")
+                    button.BackColor = Color.Yellow;
+                else
+                    BTN_TesteCalibracao.BackColor = Color.Yellow;
+                PNLSwapper.PanelSwap(panel);
+                // Only the chosen test's handler stays attached.
+                DelegadoDeTeste = null;
+                switch (button.Name)
+                {
+                    case "BTN_TesteIdentif":
+                        InfoAtual = "Denox11MANIdentificacao";
+                        DelegadoDeTeste += testes.Identificacao;
+                        break;
+                    case "BTN_TesteFalhas":
+                        InfoAtual = "Denox11MANFalhas";
+                        DelegadoDeTeste += testes.FalhasLeitura;
+                        break;
+                    case "BTN_TesteSensores":
+                        InfoAtual = "Denox11MANSensores";
+                        DelegadoDeTeste += testes.SensoresLeitura;
+                        break;
+                    case "BTN_TesteCircAr":
+                        LBL_TitleCircAr.Text = Traducao.Termos.CircuitoAr();
+                        InfoAtual = "Denox11MANCircAr";
+                        DelegadoDeTeste += testes.CircuitoDoAr;
+                        chartAux = CHART_CircAr;
+                        testes.ResetCirAr();
+                        break;
+                    case "BTN_TesteEscorvaSistema":
+                        InfoAtual = "Denox11MANEscSis";
+                        DelegadoDeTeste += testes.EscorvaDoSistema;
+                        chartAux = CHART_EscSist;
+                        break;
+                    case "BTN_TesteEscorvaBomba":
+                        LBL_TitleEscBomba.Text = Traducao.Termos.EscorvaBomba();
+                        InfoAtual = "Denox11MANEscBom";
+                        DelegadoDeTeste += testes.EscorvaDaBomba;
+                        chartAux = CHART_EscBomba;
+                        break;
+                    case "BTN_TesteDesempenho":
+                        InfoAtual = "Denox11MANDesempenho";
+                        DelegadoDeTeste += testes.Desempenho;
+                        chartAux = CHART_Desp;
+                        break;
+                    case "BTN_TesteDosagemAlta":
+                        InfoAtual = "Denox11MANDosagAlta";
+                        DelegadoDeTeste += testes.DosagemAlta;
+                        chartAux = CHART_DosAlta;
+                        break;
+                    case "BTN_TesteDrenagem":
+                        InfoAtual = "Denox11MANDrenagem";
+                        DelegadoDeTeste += testes.Drenagem;
+                        chartAux = CHART_Dren;
+                        break;
+                    // Calibration reuses the air circuit panel, chart and parser; only the title
+                    // and the instructions key differ.
+                    case "BTN_TesteCalibracao":
+                        LBL_TitleCircAr.Text = Traducao.Termos.CalibracaoValvAr();
+                        InfoAtual = "Denox11MANCalibracao";
+                        DelegadoDeTeste += testes.CircuitoDoAr;
+                        chartAux = CHART_CircAr;
+                        testes.ResetCirAr();
+                        break;
+                    // Pressure calibration reuses the pump priming panel, chart and parser.
+                    case "BTN_TesteCalibracaoPressao":
+                        LBL_TitleEscBomba.Text = Traducao.Termos.CalibracaoMotor();
+                        InfoAtual = "Denox11MANCalibracaoPressao";
+                        DelegadoDeTeste += testes.EscorvaDaBomba;
+                        chartAux = CHART_EscBomba;
+                        break;
+                }
+                if (chartAux != null)
+                    AwakeChart(chartAux);
+            }
+            testes.NewTest();
+            UpdateTesteAtual();
+        }
+
+        private void Reset_Buttons_Background()
+        {
+            BTN_TesteIdentif.BackColor = OriginalColor;
+            BTN_TesteFalhas.BackColor = OriginalColor;
+            BTN_TesteSensores.BackColor = OriginalColor;
+            BTN_TesteCircAr.BackColor = OriginalColor;
+            BTN_TesteEscorvaSistema.BackColor = OriginalColor;
+            BTN_TesteEscorvaBomba.BackColor = OriginalColor;
+            BTN_TesteDesempenho.BackColor = OriginalColor;
+            BTN_TesteDosagemAlta.BackColor = OriginalColor;
+            BTN_TesteDrenagem.BackColor = OriginalColor;
+            BTN_TesteCalibracao.BackColor = OriginalColor;
+        }
+
+        private void BTN_TesteIdentif_Click_1(object sender, EventArgs e)
+        {
+            Gen_Button_Method(BTN_TesteIdentif, PNL_TesteIdentificacao);
+        }
+
+        private void BTN_TesteFalhas_Click(object sender, EventArgs e)
+        {
+            Gen_Button_Method(BTN_TesteFalhas, PNL_TesteFalhas);
+        }
+
+        private void BTN_TesteSensores_Click(object sender, EventArgs e)
+        {
+            Gen_Button_Method(BTN_TesteSensores, PNL_TesteSensor);
+        }
+
+        private void BTN_TesteCircAr_Click(object sender, EventArgs e)
+        {
+            Gen_Button_Method(BTN_TesteCircAr, PNL_TesteCircAr);
+        }
+
+        private void BTN_TesteEscorvaSistema_Click(object sender, EventArgs e)
+        {
+            Gen_Button_Method(BTN_TesteEscorvaSistema, PNL_TesteEscorvaSist);
+        }
+
+        private void BTN_TesteEscorvaBomba_Click(object sender, EventArgs e)
+        {
+            Gen_Button_Method(BTN_TesteEscorvaBomba, PNL_TesteEscorvaBomba);
+        }
+
+        private void BTN_TesteDesempenho_Click(object sender, EventArgs e)
+        {
+            Gen_Button_Method(BTN_TesteDesempenho, PNL_TesteDesempenho);
+        }
+
+        private void BTN_TesteDosagemAlta_Click(object sender, EventArgs e)
+        {
+            Gen_Button_Method(BTN_TesteDosagemAlta, PNL_TesteDosagemAlta);
+        }
+
+        private void BTN_TesteDrenagem_Click(object sender, EventArgs e)
+        {
+            Gen_Button_Method(BTN_TesteDrenagem, PNL_TesteDrenagem);
+        }
+
+        /// <summary>
+        /// Start and stop share the button; its caption tells which. With the port closed the
+        /// click does nothing.
+        /// </summary>
+        private void BTN_TesteStartStop_Click(object sender, EventArgs e)
+        {
+            if (!SerialComPort.IsOpen)
+                return;
+            if (BTN_TesteStartStop.Text == Traducao.Termos.Iniciar())
+            {
+                SerialComPort.Write(MsgTesteAtual.ToString());
+                BTN_TesteStartStop.Text = Traducao.Termos.Finalizar();
+                areInTest = true;
+                cleanQueueData();
+                ResetScreen();
+                TesteIniciado();
+            }
+            else
+                TestEnd();
+        }
+
+        /// <summary>
+        /// Marks the started test as done for the report. The characters are those of the MAN
+        /// group of MsgsTeste; calibration sets no flag.
+        /// </summary>
+        private void TesteIniciado()
+        {
+            switch (MsgTesteAtual)
+            {
+                case 'P':
+                    myRelatorio.TesteIdent = true;
+                    break;
+                case '*':
+                    myRelatorio.TesteFalhas = true;
+                    break;
+                case 'c':
+                    myRelatorio.TesteSensores = true;
+                    break;
+                case '$':
+                    myRelatorio.TesteCircAr = true;
+                    break;
+                case '@':
+                    myRelatorio.TesteEscSist = true;
+                    break;
+                case '!':
+                    myRelatorio.TesteEscBom = true;
+                    break;
+                case '#':
+                    myRelatorio.TesteDesemp = true;
+                    break;
+                case '&':
+                    myRelatorio.TesteDosagem = true;
+                    break;
+                case '%':
+                    myRelatorio.TesteDrenagem = true;
+                    break;
+            }
+        }
+
         private void ResetScreen()
         {
             HaveHit30Percent = false;
@@ -48,7 +262,7 @@ namespace PumpConection
             LBL_PressArPosCircAr.ForeColor = Color.Black;
             GGE_PressPosCircAr.BackColor = Color.Green;
 
-            LBL_OkNOkPos.BackColor = Color.Black;
+            LBL_OkNOkPos.BackColor = Color.Green;
             LBL_OkNOkPos.Text = "";
             LBL_OkNOkPos.ForeColor = Color.Black;
             LBL_ValvArCircAr.Text = Traducao.Termos.ValvAr() + " (%): ";

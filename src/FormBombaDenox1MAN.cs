@@ -15,11 +15,351 @@ using System.Drawing.Printing;
 using System.Numerics;
 using System.Web;
 using System.Security.Cryptography.X509Certificates;
+using System.Collections.Generic;
+using System.Text;
+using System.Threading;
 
 namespace PumpConection
 {
     public partial class FormBombaDenox1MAN : Form
     {
+        public FormBombaDenox1MAN()
+        {
+            InitializeComponent();
+            // Readings are parsed and shown with '.' whatever the machine's locale.
+            Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+            Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.InvariantCulture;
+            StartPosition = FormStartPosition.CenterScreen;
+            FormBorderStyle = FormBorderStyle.Fixed3D;
+            MinimizeBox = false;
+            MaximizeBox = false;
+            ControlBox = true;
+
+            SerialSetCOMPort();
+            // Captured before any button is highlighted; Reset_Buttons_Background restores it.
+            OriginalColor = BTN_TesteCircAr.BackColor;
+
+            // Every Testes handler calls back into this form, so this must be set before any
+            // frame arrives.
+            testes.UITest = this;
+
+            Traducao.TranslateForm(this.FindForm().Controls, this.FindForm().Name, "en");
+            this.Text = "Denoxtronic 1.1 - MAN";
+
+            // ResetScreen aborts both clocks, and Abort needs their progress bars.
+            ClockDesempenho.Slider = PrBar_Desp;
+            ClockDesempenho.TimeLabel = LBL_TimerDesp;
+            ClockDesempenho.MsInterval = 500;
+            PrBar_Desp.Maximum = 240;
+            ClockDosagem.Slider = PrBar_Dosg;
+            ClockDosagem.TimeLabel = LBL_TimerDosg;
+            ClockDosagem.MsInterval = 500;
+            PrBar_Dosg.Maximum = 120;
+
+            // Identification is the starting test: its panel, TesteAtual, InfoAtual and
+            // DelegadoDeTeste agree.
+            PNLSwapper.PNLTesteAtual = PNL_TesteIdentificacao;
+            Panel[] PNLs = { PNL_TesteCircAr, PNL_TesteDesempenho, PNL_TesteDosagemAlta, PNL_TesteDosagemBaixa,
+                             PNL_TesteDrenagem, PNL_TesteEscorvaBomba, PNL_TesteEscorvaSist, PNL_TesteFalhas, PNL_TesteSensor
+            };
+            PNLSwapper.PanelDeactive(PNLs);
+            Delegado = Comunicacao_Delegada;
+            DelegadoDeTeste = testes.Identificacao;
+
+            // BTN_Ger_Relatorio_Click and BTN_TesteStartStop_Click compare these captions with
+            // the same Termos texts.
+            BTN_Ger_Relatorio.Text = Termos.IniciarRelatorio();
+            BTN_TesteStartStop.Text = Termos.Iniciar();
+            BTN_Conction.Text = Termos.Conectar();
+            BTN_SerialList.Text = Termos.ListarSerial();
+            LBL_ConecStatus.Text = Termos.SemComunicacao();
+
+            cleanQueueData();
+            ResetScreen();
+        }
+
+        private System.ComponentModel.IContainer components = null;
+
+        SerialPort SerialComPort = new SerialPort();
+        public string SerialPortSelect = "AAA";
+        string BaudRate = "9600";
+        string DataBits = "8";
+        Parity Paridade = Parity.None;
+        StopBits StopBits = StopBits.One;
+        Handshake HandShake = Handshake.None;
+        int BufferSize = 1024;
+
+        /// <summary>
+        /// Command character of the selected test, kept in step with TesteAtual by
+        /// UpdateTesteAtual.
+        /// </summary>
+        char MsgTesteAtual = MsgsTeste.Denox11MANIden;
+        string TesteAtual = "BTN_TesteIdentif";
+        string InfoAtual = "Denox11MANIdentificacao";
+        /// <summary>
+        /// Frames reach DelegadoDeTeste, and FIM ends the test, only while this is true.
+        /// </summary>
+        bool areInTest = false;
+        bool querRelatorio = false;
+
+        TestesDenox11MAN testes = new TestesDenox11MAN();
+        GeradorDeRelatorio myRelatorio = new GeradorDeRelatorio();
+        GraphControl Graph = new GraphControl();
+        PanelSwapper PNLSwapper = new PanelSwapper();
+        Color OriginalColor;
+
+        FuncDelegate Delegado;
+        FuncDelegateTeste DelegadoDeTeste;
+
+        Queue<double> CorrentData = new Queue<double>();
+        Queue<double> RotacaoData = new Queue<double>();
+        Queue<double> PressaoAntesData = new Queue<double>();
+        Queue<double> PressaoDepoisData = new Queue<double>();
+        Queue<double> PressaoData = new Queue<double>();
+
+        /// <summary>
+        /// Set by the first injector reading of a dosing run; the dosing clock waits for it.
+        /// </summary>
+        bool HaveHit30Percent = false;
+
+        TestTimer ClockDesempenho = new TestTimer();
+        TestTimer ClockDosagem = new TestTimer();
+
+        /// <summary>
+        /// Collects the received text until a frame ending in ']' is complete.
+        /// </summary>
+        StringBuilder SerialBuffer = new StringBuilder("");
+
+        #region Serial
+        private void SerialComPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
+        {
+            // DataReceived runs on a worker thread; the frame is handled on the UI thread. A form
+            // without a handle (closing) makes BeginInvoke throw, which is ignored.
+            try { BeginInvoke(Delegado); }
+            catch { }
+        }
+
+        /// <summary>
+        /// Reads what arrived, waits until the buffer holds a frame ending in ']', splits it at
+        /// '[' for the current test, and ends the test when the read holds FIM.
+        /// </summary>
+        private void Comunicacao_Delegada()
+        {
+            char[] buffer;
+            // BytesToRead throws once the port is closed; a read queued before a disconnect ends
+            // here.
+            try { buffer = new char[SerialComPort.BytesToRead]; }
+            catch { return; }
+            string str = "";
+            string fim = "FIM";
+
+            lock (SerialComPort)
+            {
+                SerialComPort.Read(buffer, 0, buffer.Length);
+                for (int i = 0; i < buffer.Length; i++) str += Char.ToString(buffer[i]);
+                SerialBuffer.Append(str);
+
+                string recebido = SerialBuffer.ToString();
+                bool MsgIsValid = recebido.ToLower().Contains("ad") && recebido.ToLower().Contains("]");
+
+                // A FIM with no frame waiting ends the test at once.
+                if (str.ToLower().Contains(fim.ToLower()) && areInTest && !MsgIsValid)
+                {
+                    TestEnd("");
+                    return;
+                }
+                if (!MsgIsValid)
+                    return;
+
+                // NUL characters are dropped, so a trailing '\0' does not hide the closing ']'.
+                recebido = recebido.Replace("\0", "");
+                if (recebido[recebido.Length - 1] != ']')
+                    return;
+
+                string[] STR_array = recebido.Split(new[] { '[' }, StringSplitOptions.RemoveEmptyEntries);
+                SerialBuffer = new StringBuilder("");
+
+                if (areInTest)
+                    DelegadoDeTeste(STR_array);
+
+                if (str.ToLower().Contains(fim.ToLower()) && areInTest)
+                    TestEnd("");
+            }
+        }
+
+        private void BTN_Conction_Click(object sender, EventArgs e)
+        {
+            // Closing runs on its own thread; Join keeps the button disabled until it is done.
+            Thread S1 = new Thread(safeSerialClose);
+            BTN_Conction.Enabled = false;
+            try
+            {
+                if (!SerialComPort.IsOpen)
+                {
+                    // PortName cannot change on an open port, so the settings go first.
+                    SetPortConfig();
+                    lock (SerialComPort)
+                        SerialComPort.Open();
+                    btnConectar(true);
+                }
+                else
+                {
+                    S1.Start();
+                    S1.Join();
+                    btnConectar(false);
+                }
+            }
+            catch
+            {
+                MessageBox.Show(Termos.ErroAbrirPorta());
+            }
+            BTN_Conction.Enabled = true;
+        }
+
+        private void BTN_SerialList_Click(object sender, EventArgs e)
+        {
+            SerialSetCOMPort();
+        }
+
+        private void SerialSetCOMPort()
+        {
+            // The list is not rebuilt while connected, so the port cannot change under a live
+            // connection.
+            if (SerialComPort.IsOpen)
+                return;
+            BTN_SerialList.Enabled = false;
+            CBx_SerialList.Items.Clear();
+            try
+            {
+                lock (SerialComPort)
+                {
+                    string[] portNames = SerialPort.GetPortNames();
+                    for (int i = 0; i < portNames.Length; i++)
+                        CBx_SerialList.Items.Add(portNames[i]);
+                    // With no port the placeholder keeps index 0 valid; opening it fails with the
+                    // open-port message.
+                    if (portNames.Length == 0)
+                        CBx_SerialList.Items.Add("<--->");
+                    CBx_SerialList.SelectedIndex = 0;
+                }
+            }
+            catch { }
+            BTN_SerialList.Enabled = true;
+        }
+
+        /// <summary>
+        /// Opens the selected port without the connect/disconnect toggle (the pump menu calls it
+        /// after SetSerialPort).
+        /// </summary>
+        public void StartSerialCOM()
+        {
+            try
+            {
+                SetPortConfig();
+                lock (SerialComPort)
+                    SerialComPort.Open();
+                btnConectar(true);
+            }
+            catch
+            {
+                MessageBox.Show(Termos.ErroAbrirPorta());
+            }
+        }
+
+        /// <summary>
+        /// Selects the port commPort in the list; when it is missing the last one stays selected.
+        /// </summary>
+        public void SetSerialPort(string commPort)
+        {
+            SerialSetCOMPort();
+            for (int i = 0; i < CBx_SerialList.Items.Count; i++)
+            {
+                CBx_SerialList.SelectedIndex = i;
+                if (CBx_SerialList.Text == commPort)
+                    return;
+            }
+        }
+
+        private void SetPortConfig()
+        {
+            lock (SerialComPort)
+            {
+                // A setter that throws leaves the later settings as they were; Open goes on.
+                try
+                {
+                    SerialPortSelect = CBx_SerialList.Text;
+                    SerialComPort.PortName = SerialPortSelect;
+                    // Removed first, so reconnecting does not attach the handler twice.
+                    SerialComPort.DataReceived -= SerialComPort_DataReceived;
+                    SerialComPort.DataReceived += SerialComPort_DataReceived;
+                    SerialComPort.BaudRate = int.Parse(BaudRate);
+                    SerialComPort.Parity = Paridade;
+                    SerialComPort.DataBits = int.Parse(DataBits);
+                    SerialComPort.StopBits = StopBits;
+                    SerialComPort.Handshake = HandShake;
+                    SerialComPort.WriteBufferSize = BufferSize;
+                }
+                catch { }
+            }
+        }
+
+        private void safeSerialClose()
+        {
+            if (!SerialComPort.IsOpen)
+                return;
+            lock (SerialComPort)
+            {
+                try { SerialComPort.Close(); }
+                catch { }
+            }
+        }
+
+        private void btnConectar(bool conected)
+        {
+            if (conected)
+            {
+                BTN_Conction.Text = Termos.Desconectar();
+                LBL_ConecStatus.Text = Termos.ConectadoManualmente();
+                PNL_ConecStatus.BackColor = Color.YellowGreen;
+            }
+            else
+            {
+                BTN_Conction.Text = Termos.Conectar();
+                LBL_ConecStatus.Text = Termos.SemComunicacao();
+                PNL_ConecStatus.BackColor = Color.LightCoral;
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// Asks before leaving and closes the port. The caller gets DialogResult.OK only when a
+        /// connection was open.
+        /// </summary>
+        private void BTN_Exit_Click_1(object sender, EventArgs e)
+        {
+            bool wasOpen = SerialComPort.IsOpen;
+            Thread S1 = new Thread(safeSerialClose);
+            string aviso = querRelatorio ? Termos.AvisoRelatorioEmProgresso() : Termos.AvisoDesejaSair();
+            // No is the default button, so Enter does not leave.
+            if (MessageBox.Show(aviso, Termos.Fechar(), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+                return;
+            if (wasOpen)
+                DialogResult = DialogResult.OK;
+            S1.Start();
+            S1.Join();
+            Close();
+        }
+
+        private void BTN_Info_Click(object sender, EventArgs e)
+        {
+            FormTesteInfo info = new FormTesteInfo();
+            // Tests without instructions show nothing.
+            if (!info.Have_Instruction(InfoAtual))
+                return;
+            info.Set_Instruction(InfoAtual);
+            info.ShowDialog();
+        }
+
 
         /// <summary>
         /// Maps the button name held in TesteAtual to its instruction message. A name not listed
@@ -467,8 +807,8 @@ namespace PumpConection
         public void UpdateFalhas(string data)
         {
 
-            data = data.Replace(Termos.Aguarde(), Termos.Aguarde());
-            data = data.Replace(Termos.MemoriaApagada(), Termos.MemoriaApagada());
+            data = data.Replace("Aguarde", Termos.Aguarde());
+            data = data.Replace("Memória apagada", Termos.MemoriaApagada());
             LBL_Falha.Text = data;
         }
 
@@ -578,9 +918,9 @@ namespace PumpConection
                 // with the wait text, so the final judgement rests on the last step alone.
                 color = valtTest == " (%): 80" ? color : Color.Red;
 
-                // The verdict passes only for readings above min and up to max. At 80% this gauge
-                // uses 7 to 8: 7.5 and 8 are Ok, while 7 and 8.1 are not OK.
-                passsFail = value <= pressMin ? Termos.NaoOK() : value <= pressMax ? "Ok" : Termos.NaoOK();
+                // The verdict passes for readings from min up to max, as the colour does. At 80%
+                // this gauge uses 7 to 8: 7, 7.5 and 8 are Ok, while 8.1 is not OK.
+                passsFail = value < pressMin ? Termos.NaoOK() : value <= pressMax ? "Ok" : Termos.NaoOK();
                 passsFail = valtTest == " (%): 80" ? passsFail : Termos.Aguarde();
 
                 LBL_PressArPreCircAr.ForeColor = color;
