@@ -61,7 +61,10 @@ namespace PumpConection.Tests
         {
             using (var form = Abrir())
             {
-                Testar(form, "BTN_TesteFalhas", "AD38:Memória apagada]");
+                Testar(form, "BTN_TesteFalhas", "AD38:Aguarde]");
+                Assert.Equal(Traducao.Termos.Aguarde(), Texto(form, "LBL_Falha"));
+
+                form.Campo<Delegate>("DelegadoDeTeste").DynamicInvoke(new object[] { new[] { "AD38:Memória apagada]" } });
 
                 Assert.Equal('*', C<char>(form, "MsgTesteAtual"));
                 Assert.Equal(Traducao.Termos.MemoriaApagada(), Texto(form, "LBL_Falha"));

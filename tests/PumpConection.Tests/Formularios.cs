@@ -3,6 +3,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
+// The forms share one message loop, Application.OpenForms and the settings: test classes run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PumpConection.Tests
 {
     /// <summary>
