@@ -129,7 +129,7 @@ namespace PumpConection
                     MsgTesteAtual = MsgsTeste.Denox222DosagemFH4;
                     break;
 
-                case "BTN_TesteIdentificacao":
+                case "BTN_TesteIdentif":
                     MsgTesteAtual = MsgsTeste.MsgDenox51Identificacao;
                     break;
 
@@ -833,9 +833,9 @@ namespace PumpConection
             {
                 BTN_LerFalhas.Text = Traducao.Termos.LerFalhas();
                 InfoAtual = "Denox11IxranoFalhas";
-                // Subtracting the delegate from itself removes every handler, not only
-                // Teste_Falhas, and leaves DelegadoDeTeste null.
-                DelegadoDeTeste -= DelegadoDeTeste;
+                // Only the Teste_Falhas added on start is removed, so the selected test keeps its
+                // handler.
+                DelegadoDeTeste -= new FuncDelegateTeste(testes.Teste_Falhas);
                 areInTest = false;
                 BTN_ApagarFalhas.Enabled = false;
                 SerialComPort.Write('y'.ToString());

@@ -15,10 +15,8 @@ namespace PumpConection
     {
         Color OriginalColor;
 
-        delegate void FuncDelegate();
         FuncDelegate Delegado;
 
-        delegate void FuncDelegateTeste(string[] VarsRecebidas);
         FuncDelegateTeste DelegadoDeTeste;
 
         SerialPort SerialComPort = new SerialPort();
@@ -265,6 +263,7 @@ namespace PumpConection
             ClockDosagem.TimeLabel = LBL_TimerDosg;
             PrBar_Dosg.Maximum = 160;
             ClockDosagem.Delegado = new TestTimer.FuncDelegate(EndDosage);
+            ClockDosagem.hasFunction = true;
 
             ClockDosagemFH4.Slider = PrBar_DosFH4;
             ClockDosagemFH4.MsInterval = 500;
@@ -811,7 +810,7 @@ namespace PumpConection
                     case "BTN_TesteFalhas":
                         {
                             InfoAtual = "Denox11MANSensores";
-                            DelegadoDeTeste += new FuncDelegateTeste(testes.SensoresLeitura);
+                            DelegadoDeTeste += new FuncDelegateTeste(testes.Teste_Falhas);
                             break;
                         }
                     #endregion

@@ -321,7 +321,7 @@ namespace PumpConection
         {
             // AD47 and AD48 pass through AddValueTest with the default label, and AD55 and AD49
             // have no case there, so only AD6, AD27, AD39 and AD40 update stored values.
-            string[] Parameters = { "AD39:", "AD40:", "AD6:", "AD47:", "AD48:", "AD55:", "AD49:", "AD27:" };
+            string[] Parameters = { "AD39:", "AD40:", "AD6:", "AD47:", "AD48:", "AD55:", "AD49:", "AD27:", "AD:" };
             foreach (var line in data)
             {
                 if (line == "") continue;
