@@ -3,6 +3,10 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
+// ResponderDialogos answers every modal form of the process, and the forms share one settings
+// file: test classes run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PumpConection.Tests
 {
     /// <summary>
