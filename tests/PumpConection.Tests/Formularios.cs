@@ -62,9 +62,9 @@ namespace PumpConection.Tests
         }
 
         /// <summary>
-        /// Runs acao while a timer answers every modal form that opens: the first dialog of each
-        /// type found in preparar is filled by it, then closed with resposta. Returns the texts of
-        /// the dialogs that were closed.
+        /// Runs acao while a timer answers every modal form that opens: preparar may fill it (and
+        /// close it with its own button); otherwise it is closed with resposta. Returns the texts
+        /// of the dialogs seen.
         /// </summary>
         public static System.Collections.Generic.List<string> ResponderDialogos(Action acao, DialogResult resposta = DialogResult.OK, Action<Form> preparar = null)
         {
@@ -80,6 +80,7 @@ namespace PumpConection.Tests
                     string mensagem = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string;
                     vistos.Add(f.GetType().Name + ": " + mensagem + " " + string.Join(" | ", f.Controls.Cast<Control>().Select(c => c.Text).Where(t => t != "")) + " " + f.Text);
                     preparar?.Invoke(f);
+                    if (f.IsDisposed || !f.Visible) continue;
                     f.DialogResult = resposta;
                     f.Close();
                 }

@@ -1,0 +1,86 @@
+using System;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace PumpConection.Tests
+{
+    /// <summary>
+    /// The bench's side of a pseudo-terminal: a form connects to its port through its own port
+    /// list and connect path, the test reads the commands the form sends and writes the frames
+    /// the bench would. Mono opens the port with stubs/bench/ptyfix.so preloaded (the test project
+    /// writes obj/test.runsettings).
+    /// </summary>
+    sealed class Bancada : IDisposable
+    {
+        [DllImport("libc")] static extern int posix_openpt(int flags);
+        [DllImport("libc")] static extern int grantpt(int fd);
+        [DllImport("libc")] static extern int unlockpt(int fd);
+        [DllImport("libc")] static extern IntPtr ptsname(int fd);
+        [DllImport("libc")] static extern int close(int fd);
+        [DllImport("libc")] static extern IntPtr read(int fd, byte[] buffer, IntPtr count);
+        [DllImport("libc")] static extern IntPtr write(int fd, byte[] buffer, IntPtr count);
+        [DllImport("libc")] static extern int fcntl(int fd, int cmd, int arg);
+
+        readonly int mestre;
+        public readonly string Porta;
+
+        public Bancada()
+        {
+            mestre = posix_openpt(2 | 0x100); // O_RDWR | O_NOCTTY
+            grantpt(mestre);
+            unlockpt(mestre);
+            fcntl(mestre, 4, 0x800); // F_SETFL O_NONBLOCK
+            Porta = Marshal.PtrToStringAnsi(ptsname(mestre));
+        }
+
+        /// <summary>
+        /// Puts the port in the form's list and connects as the operator would.
+        /// </summary>
+        public void Conectar(Form form, string lista = "CBx_SerialList")
+        {
+            ComboBox portas = (ComboBox)form.Controls.Find(lista, true)[0];
+            portas.Items.Add(Porta);
+            portas.SelectedItem = Porta;
+            form.Chamar("StartSerialCOM");
+        }
+
+        public void Enviar(string texto)
+        {
+            byte[] dados = Encoding.GetEncoding("ISO-8859-1").GetBytes(texto);
+            write(mestre, dados, (IntPtr)dados.Length);
+        }
+
+        /// <summary>
+        /// What the form has sent so far, waiting up to a second for it.
+        /// </summary>
+        public byte[] Recebido()
+        {
+            byte[] dados = new byte[256];
+            for (int i = 0; i < 40; i++)
+            {
+                Application.DoEvents();
+                int n = (int)read(mestre, dados, (IntPtr)dados.Length);
+                if (n > 0) return dados.Take(n).ToArray();
+                Thread.Sleep(25);
+            }
+            return new byte[0];
+        }
+
+        /// <summary>
+        /// Lets the form's receive path run until condicao holds (at most about three seconds).
+        /// </summary>
+        public static void Esperar(Func<bool> condicao)
+        {
+            for (int i = 0; i < 120 && !condicao(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(25);
+            }
+        }
+
+        public void Dispose() => close(mestre);
+    }
+}
