@@ -499,7 +499,7 @@ namespace PumpConection
                 Graph.PressaoLastRead = pressao;
                 Graph.PressaoLastRead = Graph.PressaoLastRead > 5 ? 5 : Graph.PressaoLastRead;
 
-                lblRotVarPress.Text = "Força: " + pressaoToNewton(pressao).ToString("0.00", CultureInfo.InvariantCulture) + " (N)";
+                lblNewtVarPress.Text = "Força: " + pressaoToNewton(pressao).ToString("0.00", CultureInfo.InvariantCulture) + " (N)";
                 lblPotVarPress.Text = "Potencia (W):" + newtonToWatt(pressaoToNewton(pressao), Graph.RotacaoLastRead).ToString("0.00", CultureInfo.InvariantCulture);
 
             }

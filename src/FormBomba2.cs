@@ -5,7 +5,6 @@ using System.IO.Ports;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Threading;
-using System.Reflection.Emit;
 using System.Media;
 using System.Text;
 using Newtonsoft.Json;
@@ -535,7 +534,7 @@ namespace PumpConection
                     {
                         // With no ports found, a placeholder entry is listed.
                         CBx_SerialList.Items.Add("<--->");
-                        CBx_SerialList.SelectedIndex = 1;
+                        CBx_SerialList.SelectedIndex = 0;
                     }
                 }
             }
