@@ -2202,7 +2202,7 @@ namespace PumpConection
             this.BTN_Exit.Margin = new Padding(4);
             this.BTN_Exit.Name = "BTN_Exit";
             this.BTN_Exit.Size = new Size(243, 55);
-            this.BTN_Exit.TabIndex = 0;
+            this.BTN_Exit.TabIndex = 5;
             this.BTN_Exit.Tag = "Translate";
             this.BTN_Exit.Text = "VOLTAR";
             this.BTN_Exit.UseVisualStyleBackColor = false;
@@ -2321,6 +2321,7 @@ namespace PumpConection
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.PNL_ConecStatus);
             this.Controls.Add(this.panel2);
+            this.Controls.Add(this.BTN_Exit);
             this.Name = "FormBomba2";
             this.Text = "Denox 2.2 - Meteor";
             this.Load += new EventHandler(this.FormBomba2_Load);
