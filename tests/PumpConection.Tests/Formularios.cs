@@ -3,6 +3,10 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
+// ResponderDialogos answers every modal form of the process, and forms share one settings store:
+// test classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PumpConection.Tests
 {
     /// <summary>
