@@ -591,7 +591,7 @@ namespace PumpConection
             this.CHART_EscBomba.ChartAreas.Add(chartArea1);
             legend1.Name = "Legend1";
             this.CHART_EscBomba.Legends.Add(legend1);
-            this.CHART_EscBomba.Location = new Point(340, 64);
+            this.CHART_EscBomba.Location = new Point(360, 64);
             this.CHART_EscBomba.Margin = new Padding(4);
             this.CHART_EscBomba.Name = "CHART_EscBomba";
             series1.ChartArea = "ChartArea1";
@@ -599,7 +599,7 @@ namespace PumpConection
             series1.Legend = "Legend1";
             series1.Name = "Series1";
             this.CHART_EscBomba.Series.Add(series1);
-            this.CHART_EscBomba.Size = new Size(648, 410);
+            this.CHART_EscBomba.Size = new Size(628, 410);
             this.CHART_EscBomba.TabIndex = 8;
             this.CHART_EscBomba.Text = "CHART_EscBomba";
 
@@ -975,7 +975,7 @@ namespace PumpConection
             this.CHART_Desp.ChartAreas.Add(chartArea2);
             legend2.Name = "Legend1";
             this.CHART_Desp.Legends.Add(legend2);
-            this.CHART_Desp.Location = new Point(340, 64);
+            this.CHART_Desp.Location = new Point(360, 64);
             this.CHART_Desp.Margin = new Padding(4);
             this.CHART_Desp.Name = "CHART_Desp";
             series2.ChartArea = "ChartArea1";
@@ -983,7 +983,7 @@ namespace PumpConection
             series2.Legend = "Legend1";
             series2.Name = "Series1";
             this.CHART_Desp.Series.Add(series2);
-            this.CHART_Desp.Size = new Size(648, 380);
+            this.CHART_Desp.Size = new Size(628, 380);
             this.CHART_Desp.TabIndex = 9;
             this.CHART_Desp.Text = "CHART_Desp";
 
@@ -1174,7 +1174,7 @@ namespace PumpConection
             this.CHART_DosBaixa.ChartAreas.Add(chartArea3);
             legend3.Name = "Legend1";
             this.CHART_DosBaixa.Legends.Add(legend3);
-            this.CHART_DosBaixa.Location = new Point(340, 64);
+            this.CHART_DosBaixa.Location = new Point(360, 64);
             this.CHART_DosBaixa.Margin = new Padding(4);
             this.CHART_DosBaixa.Name = "CHART_DosBaixa";
             series3.ChartArea = "ChartArea1";
@@ -1182,7 +1182,7 @@ namespace PumpConection
             series3.Legend = "Legend1";
             series3.Name = "Series1";
             this.CHART_DosBaixa.Series.Add(series3);
-            this.CHART_DosBaixa.Size = new Size(648, 380);
+            this.CHART_DosBaixa.Size = new Size(628, 380);
             this.CHART_DosBaixa.TabIndex = 12;
             this.CHART_DosBaixa.Text = "CHART_DosBaixa";
 
@@ -1340,7 +1340,7 @@ namespace PumpConection
             this.CHART_DosAlta.ChartAreas.Add(chartArea4);
             legend4.Name = "Legend1";
             this.CHART_DosAlta.Legends.Add(legend4);
-            this.CHART_DosAlta.Location = new Point(340, 64);
+            this.CHART_DosAlta.Location = new Point(360, 64);
             this.CHART_DosAlta.Margin = new Padding(4);
             this.CHART_DosAlta.Name = "CHART_DosAlta";
             series4.ChartArea = "ChartArea1";
@@ -1348,7 +1348,7 @@ namespace PumpConection
             series4.Legend = "Legend1";
             series4.Name = "Series1";
             this.CHART_DosAlta.Series.Add(series4);
-            this.CHART_DosAlta.Size = new Size(648, 380);
+            this.CHART_DosAlta.Size = new Size(628, 380);
             this.CHART_DosAlta.TabIndex = 9;
             this.CHART_DosAlta.Text = "CHART_DosAlta";
 
@@ -1497,7 +1497,7 @@ namespace PumpConection
             this.CHART_Dren.ChartAreas.Add(chartArea5);
             legend5.Name = "Legend1";
             this.CHART_Dren.Legends.Add(legend5);
-            this.CHART_Dren.Location = new Point(340, 64);
+            this.CHART_Dren.Location = new Point(360, 64);
             this.CHART_Dren.Margin = new Padding(4);
             this.CHART_Dren.Name = "CHART_Dren";
             series5.ChartArea = "ChartArea1";
@@ -1505,7 +1505,7 @@ namespace PumpConection
             series5.Legend = "Legend1";
             series5.Name = "Series1";
             this.CHART_Dren.Series.Add(series5);
-            this.CHART_Dren.Size = new Size(648, 380);
+            this.CHART_Dren.Size = new Size(628, 380);
             this.CHART_Dren.TabIndex = 8;
             this.CHART_Dren.Text = "CHART_Dren";
 
@@ -1697,7 +1697,7 @@ namespace PumpConection
             this.CHART_EscSist.ChartAreas.Add(chartArea8);
             legend8.Name = "Legend1";
             this.CHART_EscSist.Legends.Add(legend8);
-            this.CHART_EscSist.Location = new Point(340, 64);
+            this.CHART_EscSist.Location = new Point(360, 64);
             this.CHART_EscSist.Margin = new Padding(4);
             this.CHART_EscSist.Name = "CHART_EscSist";
             series8.ChartArea = "ChartArea1";
@@ -1705,7 +1705,7 @@ namespace PumpConection
             series8.Legend = "Legend1";
             series8.Name = "Series1";
             this.CHART_EscSist.Series.Add(series8);
-            this.CHART_EscSist.Size = new Size(648, 380);
+            this.CHART_EscSist.Size = new Size(628, 380);
             this.CHART_EscSist.TabIndex = 3;
             this.CHART_EscSist.Text = "CHART_EscSist";
 
@@ -2174,7 +2174,7 @@ namespace PumpConection
             this.chart1.ChartAreas.Add(chartArea10);
             legend10.Name = "Legend1";
             this.chart1.Legends.Add(legend10);
-            this.chart1.Location = new Point(340, 64);
+            this.chart1.Location = new Point(360, 64);
             this.chart1.Margin = new Padding(4);
             this.chart1.Name = "chart1";
             series10.ChartArea = "ChartArea1";
@@ -2182,7 +2182,7 @@ namespace PumpConection
             series10.Legend = "Legend1";
             series10.Name = "Series1";
             this.chart1.Series.Add(series10);
-            this.chart1.Size = new Size(648, 380);
+            this.chart1.Size = new Size(628, 380);
             this.chart1.TabIndex = 8;
             this.chart1.Text = "chart1";
 
