@@ -1,13 +1,9 @@
-using BombaConect;
 using MigraDoc.DocumentObjectModel;
 using MigraDoc.DocumentObjectModel.Shapes;
 using MigraDoc.DocumentObjectModel.Tables;
 using MigraDoc.Rendering;
 using Newtonsoft.Json;
 using PdfSharp.Pdf;
-using PEFormaccionDatosUsers;
-using PumpConection.Database;
-using PumpConection.Components;
 using System;
 using System.IO.Ports;
 using System.Web;
