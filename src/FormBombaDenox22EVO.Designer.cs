@@ -342,7 +342,7 @@ namespace PumpConection
 
         private AGauge GGE_PressIdentificacao;
 
-        private System.IO.Ports.SerialPort SerialComPort = new System.IO.Ports.SerialPort();
+        private SerialPort SerialComPort = new SerialPort();
 
         public string SerialPortSelect = "AAA";
 
@@ -2816,7 +2816,7 @@ namespace PumpConection
                     else
                     {
                         CBx_SerialList.Items.Add("<--->");
-                        CBx_SerialList.SelectedIndex = 1;
+                        CBx_SerialList.SelectedIndex = 0;
                     }
                 }
             }

@@ -66,7 +66,8 @@ namespace PumpConection.Tests
     }
 
     /// <summary>
-    /// Denox 2.2 jobs through the form and TestesDenox22, as the operator runs them.
+    /// Denox 2.2 and Denox 2.2 EVO jobs through the form and TestesDenox22, as the operator runs
+    /// them.
     /// </summary>
     public class FormBombaDenox22Tests
     {
@@ -78,6 +79,7 @@ namespace PumpConection.Tests
         public static IEnumerable<object[]> Bombas => new[]
         {
             new object[] { typeof(FormBombaDenox22) },
+            new object[] { typeof(FormBombaDenox22EVO) },
         };
 
         static Form Novo(Type tipo)
