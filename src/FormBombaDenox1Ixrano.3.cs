@@ -8,9 +8,5 @@ namespace PumpConection
         /// Parameterless screen-update callback.
         /// </summary>
         private delegate void FuncDelegate();
-        /// <summary>
-        /// Hands pump-link data to the UI thread.
-        /// </summary>
-        private delegate void FuncDelegateTeste(string[] _ComunicData);
     }
 }
