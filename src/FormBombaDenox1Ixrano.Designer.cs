@@ -745,7 +745,7 @@ namespace PumpConection
             this.GGE_PressPreCircAr.BaseArcSweep = 270;
             this.GGE_PressPreCircAr.BaseArcWidth = 2;
             this.GGE_PressPreCircAr.GaugeAutoSize = false;
-            this.GGE_PressPreCircAr.Location = new Point(10, 58);
+            this.GGE_PressPreCircAr.Location = new Point(10, 60);
             this.GGE_PressPreCircAr.Margin = new Padding(4);
             this.GGE_PressPreCircAr.MaxValue = 10F;
             this.GGE_PressPreCircAr.MinValue = 0F;
@@ -775,14 +775,14 @@ namespace PumpConection
             this.GGE_PressPreCircAr.ScaleNumbersRotation = 0;
             this.GGE_PressPreCircAr.ScaleNumbersStartScaleLine = 0;
             this.GGE_PressPreCircAr.ScaleNumbersStepScaleLines = 1;
-            this.GGE_PressPreCircAr.Size = new Size(202, 198);
+            this.GGE_PressPreCircAr.Size = new Size(205, 180);
             this.GGE_PressPreCircAr.TabIndex = 1;
             this.GGE_PressPreCircAr.Text = "aGauge1";
             this.GGE_PressPreCircAr.Value = 0F;
 
             this.LBL_OkNOkPre.AutoSize = true;
             this.LBL_OkNOkPre.Font = new Font("Microsoft Sans Serif", 12.25f, FontStyle.Bold);
-            this.LBL_OkNOkPre.Location = new Point(214, 140);
+            this.LBL_OkNOkPre.Location = new Point(220, 140);
             this.LBL_OkNOkPre.Margin = new Padding(4, 0, 4, 0);
             this.LBL_OkNOkPre.Name = "LBL_OkNOkPre";
             this.LBL_OkNOkPre.Size = new Size(0, 20);
@@ -806,7 +806,7 @@ namespace PumpConection
             this.GGE_PressPosCircAr.BaseArcSweep = 270;
             this.GGE_PressPosCircAr.BaseArcWidth = 2;
             this.GGE_PressPosCircAr.GaugeAutoSize = false;
-            this.GGE_PressPosCircAr.Location = new Point(10, 272);
+            this.GGE_PressPosCircAr.Location = new Point(10, 276);
             this.GGE_PressPosCircAr.Margin = new Padding(4);
             this.GGE_PressPosCircAr.MaxValue = 10F;
             this.GGE_PressPosCircAr.MinValue = 0F;
@@ -836,14 +836,14 @@ namespace PumpConection
             this.GGE_PressPosCircAr.ScaleNumbersRotation = 0;
             this.GGE_PressPosCircAr.ScaleNumbersStartScaleLine = 0;
             this.GGE_PressPosCircAr.ScaleNumbersStepScaleLines = 1;
-            this.GGE_PressPosCircAr.Size = new Size(202, 198);
+            this.GGE_PressPosCircAr.Size = new Size(205, 180);
             this.GGE_PressPosCircAr.TabIndex = 4;
             this.GGE_PressPosCircAr.Text = "aGauge1";
             this.GGE_PressPosCircAr.Value = 0F;
 
             this.LBL_OkNOkPos.AutoSize = true;
             this.LBL_OkNOkPos.Font = new Font("Microsoft Sans Serif", 12.25f, FontStyle.Bold);
-            this.LBL_OkNOkPos.Location = new Point(214, 354);
+            this.LBL_OkNOkPos.Location = new Point(220, 356);
             this.LBL_OkNOkPos.Margin = new Padding(4, 0, 4, 0);
             this.LBL_OkNOkPos.Name = "LBL_OkNOkPos";
             this.LBL_OkNOkPos.Size = new Size(0, 20);
@@ -1007,7 +1007,7 @@ namespace PumpConection
             series2.Legend = "Legend1";
             series2.Name = "Series1";
             this.CHART_EscSist.Series.Add(series2);
-            this.CHART_EscSist.Size = new Size(670, 396);
+            this.CHART_EscSist.Size = new Size(670, 380);
             this.CHART_EscSist.TabIndex = 3;
             this.CHART_EscSist.Text = "CHART_EscSist";
 
@@ -1081,7 +1081,7 @@ namespace PumpConection
             this.GGE_PressEscBomb.ScaleNumbersRotation = 0;
             this.GGE_PressEscBomb.ScaleNumbersStartScaleLine = 0;
             this.GGE_PressEscBomb.ScaleNumbersStepScaleLines = 1;
-            this.GGE_PressEscBomb.Size = new Size(202, 198);
+            this.GGE_PressEscBomb.Size = new Size(205, 180);
             this.GGE_PressEscBomb.TabIndex = 1;
             this.GGE_PressEscBomb.Text = "aGauge1";
             this.GGE_PressEscBomb.Value = 0F;
@@ -1133,7 +1133,7 @@ namespace PumpConection
             series3.Legend = "Legend1";
             series3.Name = "Series1";
             this.CHART_EscBomba.Series.Add(series3);
-            this.CHART_EscBomba.Size = new Size(670, 396);
+            this.CHART_EscBomba.Size = new Size(670, 380);
             this.CHART_EscBomba.TabIndex = 5;
             this.CHART_EscBomba.Text = "CHART_EscBomba";
 
@@ -1212,14 +1212,14 @@ namespace PumpConection
             this.GGE_PressDesp.ScaleNumbersRotation = 0;
             this.GGE_PressDesp.ScaleNumbersStartScaleLine = 0;
             this.GGE_PressDesp.ScaleNumbersStepScaleLines = 1;
-            this.GGE_PressDesp.Size = new Size(202, 198);
+            this.GGE_PressDesp.Size = new Size(205, 180);
             this.GGE_PressDesp.TabIndex = 1;
             this.GGE_PressDesp.Text = "aGauge1";
             this.GGE_PressDesp.Value = 0F;
 
             this.LBL_PressDesp.AutoSize = true;
             this.LBL_PressDesp.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressDesp.Location = new Point(10, 266);
+            this.LBL_PressDesp.Location = new Point(10, 244);
             this.LBL_PressDesp.Margin = new Padding(4, 0, 4, 0);
             this.LBL_PressDesp.Name = "LBL_PressDesp";
             this.LBL_PressDesp.Size = new Size(149, 28);
@@ -1229,7 +1229,7 @@ namespace PumpConection
 
             this.LBL_RotDesp.AutoSize = true;
             this.LBL_RotDesp.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_RotDesp.Location = new Point(10, 293);
+            this.LBL_RotDesp.Location = new Point(10, 271);
             this.LBL_RotDesp.Margin = new Padding(4, 0, 4, 0);
             this.LBL_RotDesp.Name = "LBL_RotDesp";
             this.LBL_RotDesp.Size = new Size(85, 28);
@@ -1239,7 +1239,7 @@ namespace PumpConection
 
             this.LBL_CorrDesp.AutoSize = true;
             this.LBL_CorrDesp.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_CorrDesp.Location = new Point(10, 320);
+            this.LBL_CorrDesp.Location = new Point(10, 298);
             this.LBL_CorrDesp.Margin = new Padding(4, 0, 4, 0);
             this.LBL_CorrDesp.Name = "LBL_CorrDesp";
             this.LBL_CorrDesp.Size = new Size(138, 28);
@@ -1249,7 +1249,7 @@ namespace PumpConection
 
             this.LBL_DesPressInicial.AutoSize = true;
             this.LBL_DesPressInicial.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_DesPressInicial.Location = new Point(10, 347);
+            this.LBL_DesPressInicial.Location = new Point(10, 325);
             this.LBL_DesPressInicial.Margin = new Padding(4, 0, 4, 0);
             this.LBL_DesPressInicial.Name = "LBL_DesPressInicial";
             this.LBL_DesPressInicial.Size = new Size(171, 28);
@@ -1259,7 +1259,7 @@ namespace PumpConection
 
             this.LBL_DesPressFinal.AutoSize = true;
             this.LBL_DesPressFinal.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_DesPressFinal.Location = new Point(10, 374);
+            this.LBL_DesPressFinal.Location = new Point(10, 352);
             this.LBL_DesPressFinal.Margin = new Padding(4, 0, 4, 0);
             this.LBL_DesPressFinal.Name = "LBL_DesPressFinal";
             this.LBL_DesPressFinal.Size = new Size(149, 28);
@@ -1269,7 +1269,7 @@ namespace PumpConection
 
             this.LBL_DesPressMedia.AutoSize = true;
             this.LBL_DesPressMedia.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_DesPressMedia.Location = new Point(10, 401);
+            this.LBL_DesPressMedia.Location = new Point(10, 379);
             this.LBL_DesPressMedia.Margin = new Padding(4, 0, 4, 0);
             this.LBL_DesPressMedia.Name = "LBL_DesPressMedia";
             this.LBL_DesPressMedia.Size = new Size(224, 28);
@@ -1293,7 +1293,7 @@ namespace PumpConection
             series4.Legend = "Legend1";
             series4.Name = "Series1";
             this.CHART_Desp.Series.Add(series4);
-            this.CHART_Desp.Size = new Size(670, 396);
+            this.CHART_Desp.Size = new Size(670, 380);
             this.CHART_Desp.TabIndex = 8;
             this.CHART_Desp.Text = "CHART_Desp";
 
@@ -1388,14 +1388,14 @@ namespace PumpConection
             this.GGE_PressDosAlta.ScaleNumbersRotation = 0;
             this.GGE_PressDosAlta.ScaleNumbersStartScaleLine = 0;
             this.GGE_PressDosAlta.ScaleNumbersStepScaleLines = 1;
-            this.GGE_PressDosAlta.Size = new Size(202, 198);
+            this.GGE_PressDosAlta.Size = new Size(205, 180);
             this.GGE_PressDosAlta.TabIndex = 1;
             this.GGE_PressDosAlta.Text = "aGauge1";
             this.GGE_PressDosAlta.Value = 0F;
 
             this.LBL_PressDosAlta.AutoSize = true;
             this.LBL_PressDosAlta.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressDosAlta.Location = new Point(10, 266);
+            this.LBL_PressDosAlta.Location = new Point(10, 244);
             this.LBL_PressDosAlta.Margin = new Padding(4, 0, 4, 0);
             this.LBL_PressDosAlta.Name = "LBL_PressDosAlta";
             this.LBL_PressDosAlta.Size = new Size(149, 28);
@@ -1405,7 +1405,7 @@ namespace PumpConection
 
             this.LBL_RotDosAlta.AutoSize = true;
             this.LBL_RotDosAlta.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_RotDosAlta.Location = new Point(10, 293);
+            this.LBL_RotDosAlta.Location = new Point(10, 271);
             this.LBL_RotDosAlta.Margin = new Padding(4, 0, 4, 0);
             this.LBL_RotDosAlta.Name = "LBL_RotDosAlta";
             this.LBL_RotDosAlta.Size = new Size(85, 28);
@@ -1415,7 +1415,7 @@ namespace PumpConection
 
             this.LBL_CorrDosAlta.AutoSize = true;
             this.LBL_CorrDosAlta.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_CorrDosAlta.Location = new Point(10, 320);
+            this.LBL_CorrDosAlta.Location = new Point(10, 298);
             this.LBL_CorrDosAlta.Margin = new Padding(4, 0, 4, 0);
             this.LBL_CorrDosAlta.Name = "LBL_CorrDosAlta";
             this.LBL_CorrDosAlta.Size = new Size(138, 28);
@@ -1425,7 +1425,7 @@ namespace PumpConection
 
             this.LBL_PressArPreDosAlta.AutoSize = true;
             this.LBL_PressArPreDosAlta.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressArPreDosAlta.Location = new Point(10, 347);
+            this.LBL_PressArPreDosAlta.Location = new Point(10, 325);
             this.LBL_PressArPreDosAlta.Margin = new Padding(4, 0, 4, 0);
             this.LBL_PressArPreDosAlta.Name = "LBL_PressArPreDosAlta";
             this.LBL_PressArPreDosAlta.Size = new Size(192, 28);
@@ -1435,7 +1435,7 @@ namespace PumpConection
 
             this.LBL_PressArPosDosAlta.AutoSize = true;
             this.LBL_PressArPosDosAlta.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressArPosDosAlta.Location = new Point(10, 374);
+            this.LBL_PressArPosDosAlta.Location = new Point(10, 352);
             this.LBL_PressArPosDosAlta.Margin = new Padding(4, 0, 4, 0);
             this.LBL_PressArPosDosAlta.Name = "LBL_PressArPosDosAlta";
             this.LBL_PressArPosDosAlta.Size = new Size(192, 28);
@@ -1445,7 +1445,7 @@ namespace PumpConection
 
             this.LBL_InjDosAlta.AutoSize = true;
             this.LBL_InjDosAlta.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_InjDosAlta.Location = new Point(10, 401);
+            this.LBL_InjDosAlta.Location = new Point(10, 379);
             this.LBL_InjDosAlta.Margin = new Padding(4, 0, 4, 0);
             this.LBL_InjDosAlta.Name = "LBL_InjDosAlta";
             this.LBL_InjDosAlta.Size = new Size(128, 28);
@@ -1455,7 +1455,7 @@ namespace PumpConection
 
             this.LBL_ValvArDosAlta.AutoSize = true;
             this.LBL_ValvArDosAlta.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_ValvArDosAlta.Location = new Point(10, 428);
+            this.LBL_ValvArDosAlta.Location = new Point(10, 406);
             this.LBL_ValvArDosAlta.Margin = new Padding(4, 0, 4, 0);
             this.LBL_ValvArDosAlta.Name = "LBL_ValvArDosAlta";
             this.LBL_ValvArDosAlta.Size = new Size(192, 28);
@@ -1479,7 +1479,7 @@ namespace PumpConection
             series5.Legend = "Legend1";
             series5.Name = "Series1";
             this.CHART_DosAlta.Series.Add(series5);
-            this.CHART_DosAlta.Size = new Size(670, 396);
+            this.CHART_DosAlta.Size = new Size(670, 380);
             this.CHART_DosAlta.TabIndex = 9;
             this.CHART_DosAlta.Text = "CHART_DosAlta";
 
@@ -1572,14 +1572,14 @@ namespace PumpConection
             this.GGE_PressDosBaixa.ScaleNumbersRotation = 0;
             this.GGE_PressDosBaixa.ScaleNumbersStartScaleLine = 0;
             this.GGE_PressDosBaixa.ScaleNumbersStepScaleLines = 1;
-            this.GGE_PressDosBaixa.Size = new Size(202, 198);
+            this.GGE_PressDosBaixa.Size = new Size(205, 180);
             this.GGE_PressDosBaixa.TabIndex = 1;
             this.GGE_PressDosBaixa.Text = "aGauge1";
             this.GGE_PressDosBaixa.Value = 0F;
 
             this.LBL_PressDosBaixa.AutoSize = true;
             this.LBL_PressDosBaixa.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressDosBaixa.Location = new Point(10, 266);
+            this.LBL_PressDosBaixa.Location = new Point(10, 244);
             this.LBL_PressDosBaixa.Margin = new Padding(4, 0, 4, 0);
             this.LBL_PressDosBaixa.Name = "LBL_PressDosBaixa";
             this.LBL_PressDosBaixa.Size = new Size(149, 28);
@@ -1589,7 +1589,7 @@ namespace PumpConection
 
             this.LBL_RotDosBaixa.AutoSize = true;
             this.LBL_RotDosBaixa.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_RotDosBaixa.Location = new Point(10, 293);
+            this.LBL_RotDosBaixa.Location = new Point(10, 271);
             this.LBL_RotDosBaixa.Margin = new Padding(4, 0, 4, 0);
             this.LBL_RotDosBaixa.Name = "LBL_RotDosBaixa";
             this.LBL_RotDosBaixa.Size = new Size(85, 28);
@@ -1599,7 +1599,7 @@ namespace PumpConection
 
             this.LBL_CorrDosBaixa.AutoSize = true;
             this.LBL_CorrDosBaixa.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_CorrDosBaixa.Location = new Point(10, 320);
+            this.LBL_CorrDosBaixa.Location = new Point(10, 298);
             this.LBL_CorrDosBaixa.Margin = new Padding(4, 0, 4, 0);
             this.LBL_CorrDosBaixa.Name = "LBL_CorrDosBaixa";
             this.LBL_CorrDosBaixa.Size = new Size(138, 28);
@@ -1609,7 +1609,7 @@ namespace PumpConection
 
             this.LBL_PressArPreDosBaixa.AutoSize = true;
             this.LBL_PressArPreDosBaixa.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressArPreDosBaixa.Location = new Point(10, 347);
+            this.LBL_PressArPreDosBaixa.Location = new Point(10, 325);
             this.LBL_PressArPreDosBaixa.Margin = new Padding(4, 0, 4, 0);
             this.LBL_PressArPreDosBaixa.Name = "LBL_PressArPreDosBaixa";
             this.LBL_PressArPreDosBaixa.Size = new Size(192, 28);
@@ -1619,7 +1619,7 @@ namespace PumpConection
 
             this.LBL_PressArPosDosBaixa.AutoSize = true;
             this.LBL_PressArPosDosBaixa.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressArPosDosBaixa.Location = new Point(10, 374);
+            this.LBL_PressArPosDosBaixa.Location = new Point(10, 352);
             this.LBL_PressArPosDosBaixa.Margin = new Padding(4, 0, 4, 0);
             this.LBL_PressArPosDosBaixa.Name = "LBL_PressArPosDosBaixa";
             this.LBL_PressArPosDosBaixa.Size = new Size(192, 28);
@@ -1629,7 +1629,7 @@ namespace PumpConection
 
             this.LBL_InjDosBaixa.AutoSize = true;
             this.LBL_InjDosBaixa.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_InjDosBaixa.Location = new Point(10, 401);
+            this.LBL_InjDosBaixa.Location = new Point(10, 379);
             this.LBL_InjDosBaixa.Margin = new Padding(4, 0, 4, 0);
             this.LBL_InjDosBaixa.Name = "LBL_InjDosBaixa";
             this.LBL_InjDosBaixa.Size = new Size(128, 28);
@@ -1639,7 +1639,7 @@ namespace PumpConection
 
             this.LBL_ValvArDosBaixa.AutoSize = true;
             this.LBL_ValvArDosBaixa.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_ValvArDosBaixa.Location = new Point(10, 428);
+            this.LBL_ValvArDosBaixa.Location = new Point(10, 406);
             this.LBL_ValvArDosBaixa.Margin = new Padding(4, 0, 4, 0);
             this.LBL_ValvArDosBaixa.Name = "LBL_ValvArDosBaixa";
             this.LBL_ValvArDosBaixa.Size = new Size(192, 28);
@@ -1663,7 +1663,7 @@ namespace PumpConection
             series6.Legend = "Legend1";
             series6.Name = "Series1";
             this.CHART_DosBaixa.Series.Add(series6);
-            this.CHART_DosBaixa.Size = new Size(670, 396);
+            this.CHART_DosBaixa.Size = new Size(670, 380);
             this.CHART_DosBaixa.TabIndex = 9;
             this.CHART_DosBaixa.Text = "CHART_DosBaixa";
 
@@ -1741,14 +1741,14 @@ namespace PumpConection
             this.GGE_PressDren.ScaleNumbersRotation = 0;
             this.GGE_PressDren.ScaleNumbersStartScaleLine = 0;
             this.GGE_PressDren.ScaleNumbersStepScaleLines = 1;
-            this.GGE_PressDren.Size = new Size(202, 198);
+            this.GGE_PressDren.Size = new Size(205, 180);
             this.GGE_PressDren.TabIndex = 1;
             this.GGE_PressDren.Text = "aGauge1";
             this.GGE_PressDren.Value = 0F;
 
             this.LBL_PressDren.AutoSize = true;
             this.LBL_PressDren.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressDren.Location = new Point(10, 266);
+            this.LBL_PressDren.Location = new Point(10, 244);
             this.LBL_PressDren.Margin = new Padding(4, 0, 4, 0);
             this.LBL_PressDren.Name = "LBL_PressDren";
             this.LBL_PressDren.Size = new Size(149, 28);
@@ -1758,7 +1758,7 @@ namespace PumpConection
 
             this.LBL_RotDren.AutoSize = true;
             this.LBL_RotDren.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_RotDren.Location = new Point(10, 293);
+            this.LBL_RotDren.Location = new Point(10, 271);
             this.LBL_RotDren.Margin = new Padding(4, 0, 4, 0);
             this.LBL_RotDren.Name = "LBL_RotDren";
             this.LBL_RotDren.Size = new Size(85, 28);
@@ -1768,7 +1768,7 @@ namespace PumpConection
 
             this.LBL_CorrDren.AutoSize = true;
             this.LBL_CorrDren.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_CorrDren.Location = new Point(10, 320);
+            this.LBL_CorrDren.Location = new Point(10, 298);
             this.LBL_CorrDren.Margin = new Padding(4, 0, 4, 0);
             this.LBL_CorrDren.Name = "LBL_CorrDren";
             this.LBL_CorrDren.Size = new Size(138, 28);
@@ -1778,7 +1778,7 @@ namespace PumpConection
 
             this.LBL_PressArPreDren.AutoSize = true;
             this.LBL_PressArPreDren.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressArPreDren.Location = new Point(10, 347);
+            this.LBL_PressArPreDren.Location = new Point(10, 325);
             this.LBL_PressArPreDren.Margin = new Padding(4, 0, 4, 0);
             this.LBL_PressArPreDren.Name = "LBL_PressArPreDren";
             this.LBL_PressArPreDren.Size = new Size(192, 28);
@@ -1788,7 +1788,7 @@ namespace PumpConection
 
             this.LBL_PressArPosDren.AutoSize = true;
             this.LBL_PressArPosDren.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_PressArPosDren.Location = new Point(10, 374);
+            this.LBL_PressArPosDren.Location = new Point(10, 352);
             this.LBL_PressArPosDren.Margin = new Padding(4, 0, 4, 0);
             this.LBL_PressArPosDren.Name = "LBL_PressArPosDren";
             this.LBL_PressArPosDren.Size = new Size(192, 28);
@@ -1798,7 +1798,7 @@ namespace PumpConection
 
             this.LBL_ValvPurgaDren.AutoSize = true;
             this.LBL_ValvPurgaDren.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_ValvPurgaDren.Location = new Point(10, 401);
+            this.LBL_ValvPurgaDren.Location = new Point(10, 379);
             this.LBL_ValvPurgaDren.Margin = new Padding(4, 0, 4, 0);
             this.LBL_ValvPurgaDren.Name = "LBL_ValvPurgaDren";
             this.LBL_ValvPurgaDren.Size = new Size(224, 28);
@@ -1808,7 +1808,7 @@ namespace PumpConection
 
             this.LBL_ValvArDren.AutoSize = true;
             this.LBL_ValvArDren.Font = new Font("Microsoft Sans Serif", 14.25f);
-            this.LBL_ValvArDren.Location = new Point(10, 428);
+            this.LBL_ValvArDren.Location = new Point(10, 406);
             this.LBL_ValvArDren.Margin = new Padding(4, 0, 4, 0);
             this.LBL_ValvArDren.Name = "LBL_ValvArDren";
             this.LBL_ValvArDren.Size = new Size(192, 28);
@@ -1832,7 +1832,7 @@ namespace PumpConection
             series7.Legend = "Legend1";
             series7.Name = "Series1";
             this.CHART_Dren.Series.Add(series7);
-            this.CHART_Dren.Size = new Size(670, 396);
+            this.CHART_Dren.Size = new Size(670, 380);
             this.CHART_Dren.TabIndex = 9;
             this.CHART_Dren.Text = "CHART_Dren";
 
