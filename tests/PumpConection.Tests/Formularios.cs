@@ -3,6 +3,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
+// ResponderDialogos answers every open modal form of the process, so tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PumpConection.Tests
 {
     /// <summary>
