@@ -3,7 +3,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
-// ResponderDialogos answers every open modal form of the process, so tests run one at a time.
+// ResponderDialogos answers every modal form of the process, and the forms share one settings
+// file: test classes run one at a time.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace PumpConection.Tests
