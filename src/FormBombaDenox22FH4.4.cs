@@ -1,7 +1,5 @@
 using PumpConection;
 
-using SecondaryWindow;
-
 using System.Drawing.Drawing2D;
 using System.IO.Ports;
 using System.Runtime.CompilerServices;

@@ -15,9 +15,7 @@ namespace PumpConection
     public partial class FormBombaDenox22FH4 : Form {
 
         Color OriginalColor;
-        private delegate void FuncDelegate();
         private FuncDelegate Delegado;
-        private delegate void FuncDelegateTeste(string[] msg);
         private FuncDelegateTeste DelegadoDeTeste;
 
         //Codigo que a bomba manda quando o teste termina
@@ -522,7 +520,7 @@ namespace PumpConection
                     if (ports.Length != 0) CBx_SerialList.SelectedIndex = 0;
                     else {
                         CBx_SerialList.Items.Add("<--->");
-                        CBx_SerialList.SelectedIndex = 1;
+                        CBx_SerialList.SelectedIndex = 0;
                     }
                 }
             } catch { }
@@ -566,8 +564,9 @@ namespace PumpConection
                 try {
                     SerialPortSelect = CBx_SerialList.Text;
                     SerialComPort.PortName = SerialPortSelect;
-                    // The handler is attached each time this runs, before the remaining settings
-                    // are applied.
+                    // The handler is removed and attached again each time this runs, so only one
+                    // stays, before the remaining settings are applied.
+                    SerialComPort.DataReceived -= new SerialDataReceivedEventHandler(SerialComPort_DataReceived);
                     SerialComPort.DataReceived += new SerialDataReceivedEventHandler(SerialComPort_DataReceived);
                     // Port settings are kept as strings and parsed here: 9600 baud, 8 data bits,
                     // no parity, one stop bit, no handshake.

@@ -1,4 +1,3 @@
-using PumpConection.HydraulicPumpsUI;
 using System;
 using System.Collections.Generic;
 
