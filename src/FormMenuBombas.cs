@@ -22,12 +22,12 @@ namespace PumpConection
                 .Where(t => t.IsSubclassOf(typeof(Form)) && !t.IsAbstract && t.GetMethod("SetSerialPort") != null)
                 .OrderBy(t => t.Name))
             {
-                Button botao = new Button { Name = tipo.Name, Text = tipo.Name.Replace("FormBomba", "").Replace("Form", ""), Width = 260, Height = 36 };
+                Button botao = new Button { Name = tipo.Name, Text = tipo.Name.Substring("Form".Length), Width = 260, Height = 36 };
                 botao.Click += (sender, e) => AbrirBomba(tipo);
                 painel.Controls.Add(botao);
             }
             Controls.Add(painel);
-            ClientSize = new System.Drawing.Size(280, 480);
+            ClientSize = new System.Drawing.Size(560, 520);
         }
 
         private void AbrirBomba(Type tipo)
