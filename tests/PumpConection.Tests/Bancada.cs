@@ -37,14 +37,15 @@ namespace PumpConection.Tests
         }
 
         /// <summary>
-        /// Puts the port in the form's list and connects as the operator would.
+        /// Puts the port in the form's list and connects as the operator would (conectar: the
+        /// form's connect method, for a form without StartSerialCOM).
         /// </summary>
-        public void Conectar(Form form, string lista = "CBx_SerialList")
+        public void Conectar(Form form, string lista = "CBx_SerialList", string conectar = "StartSerialCOM")
         {
             ComboBox portas = (ComboBox)form.Controls.Find(lista, true)[0];
             portas.Items.Add(Porta);
             portas.SelectedItem = Porta;
-            form.Chamar("StartSerialCOM");
+            form.Chamar(conectar);
         }
 
         public void Enviar(string texto)

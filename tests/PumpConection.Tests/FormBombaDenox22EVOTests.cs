@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using Xunit;
 using static PumpConection.Tests.FormBombaDenox22Tests;
 
@@ -20,19 +19,17 @@ namespace PumpConection.Tests
         {
             // Performance pressure, dosing pressure, quantity, the two verdicts.
             foreach (var caso in new[] { Tuple.Create("9.0", "9.0", 126, "APROVADO", "APROVADO"), Tuple.Create("8.99", "8.9", 154, "REPROVADO", "APROVADO"), Tuple.Create("9.6", "9.3", 125, "APROVADO", "REPROVADO"), Tuple.Create("9.6", "9.3", 155, "APROVADO", "REPROVADO") })
-            {
-                using (Form form = new FormBombaDenox22EVO())
+                NaBancada(typeof(FormBombaDenox22EVO), (form, bancada) =>
                 {
-                    var bancada = Iniciar(form, "BTN_TesteDesempenho");
-                    bancada.Enviar(form, "[AD6:" + caso.Item1 + "]");
+                    Iniciar(form, bancada, "BTN_TesteDesempenho");
+                    Enviar(form, bancada, "[AD6:" + caso.Item1 + "]");
                     Assert.Equal(caso.Item4, Veredito(Fim(form, bancada)));
 
-                    bancada = Iniciar(form, "BTN_TesteDosagemAlta");
-                    bancada.Enviar(form, "[AD6:" + caso.Item2 + "]");
+                    Iniciar(form, bancada, "BTN_TesteDosagemAlta");
+                    Enviar(form, bancada, "[AD6:" + caso.Item2 + "]");
                     Assert.Equal(float.Parse(caso.Item2, System.Globalization.CultureInfo.InvariantCulture) >= 9, form.Campo<TestTimer>("ClockDosagem").Ticking);
                     Assert.Equal(caso.Item5, Veredito(Fim(form, bancada, Responder(caso.Item3))));
-                }
-            }
+                });
         }
     }
 }
