@@ -83,6 +83,7 @@ namespace PumpConection
         private const char msgTesteDenox21VolvoApagaMemoria = 'I';
         private const char msgTesteDenox21VolvoDesempenho = 'K';
         private const char msgTesteDenox21VolvoDosagem = 'L';
+        private const char msgTesteDenox21VolvoSensores = 'V';
 
         //  DENOX2.1 IVECO
         //Identificacao
@@ -219,6 +220,7 @@ namespace PumpConection
         public static char Denox21VolvoApagaMemoria { get { return msgTesteDenox21VolvoApagaMemoria; } }
         public static char Denox21VolvoDesempenho { get { return msgTesteDenox21VolvoDesempenho; } }
         public static char Denox21VolvoDosagem { get { return msgTesteDenox21VolvoDosagem; } }
+        public static char Denox21VolvoSensores { get { return msgTesteDenox21VolvoSensores; } }
 
         //DENOX2.1 IVECO
         //Identificacao

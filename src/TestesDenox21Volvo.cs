@@ -1,4 +1,3 @@
-using MathExpression.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

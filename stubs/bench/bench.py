@@ -272,6 +272,9 @@ KINDS = {
                        ('AD33', '199')]),
     'emitec_dosagem': K('Emitec dosing: status dosing on, injecting', 60, pump(8.5, 1800, 2.2),
                         [('AD30', '198'), ('AD31', '67'), ('AD32', '7'), ('AD33', '198')]),
+    'sens_volvo': K('Volvo sensors: gas pre C, level %, gas post C, tank C', 30,
+                    [('AD8', temp(180, 240, 30)), ('AD10', P((0, 72), (30, 71), noise=0.2, nd=1)),
+                     ('AD9', temp(170, 230, 30)), ('AD11', temp(24, 25, 30))]),
 }
 
 # Command byte -> kind. Chars are sent as ASCII; 'Á' arrives as the raw byte 0xC1. The numeric
@@ -303,6 +306,7 @@ COMMANDS = {
     200: 'lv_vacuo', 201: 'lv_pressurizacao',
     # Denox 2.1 Volvo.
     'H': 'falhas', 'D': 'volvo_ident', 'N': 'd1_escorva_sist', 'I': 'apagar', 'K': 'o_desempenho', 'L': 'o_dosagem',
+    'V': 'sens_volvo',  # sensors (MsgsTeste Denox21VolvoSensores)
     # Denox 2.1 Iveco.
     'e': 'o_escorva', 'z': 'o_desempenho', 'v': 'sens_iveco', 'w': 'injetor', 'x': 'varpress', 't': 'valvula',
     'u': 'o_dosagem',

@@ -1,0 +1,51 @@
+using System.Linq;
+using Xunit;
+
+namespace PumpConection.Tests
+{
+    public class FormBombaDenox21VolvoTests
+    {
+        [Theory]
+        [InlineData("Identificação", 'D', "[AD34:VOLVO]", "LBL_Identificacao", "Fabricante: VOLVO")]
+        [InlineData("Sensores", 'V', "[AD9:201]", "LBL_TempGasesPos", "Temp. gases pós: 201")]
+        [InlineData("Purga", 'N', "[AD39:2395]", "LBL_Rotacao", "Rotação: 2395")]
+        [InlineData("Desempenho", 'K', "[AD6:9.47]", "LBL_Pressao", "Pressão (bar): 9.47")]
+        [InlineData("Dosagem", 'L', "[AD40:2.24]", "LBL_Corrente", "Corrente (A): 2.24")]
+        [InlineData("Ler Falhas", 'H', "[AD38:Valvula de ar]", "LBL_Falhas", "Falhas: Valvula de ar")]
+        public void Cada_teste_envia_o_seu_codigo_e_mostra_a_leitura(string teste, char codigo, string quadro, string rotulo, string esperado)
+        {
+            using (Bancada bancada = new Bancada())
+            using (FormBombaDenox21Volvo form = new FormBombaDenox21Volvo())
+            {
+                form.Show();
+                bancada.Conectar(form);
+                form.Controls.Find(teste, true)[0].Clicar();
+                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+                Assert.Equal((byte)codigo, bancada.Recebido().Last());
+
+                bancada.Enviar(quadro);
+                Bancada.Esperar(() => form.Controls.Find(rotulo, true)[0].Text == esperado);
+                Assert.Equal(esperado, form.Controls.Find(rotulo, true)[0].Text);
+            }
+        }
+
+        [Fact]
+        public void Virgula_decimal_e_lida_e_valor_nao_numerico_e_descartado()
+        {
+            using (Bancada bancada = new Bancada())
+            using (FormBombaDenox21Volvo form = new FormBombaDenox21Volvo())
+            {
+                form.Show();
+                bancada.Conectar(form);
+                form.Controls.Find(Traducao.Termos.Desempenho(), true)[0].Clicar();
+                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+                bancada.Enviar("[AD6:9,5]");
+                Bancada.Esperar(() => form.Controls.Find("LBL_Pressao", true)[0].Text != "");
+                bancada.Enviar("[AD6:erro][AD40:2.3]");
+                Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");
+
+                Assert.Equal("Pressão (bar): 9.5", form.Controls.Find("LBL_Pressao", true)[0].Text);
+            }
+        }
+    }
+}
