@@ -1,4 +1,3 @@
-using MathExpression.Extensions;
 using PumpConection;
 using PumpConection.Properties;
 using System;
