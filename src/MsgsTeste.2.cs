@@ -113,6 +113,7 @@ namespace PumpConection
 
         private const char mgsTesteBradetoFase2Operacao = '5';
         private const char mgsTesteBradetoFase2Calibracao = '6';
+        private const char mgsTesteBradetoFase2Desempenho = 'Z';
       
         //  DENOX2.2 e 4.1 
         //Identificacao
@@ -238,6 +239,7 @@ namespace PumpConection
         public static char MgsTesteBradetoFase2Drenag { get { return MgsTesteBradetoFase2Drenagem; } }
         public static char MgsTesteBradetoFase2Calibracao{ get { return mgsTesteBradetoFase2Calibracao; } }
         public static char MgsTesteBradetoFase2Operacao { get { return mgsTesteBradetoFase2Operacao; } }
+        public static char MgsTesteBradetoFase2Desempenho { get { return mgsTesteBradetoFase2Desempenho; } }
         //Falha
         public static char MgsTesteBradetoFase2Falhas { get { return mgsTesteBradetoFase2Falhas; } }
         //Identificacao

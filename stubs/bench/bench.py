@@ -275,6 +275,8 @@ KINDS = {
     'sens_volvo': K('Volvo sensors: gas pre C, level %, gas post C, tank C', 30,
                     [('AD8', temp(180, 240, 30)), ('AD10', P((0, 72), (30, 71), noise=0.2, nd=1)),
                      ('AD9', temp(170, 230, 30)), ('AD11', temp(24, 25, 30))]),
+    'mf2_desempenho': K('Bradeto fase 2 performance: 9.7 bar, 1100 rpm, AD60 start / AD61 end pressure', 45,
+                        pump(9.7, 1100, 2.3), marks(((0, 9.7), (-3, 9.6)), 10)),
 }
 
 # Command byte -> kind. Chars are sent as ASCII; 'Á' arrives as the raw byte 0xC1. The numeric
@@ -312,7 +314,7 @@ COMMANDS = {
     'u': 'o_dosagem',
     # Bradeto fase 2 (MF2).
     '2': 'mf2_ident', '3': 'falhas', '4': 'apagar', 'Q': 'mf2_bomba', 'O': 'd1_drenagem', '5': 'mf2_bomba',
-    '6': 'mf2_bomba',
+    '6': 'mf2_bomba', 'Z': 'mf2_desempenho',  # 'Z': performance (MsgsTeste MgsTesteBradetoFase2Desempenho)
     # Tenneco, Bluetec, Emitec.
     'o': 'o_desempenho', 'q': 'injetor', 'R': 'o_escorva', 'r': 'o_dosagem', 'J': 'o_dosagem',
     'l': 'o_desempenho', 'm': 'injetor', 'n': 'o_dosagem', 'M': 'o_escorva',

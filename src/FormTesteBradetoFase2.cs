@@ -1,0 +1,83 @@
+using System.Linq;
+using System.Windows.Forms;
+
+namespace PumpConection
+{
+    /// <summary>
+    /// Bradeto fase 2 pump screen: the tests TestesBradetoFase2 reads and the readings it hands back.
+    /// </summary>
+    public class FormTesteBradetoFase2 : FormBombaBase
+    {
+        TestesBradetoFase2 testes = new TestesBradetoFase2();
+        Label LBL_Identificacao, LBL_Falhas, LBL_Preparacao, LBL_Pressao, LBL_Rotacao, LBL_Corrente, LBL_PressaoFinal, LBL_PressaoInicial;
+        string[] identificacao = { "", "", "", "", "", "" };
+
+        public FormTesteBradetoFase2()
+        {
+            Text = "Bradeto Fase 2";
+            testes.UiTeste = this;
+            LBL_Identificacao = Leitura("LBL_Identificacao");
+            LBL_Falhas = Leitura("LBL_Falhas");
+            LBL_Preparacao = Leitura("LBL_Preparacao");
+            LBL_Pressao = Leitura("LBL_Pressao");
+            LBL_Rotacao = Leitura("LBL_Rotacao");
+            LBL_Corrente = Leitura("LBL_Corrente");
+            LBL_PressaoInicial = Leitura("LBL_PressaoInicial");
+            LBL_PressaoFinal = Leitura("LBL_PressaoFinal");
+            AdicionarTeste(Traducao.Termos.Identificacao(), MsgsTeste.MgsTesteBradetoFase2Identificacao, testes.Identificacao, NovoTeste);
+            AdicionarTeste(Traducao.Termos.LerFalhas(), MsgsTeste.MgsTesteBradetoFase2Falhas, testes.FalhasLeitura, NovoTeste);
+            AdicionarTeste(Traducao.Termos.Desempenho(), MsgsTeste.MgsTesteBradetoFase2Desempenho, testes.Desempenho, NovoTeste);
+            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.MgsTesteBradetoFase2DosagemAlta, testes.DosagemBaixa, NovoTeste);
+            AdicionarTeste(Traducao.Termos.PreparacaoDoSistema(), MsgsTeste.MgsTesteBradetoFase2Operacao, testes.Operacao, NovoTeste);
+            AdicionarTeste(Traducao.Termos.Calibracao(), MsgsTeste.MgsTesteBradetoFase2Calibracao, testes.Calibracao, NovoTeste);
+        }
+
+        private void NovoTeste()
+        {
+            testes.ResetValues();
+            testes.NewTest();
+        }
+
+        /// <summary>
+        /// Each call fills one of the six slots; an empty slot keeps what the label shows.
+        /// </summary>
+        public void UpdateIdentificacao(string[] data)
+        {
+            for (int i = 0; i < identificacao.Length && i < data.Length; i++)
+                if (data[i] != "") identificacao[i] = data[i];
+            LBL_Identificacao.Text = string.Join("\n", identificacao.Where(texto => texto != ""));
+        }
+
+        public void UpdateFalhas(string falha)
+        {
+            LBL_Falhas.Text = Traducao.Termos.FalhasDoisPontos() + falha;
+        }
+
+        public void UpdatePreparaccao(string estado)
+        {
+            LBL_Preparacao.Text = Traducao.Termos.PreparacaoDoSistema() + ": " + estado;
+        }
+
+        public void UpdateDesempenho(float pressao, float rotacao, float corrente, float pressaoFinal, float pressaoInicial)
+        {
+            Mostrar3(pressao, rotacao, corrente);
+            Mostrar(LBL_PressaoFinal, Traducao.Termos.PressaoFinal() + " (bar): ", SemValor(pressaoFinal));
+            Mostrar(LBL_PressaoInicial, Traducao.Termos.PressaoInicial() + " (bar): ", SemValor(pressaoInicial));
+        }
+
+        public void UpdateDosagem(float pressao, float rotacao, float corrente) => Mostrar3(pressao, rotacao, corrente);
+        public void UpdateCalibracao(float pressao, float rotacao, float corrente) => Mostrar3(pressao, rotacao, corrente);
+
+        private void Mostrar3(float pressao, float rotacao, float corrente)
+        {
+            Mostrar(LBL_Pressao, Traducao.Termos.PressaoBar(), SemValor(pressao));
+            Mostrar(LBL_Rotacao, Traducao.Termos.RotacaoDoisPontos(), SemValor(rotacao));
+            Mostrar(LBL_Corrente, Traducao.Termos.CorrenteA(), SemValor(corrente));
+        }
+
+        /// <summary>
+        /// TestesBradetoFase2 marks "no new value" with 99999, as the Denox 2.2 screens do.
+        /// </summary>
+        private static float SemValor(float valor) => valor == 99999 ? 9999 : valor;
+    }
+}
