@@ -28,9 +28,11 @@ namespace PumpConection.Tests
             SetDirectoryFiles.StartDirectorys();
             if (GlobalFontSettings.FallbackFontResolver == null)
                 GlobalFontSettings.FallbackFontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
-            var antes = Directory.GetFiles("C:/Hybrid/Relatorios");
+            System.DateTime inicio = System.DateTime.Now.AddSeconds(-1);
             acao();
-            return Directory.GetFiles("C:/Hybrid/Relatorios").Except(antes).Single();
+            // Two reports of one order in the same second share a name, so the newest file is it.
+            return Directory.GetFiles("C:/Hybrid/Relatorios").Where(f => File.GetLastWriteTime(f) >= inicio)
+                .OrderBy(File.GetLastWriteTime).Last();
         }
 
         [Fact]
