@@ -1,4 +1,3 @@
-using Announcements;
 using System;
 using System.Drawing;
 using System.IO.Ports;
@@ -274,7 +273,7 @@ namespace PumpConection
 					flag = testes.PressaoARLA >= 8.55f && testes.PressaoARLA <= 10.5f && testes.Rotacao >= 1100f && testes.Rotacao <= 1350f;
 					myRelatorio.DesempenhoAprovado = flag;
 					break;
-				case "MF3ValvulaPRV":
+				case "VW380ValvulaPRV":
 					flag = myRelatorio.ValvulaPRV(testes.PressaoARLA, testes.Rotacao);
 					break;
 				case "MF3Circuito":
@@ -440,8 +439,8 @@ namespace PumpConection
 			lock (SerialComPort)
 			{
 				// A fault-clear command is sent only while the port is open and the start/stop
-				// button reads exactly "Finalizar". The write happens under the port lock.
-				if (SerialComPort.IsOpen && BTN_TesteStartStop.Text == "Finalizar")
+				// button reads the Finalizar term. The write happens under the port lock.
+				if (SerialComPort.IsOpen && BTN_TesteStartStop.Text == Traducao.Termos.Finalizar())
 				{
 					SerialComPort.Write(MsgsTeste.Denox11MANFalhasApagar.ToString());
 				}
@@ -519,9 +518,9 @@ namespace PumpConection
 			}
 			for (int i = 0; i < dataGridFalhas.Rows.Count; i++)
 			{
-				// A record is skipped if any row's second column already equals its first field,
-				// so repeated reports add one row only.
-				if ((string)dataGridFalhas[1, i].Value == array[0])
+				// A record is skipped if any row's second column (the DTC) already equals its
+				// second field, so repeated reports add one row only.
+				if ((string)dataGridFalhas[1, i].Value == array[1])
 				{
 					return;
 				}

@@ -256,7 +256,7 @@ namespace PumpConection
         private void Comunicacao_Delegada()
         {
            
-            if (InfoAtual == "MF3Identificacao")
+            if (InfoAtual == "VW380Identificacao")
             {
                 byte[] bufferCom;
                 string MgsTesteFinalizar_LW =  "FIM";
@@ -364,7 +364,7 @@ namespace PumpConection
                     // because only the outer text was trimmed.
                     string[] myValues = result.Split(new Char[] { '|' });
 
-                    if (areInTest && InfoAtual == "MF3Identificacao")
+                    if (areInTest && InfoAtual == "VW380Identificacao")
                         DelegadoDeTeste(myValues);
 
                     if (result.ToLower().Contains(MgsTesteFinalizar_LW.ToLower()) && areInTest)
@@ -374,7 +374,7 @@ namespace PumpConection
                     }
                 }
             }
-            else if (InfoAtual == "MF3Sensores")
+            else if (InfoAtual == "VW380Sensores")
             {
                 byte[] bufferCom;
                 string delimitadorString = "[";
@@ -418,7 +418,7 @@ namespace PumpConection
                     // starts with '[' does not produce an empty first field.
                     string[] myValues = asciiResult.Split(delimitadorString.ToCharArray(), System.StringSplitOptions.RemoveEmptyEntries);
 
-                    if (areInTest || InfoAtual == "MF3Sensores")
+                    if (areInTest || InfoAtual == "VW380Sensores")
                     {
                         DelegadoDeTeste(myValues);
                     }
@@ -486,7 +486,7 @@ namespace PumpConection
 
                     // Each '['-delimited piece is one entry in inputdata, and the handler is
                     // called only after a complete frame has arrived.
-                    if (areInTest || InfoAtual == "MF3Falhas") DelegadoDeTeste(inputdata);
+                    if (areInTest || InfoAtual == "VW380Falhas") DelegadoDeTeste(inputdata);
 
 
                     if (txtvalue.ToLower().Contains(MgsTesteFinalizar_LW.ToLower()) && areInTest)
@@ -636,7 +636,7 @@ namespace PumpConection
                     {
 
                         CBx_SerialList.Items.Add("<--->");
-                        CBx_SerialList.SelectedIndex = 1;
+                        CBx_SerialList.SelectedIndex = 0;
                     }
                 }
             }

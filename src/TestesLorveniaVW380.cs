@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using PumpConection.Properties;
-using PumpConection.Class;
-using PumpConection.Class.Database;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Collections;
