@@ -692,8 +692,8 @@ namespace PumpConection
                 if (SerialComPort.IsOpen)
                 {
                     // The erase command is sent only while the port is open and the start/stop
-                    // button text is exactly "Finalizar".
-                    if (BTN_TesteStartStop.Text == "Finalizar")
+                    // button reads Termos.Finalizar().
+                    if (BTN_TesteStartStop.Text == Traducao.Termos.Finalizar())
                         SerialComPort.Write(MsgsTeste.Denox11MANFalhasApagar.ToString());
                 }
             }
@@ -749,9 +749,9 @@ namespace PumpConection
             // Verfica se data já não esta registrado na dataGridFalhas evitando duplicatas.
             for (int i = 0; i < this.dataGridFalhas.Rows.Count; i++)
             {
-                // An entry is skipped when grid column 1 of any row already equals its first
-                // field. This keeps repeated ECU reports from adding duplicate rows.
-                if ((string)this.dataGridFalhas[1, i].Value == dataSplit[0])
+                // An entry is skipped when grid column 1 of any row already equals its DTC field
+                // (field 1). This keeps repeated ECU reports from adding duplicate rows.
+                if ((string)this.dataGridFalhas[1, i].Value == dataSplit[1])
                     return;
             }
 

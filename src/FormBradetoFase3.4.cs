@@ -20,7 +20,6 @@ using MigraDoc.DocumentObjectModel;
 using Newtonsoft.Json;
 using System.Web;
 using System.Security.Cryptography;
-using static PumpConection.CommandPrinter;
 using static PumpConection.FormBradetoFase3;
 namespace PumpConection
 {

@@ -12,7 +12,6 @@ using System.IO.Ports;
 using System.Globalization;
 using System.Numerics;
 using Newtonsoft.Json;
-using PumpConection.WebFeira;
 
 namespace PumpConection
 {
@@ -884,7 +883,7 @@ namespace PumpConection
                     else
                     {
                         CBx_SerialList.Items.Add("<--->");
-                        CBx_SerialList.SelectedIndex = 1;
+                        CBx_SerialList.SelectedIndex = 0;
                     }
                 }
                 
@@ -954,7 +953,8 @@ namespace PumpConection
                     // at the moment of selection.
                     SerialComPort.PortName = SerialPortSelect;
 
-                    // Each call adds another subscription to DataReceived.
+                    // Removed before it is added, so reconnecting leaves one subscription to DataReceived.
+                    SerialComPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(SerialComPort_DataReceived);
                     SerialComPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(SerialComPort_DataReceived);
                     // Exceptions here are swallowed, so Open uses whatever values were applied
                     // before the failing one.

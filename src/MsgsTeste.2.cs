@@ -311,5 +311,34 @@ namespace PumpConection
         private const char msgDenox51Desempenho = '8';
         private const char msgDenox51Injetor = '9';
         private const char msgDenox51Dosagem = '0';
+
+        #region Bradeto fase 3 (MF3)
+        /// <summary>
+        /// Byte commands of FormBradetoFase3, written as one raw byte and used as case labels on a
+        /// byte. The priming, injector, performance and dosing bytes are the ones
+        /// FormEscolhaInjetores returns per injector (163/177, 165, 164/178, 166/182/179) and the
+        /// codes DesempenhoLorveNia2CCentral and DosagemMF3 judge; the others are inferred, each a
+        /// free byte of the same 0xA3..0xB7 range.
+        /// </summary>
+        public const byte ECU_ComanEscorveBomba = 0xA3;
+        public const byte ECU_ComandDesempenho2CapSens = 0xA4;
+        public const byte ECU_ComandoInjetor_BE3 = 0xA5;
+        public const byte ECU_ComanDosagem2CapSens = 0xA6;
+        public const byte ECU_ComanEscorveBombaCentral = 0xA7;
+        public const byte ECU_ComanDosagem2CapSensCentral = 0xA8;
+        public const byte ECU_ComandValvulaPRV = 0xA9;
+        public const byte Bomba_Ident = 0xAA;
+        public const byte Bomba_Falhas = 0xAB;
+        public const byte Bomba_ApagarFalhas = 0xAC;
+        public const byte ECU_ComanSensoresLeitura = 0xAD;
+        public const byte ECU_ComandCheckCircuitoAcionamento = 0xAE;
+        public const byte ECU_ComanEscorveBomba_BE3 = 0xB1;
+        public const byte ECU_ComandDesempenho1CapSens_BE3 = 0xB2;
+        public const byte ECU_ComanDosagem1CapSens_BE3 = 0xB3;
+        public const byte ECU_ComandoInjetor = 0xB4;
+        public const byte ECU_ComandDesempenho2CapSens_BE3 = 0xB5;
+        public const byte ECU_ComanDosagem2CapSens_BE3 = 0xB6;
+        public const byte ECU_ComandValvulaPRV_BE3 = 0xB7;
+        #endregion
     }
 }

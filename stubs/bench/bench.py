@@ -244,6 +244,8 @@ KINDS = {
                     pump(9.3, 1270, 2.4), [('AD11', W('DOSAGEM ON', 10)), ('AD11', temp(25, 32, 140))]),
     'lv_vacuo': K('VW380 vacuum: AD6 falls to -0.6 bar', 30, pump(0, 1270, 2.2, prof=((0, 0), (10, -0.6)))),
     'lv_pressurizacao': K('VW380 pressurisation: 9.5 bar', 30, pump(9.5, 1270, 2.4)),
+    # FormBradetoFase3 PRV valve (passes 12 <= P <= 14.5 bar with rpm >= 3650).
+    'lv_prv': K('Lorvenia PRV valve: 13.2 bar, 3700 rpm', 30, pump(13.2, 3700, 2.6, rise=8)),
     'generic': K('unknown code: generic pump frames', 40,
                  pump(9.3, 1270, 2.4), marks(((0, 9.3),), 10), [('AD11', temp(25, 27, 40))]),
 
@@ -301,6 +303,8 @@ COMMANDS = {
     164: 'lv_desempenho', 178: 'lv_desempenho',
     166: 'lv_dosagem', 179: 'lv_dosagem', 182: 'lv_dosagem', 189: 'lv_dosagem', 190: 'lv_dosagem', 192: 'lv_dosagem',
     200: 'lv_vacuo', 201: 'lv_pressurizacao',
+    # FormBradetoFase3 inferred codes: PRV 169/183, escorva 167, dosing 168, injector 180, performance 181.
+    169: 'lv_prv', 183: 'lv_prv', 167: 'lv_escorva', 168: 'lv_dosagem', 180: 'injetor', 181: 'lv_desempenho',
     # Denox 2.1 Volvo.
     'H': 'falhas', 'D': 'volvo_ident', 'N': 'd1_escorva_sist', 'I': 'apagar', 'K': 'o_desempenho', 'L': 'o_dosagem',
     # Denox 2.1 Iveco.
