@@ -778,15 +778,15 @@ namespace PumpConection
             this.label5.TabIndex = 50;
             this.label5.Text = "__:__";
 
-            this.progressBar1.Location = new Point(95, 478);
+            this.progressBar1.Location = new Point(95, 484);
             this.progressBar1.Margin = new Padding(4);
             this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new Size(895, 10);
+            this.progressBar1.Size = new Size(430, 10);
             this.progressBar1.TabIndex = 51;
 
             this.label6.AutoSize = true;
             this.label6.Font = new Font("Microsoft Sans Serif", 12.25f);
-            this.label6.Location = new Point(540, 445);
+            this.label6.Location = new Point(540, 478);
             this.label6.Margin = new Padding(4, 0, 4, 0);
             this.label6.Name = "label6";
             this.label6.Size = new Size(422, 24);
@@ -1373,15 +1373,15 @@ namespace PumpConection
             this.LBL_TimerDesp.TabIndex = 93;
             this.LBL_TimerDesp.Text = "__:__";
 
-            this.PrBar_Desp.Location = new Point(95, 478);
+            this.PrBar_Desp.Location = new Point(95, 484);
             this.PrBar_Desp.Margin = new Padding(4);
             this.PrBar_Desp.Name = "PrBar_Desp";
-            this.PrBar_Desp.Size = new Size(895, 10);
+            this.PrBar_Desp.Size = new Size(430, 10);
             this.PrBar_Desp.TabIndex = 94;
 
             this.label8.AutoSize = true;
             this.label8.Font = new Font("Microsoft Sans Serif", 12.25f);
-            this.label8.Location = new Point(540, 445);
+            this.label8.Location = new Point(540, 478);
             this.label8.Margin = new Padding(4, 0, 4, 0);
             this.label8.Name = "label8";
             this.label8.Size = new Size(422, 24);
@@ -1526,16 +1526,16 @@ namespace PumpConection
             this.lblTimerDosagem.TabIndex = 104;
             this.lblTimerDosagem.Text = "__:__";
 
-            this.prgBarDosagem.Location = new Point(95, 478);
+            this.prgBarDosagem.Location = new Point(95, 484);
             this.prgBarDosagem.Margin = new Padding(4);
             this.prgBarDosagem.Name = "prgBarDosagem";
-            this.prgBarDosagem.Size = new Size(895, 10);
+            this.prgBarDosagem.Size = new Size(430, 10);
             this.prgBarDosagem.TabIndex = 105;
             this.prgBarDosagem.Click += new EventHandler(this.prgBarDosagem_Click);
 
             this.label1.AutoSize = true;
             this.label1.Font = new Font("Microsoft Sans Serif", 12.25f);
-            this.label1.Location = new Point(540, 445);
+            this.label1.Location = new Point(540, 478);
             this.label1.Margin = new Padding(4, 0, 4, 0);
             this.label1.Name = "label1";
             this.label1.Size = new Size(422, 24);
@@ -1789,15 +1789,15 @@ namespace PumpConection
             this.label4.TabIndex = 123;
             this.label4.Text = "__:__";
 
-            this.progressBar2.Location = new Point(95, 478);
+            this.progressBar2.Location = new Point(95, 484);
             this.progressBar2.Margin = new Padding(4);
             this.progressBar2.Name = "progressBar2";
-            this.progressBar2.Size = new Size(895, 10);
+            this.progressBar2.Size = new Size(430, 10);
             this.progressBar2.TabIndex = 124;
 
             this.label9.AutoSize = true;
             this.label9.Font = new Font("Microsoft Sans Serif", 12.25f);
-            this.label9.Location = new Point(540, 445);
+            this.label9.Location = new Point(540, 478);
             this.label9.Margin = new Padding(4, 0, 4, 0);
             this.label9.Name = "label9";
             this.label9.Size = new Size(422, 24);
