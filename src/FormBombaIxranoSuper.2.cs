@@ -3,8 +3,6 @@ using MigraDoc.DocumentObjectModel;
 using MigraDoc.Rendering;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
-using Rotinas;
-using SerialCom;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -415,7 +413,7 @@ namespace PumpConection
             {
                 // The erase command is sent only while the port is open and the start/stop button
                 // shows "Finalizar".
-                if (SerialComPort.IsOpen && BTN_TesteStartStop.Text == "Finalizar")
+                if (SerialComPort.IsOpen && BTN_TesteStartStop.Text == Termos.Finalizar())
                     SerialComPort.Write(MsgsTeste.Denox11MANFalhasApagar.ToString());
             }
 
@@ -470,11 +468,11 @@ namespace PumpConection
             // without changing the grid.
             if (Falhas.Length != 5) return;
 
-            // If an existing row's column 1 already equals the first field, the fault is not added
-            // again. This keeps the repeated reports from the bench from stacking duplicate rows.
+            // If an existing row's column 1 already equals the second field (the DTC), the fault is
+            // not added again. This keeps the repeated reports from the bench from stacking duplicate rows.
             for (int i = 0; i < dataGridFalhas.Rows.Count; i++)
             {
-                if ((string)dataGridFalhas[1, i].Value == Falhas[0]) return;
+                if ((string)dataGridFalhas[1, i].Value == Falhas[1]) return;
             }
 
             lblFalhas.Text = Termos.ComFalhas();

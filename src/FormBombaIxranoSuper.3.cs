@@ -279,7 +279,7 @@ namespace PumpConection
             else
             {
                 bool AlwaysLogRelatorio = true;
-                Gen_Button_Method(BTN_NovoTeste, panel6, AlwaysLogRelatorio);
+                Gen_Button_Method(BTN_NovoTeste, panel7, AlwaysLogRelatorio);
             }
         }
 

@@ -16,7 +16,6 @@ using MigraDoc.DocumentObjectModel;
 using MigraDoc.DocumentObjectModel.Tables;
 using MigraDoc.DocumentObjectModel.Shapes;
 using MigraDoc.Rendering;
-using WindowsFormsApp1;
 using System.Security.AccessControl;
 using System.Web;
 using Microsoft.Win32.SafeHandles;

@@ -864,9 +864,15 @@ namespace PumpConection
                             InfoAtual = "IxranoSuperDosagem";
                             DelegadoDeTeste += new FuncDelegateTeste(testes.DosagemBaixa);                        
                             break;
+                        case "BTN_NovoTeste_s_central":
+                        case "BTN_NovoTeste":
+                            InfoAtual = "IxranoSuperValvulaPRV";
+                            DelegadoDeTeste += new FuncDelegateTeste(testes.ValvulaPRV);
+                            chart = CHART_ValvPRV;
+                            break;
                     }
 
-                    // Only the priming and performance tests reset a chart here.
+                    // Only the priming, performance and PRV valve tests reset a chart here.
                     if (chart != null) AwakeChart(chart);
 
                     // For the fault test, the start/stop button becomes the erase-faults action.

@@ -7,6 +7,22 @@ namespace PumpConection
     /// </summary>
     public static class MsgsTeste
     {
+        #region Ixrano Super
+        /// <summary>
+        /// FormBombaIxranoSuper sends these as one raw byte and uses them as case labels on a
+        /// byte, so they are byte constants. 189, 190 and 192 are the dosing variants that
+        /// DosagemIxranoSuper judges (24 V, 12 V, system dosing); the dosing video is picked by
+        /// 0xC0 and 0xBD. 185 is the form's starting priming byte. None of them is a
+        /// FormEscolhaInjetores code (163..182).
+        /// </summary>
+        public const byte IxranoSuperMANTestdrivEscorBomba25V = 185;
+        public const byte IxranoSuperInjetores = 186;
+        public const byte IxranoSuperMANValvLimitePressaoTest2a = 187;
+        public const byte IxranoSuperMANValvLimitePressaoTest2b = 188;
+        public const byte IxranoSuperMANDosagemArTestDosador24V6bar = 189;
+        public const byte IxranoSuperMANDosagemArTestDosador12V6bar = 190;
+        public const byte IxranoSuperMANTestdrivDoseamentSist = 192;
+        #endregion Ixrano Super
 
         #region Variaveis
         /// <summary>

@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using static PumpConection.Traducao;
 
-using static PumpConection.Global;
 
 namespace PumpConection
 {

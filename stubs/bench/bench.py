@@ -301,6 +301,8 @@ COMMANDS = {
     164: 'lv_desempenho', 178: 'lv_desempenho',
     166: 'lv_dosagem', 179: 'lv_dosagem', 182: 'lv_dosagem', 189: 'lv_dosagem', 190: 'lv_dosagem', 192: 'lv_dosagem',
     200: 'lv_vacuo', 201: 'lv_pressurizacao',
+    # FormBombaIxranoSuper: injector 186, pressure-limit valve 187, performance 188.
+    186: 'injetor', 187: 'valvula', 188: 'lv_desempenho',
     # Denox 2.1 Volvo.
     'H': 'falhas', 'D': 'volvo_ident', 'N': 'd1_escorva_sist', 'I': 'apagar', 'K': 'o_desempenho', 'L': 'o_dosagem',
     # Denox 2.1 Iveco.
