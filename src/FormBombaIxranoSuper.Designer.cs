@@ -921,7 +921,7 @@ namespace PumpConection
             this.label19.Size = new Size(985, 58);
             this.label19.TabIndex = 0;
             this.label19.Tag = "Translate";
-            this.label19.Text = "Válvula PRV";
+            this.label19.Text = "VÁLVULA PRV";
             this.label19.TextAlign = ContentAlignment.MiddleCenter;
 
             this.aGauge3.BaseArcColor = Color.Gray;
