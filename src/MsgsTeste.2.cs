@@ -99,6 +99,7 @@ namespace PumpConection
         private const char msgTesteDenox21VolvoApagaMemoria = 'I';
         private const char msgTesteDenox21VolvoDesempenho = 'K';
         private const char msgTesteDenox21VolvoDosagem = 'L';
+        private const char msgTesteDenox21VolvoSensores = 'V';
 
         //  DENOX2.1 IVECO
         //Identificacao
@@ -128,6 +129,7 @@ namespace PumpConection
 
         private const char mgsTesteBradetoFase2Operacao = '5';
         private const char mgsTesteBradetoFase2Calibracao = '6';
+        private const char mgsTesteBradetoFase2Desempenho = 'Z';
       
         //  DENOX2.2 e 4.1 
         //Identificacao
@@ -235,6 +237,7 @@ namespace PumpConection
         public static char Denox21VolvoApagaMemoria { get { return msgTesteDenox21VolvoApagaMemoria; } }
         public static char Denox21VolvoDesempenho { get { return msgTesteDenox21VolvoDesempenho; } }
         public static char Denox21VolvoDosagem { get { return msgTesteDenox21VolvoDosagem; } }
+        public static char Denox21VolvoSensores { get { return msgTesteDenox21VolvoSensores; } }
 
         //DENOX2.1 IVECO
         //Identificacao
@@ -252,6 +255,7 @@ namespace PumpConection
         public static char MgsTesteBradetoFase2Drenag { get { return MgsTesteBradetoFase2Drenagem; } }
         public static char MgsTesteBradetoFase2Calibracao{ get { return mgsTesteBradetoFase2Calibracao; } }
         public static char MgsTesteBradetoFase2Operacao { get { return mgsTesteBradetoFase2Operacao; } }
+        public static char MgsTesteBradetoFase2Desempenho { get { return mgsTesteBradetoFase2Desempenho; } }
         //Falha
         public static char MgsTesteBradetoFase2Falhas { get { return mgsTesteBradetoFase2Falhas; } }
         //Identificacao
