@@ -310,6 +310,8 @@ COMMANDS = {
     200: 'lv_vacuo', 201: 'lv_pressurizacao',
     # FormBradetoFase3 inferred codes: PRV 169/183, escorva 167, dosing 168, injector 180, performance 181.
     169: 'lv_prv', 183: 'lv_prv', 167: 'lv_escorva', 168: 'lv_dosagem', 180: 'injetor', 181: 'lv_desempenho',
+    # FormBombaIxranoSuper: injector 186, pressure-limit valve 187, performance 188.
+    186: 'injetor', 187: 'valvula', 188: 'lv_desempenho',
     # Denox 2.1 Volvo.
     'H': 'falhas', 'D': 'volvo_ident', 'N': 'd1_escorva_sist', 'I': 'apagar', 'K': 'o_desempenho', 'L': 'o_dosagem',
     'V': 'sens_volvo',  # sensors (MsgsTeste Denox21VolvoSensores)

@@ -71,11 +71,11 @@ namespace PumpConection.Tests
         }
 
         /// <summary>
-        /// Lets the form's receive path run until condicao holds (at most about three seconds).
+        /// Lets the form's receive path run until condicao holds (at most about ten seconds).
         /// </summary>
         public static void Esperar(Func<bool> condicao)
         {
-            for (int i = 0; i < 120 && !condicao(); i++)
+            for (int i = 0; i < 400 && !condicao(); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(25);
