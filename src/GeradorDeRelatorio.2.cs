@@ -165,11 +165,13 @@ namespace PumpConection
             string clcStatus8 = (Rel_TesteDrenagem) ? TxtRealizado() : TxtNaoRealizado();
             string clcStatus9 = (Rel_TesteDosagem) ? TxtRealizado() : TxtNaoRealizado();
 
+            string clcStatusInjetor = (Rel_TesteInjetor) ? TxtRealizado() : TxtNaoRealizado();
+
             // Entry i belongs to the row named by testesDENOC11DAF[i], so this order must follow
-            // that array, not the clcStatus numbering. Index 3 holds the EscSist flag and index 4
+            // that array, not the clcStatus numbering. Index 3 holds the Injetor flag and index 4
             // the CircAr flag. This array and aprovCol each have 9 entries, so a longer
             // testesDENOC11DAF throws IndexOutOfRangeException in the loop below.
-            string[] clcStatus = new string[] { clcStatus1, clcStatus2, clcStatus3, clcStatus5, clcStatus4, clcStatus6, clcStatus7, clcStatus8, clcStatus9 };
+            string[] clcStatus = new string[] { clcStatus1, clcStatus2, clcStatus3, clcStatusInjetor, clcStatus4, clcStatus6, clcStatus7, clcStatus8, clcStatus9 };
 
             string tempEscBombaAprov = (!Rel_TesteEscBom) ? "---" : ((EscBomba) ? "---" : "---");
             // A result is shown only when the test was run. A test that was not run prints "---"

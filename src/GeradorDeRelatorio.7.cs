@@ -903,7 +903,7 @@ namespace PumpConection
         /// them, while the Txt* labels are read again each time GerarRelatorio runs.
         /// </summary>
         private string[] testesDENOC11IXRANO = { Traducao.Termos.IdentificacaoBomba(), Traducao.Termos.Falhas(), Traducao.Termos.Sensores(), Traducao.Termos.CircuitoAr(), Traducao.Termos.EscorvaSistema(), Traducao.Termos.EscorvaBomba(), Traducao.Termos.Desempenho(), Traducao.Termos.Drenagem(), Traducao.Termos.Dosagem() };
-        private string[] testesDENOC11DAF = { Traducao.Termos.IdentificacaoBomba(), Traducao.Termos.Falhas(), Traducao.Termos.Sensores(), Traducao.Termos.Injetor(), Traducao.Termos.CircuitoAr(), Traducao.Termos.EscorvaBomba(), Traducao.Termos.Desempenho(), Traducao.Termos.Dosagem(), Traducao.Termos.Drenagem() };
+        private string[] testesDENOC11DAF = { Traducao.Termos.IdentificacaoBomba(), Traducao.Termos.Falhas(), Traducao.Termos.Sensores(), Traducao.Termos.Injetor(), Traducao.Termos.CircuitoAr(), Traducao.Termos.EscorvaBomba(), Traducao.Termos.Desempenho(), Traducao.Termos.Drenagem(), Traducao.Termos.Dosagem() };
         private string[] TestesMF2 = { Traducao.Termos.IdentificacaoBomba(), Traducao.Termos.Falhas(), Traducao.Termos.PreparacaoDoSistema(), Traducao.Termos.Desempenho(), Traducao.Termos.Dosagem() };
         private string[] TestesEmitec = { Traducao.Termos.ValvulaDeAr(), Traducao.Termos.Bomba(), Traducao.Termos.Dosagem() };
         private string[] TestesBluetec = { Traducao.Termos.EscorvaBomba(), Traducao.Termos.Bomba(), Traducao.Termos.Injetor(), Traducao.Termos.Dosagem() };

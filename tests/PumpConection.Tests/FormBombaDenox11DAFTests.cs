@@ -360,11 +360,19 @@ namespace PumpConection.Tests
                     }
                 });
                 Assert.Equal(Traducao.Termos.FinalizarRelatorio(), Texto(form, "BTN_Ger_Relatorio"));
+                // As the injector and dosing tests leave the report.
+                GeradorDeRelatorio relatorio = form.Campo<GeradorDeRelatorio>("myRelatorio");
+                relatorio.TesteInjetor = true;
+                relatorio.TesteDosagem = true;
+                relatorio.DosagemDenox11DAF(0, 0, 0, 150);
 
                 string caminho = RelatorioTests.RelatorioGerado(() => Formularios.ResponderDialogos(() => Clicar(form, "BTN_Ger_Relatorio")));
                 string texto = RelatorioTests.TextoDoPdf(caminho);
                 Assert.Contains("Frota Bandeirantes", texto);
                 Assert.Contains("DAF-0042", texto);
+                string[] linhas = texto.Split('\n');
+                Assert.DoesNotContain("Não", linhas.First(l => l.TrimStart().StartsWith(Traducao.Termos.Injetor())));
+                Assert.Contains("Aprovado", linhas.First(l => l.TrimStart().StartsWith(Traducao.Termos.Dosagem())));
                 Assert.Equal(Traducao.Termos.IniciarRelatorio(), Texto(form, "BTN_Ger_Relatorio"));
             }
         }
