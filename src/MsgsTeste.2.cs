@@ -168,6 +168,47 @@ namespace PumpConection
          private const char msgTesteEmitecDosagem = 'f';
          private const char msgTesteEmitecValvula = 'T';    
          private const char msgTesteEmitecBomba = 'p';      
+
+        //  DAF (TestesDAF)
+        /// <summary>
+        /// The DAF, Lorvenia 2 and Albonair screens had no codes of their own. They take single
+        /// bytes 0xD0 to 0xEE, a range no other pump here uses; FormBombaBase writes each as one
+        /// raw byte.
+        /// </summary>
+        private const char msgTesteDAFIdentificacao = (char)0xD0;
+        private const char msgTesteDAFFalhas = (char)0xD1;
+        private const char msgTesteDAFEscorvaBomba = (char)0xD2;
+        private const char msgTesteDAFDesempenho = (char)0xD3;
+        private const char msgTesteDAFSensores = (char)0xD4;
+        private const char msgTesteDAFCheckCircAcionamento = (char)0xD5;
+        private const char msgTesteDAFInjetor = (char)0xD6;
+        private const char msgTesteDAFDosagemBaixa = (char)0xD7;
+        private const char msgTesteDAFValvulaPRV = (char)0xD8;
+        private const char msgTesteDAFCircuitoAr = (char)0xD9;
+        private const char msgTesteDAFDosagemAlta = (char)0xDA;
+        private const char msgTesteDAFLerFalhas = (char)0xDB;
+
+        //  Lorvenia 2 Ixrano (TestesLorvenia2Ixrano)
+        private const char msgTesteLorvenia2Identificacao = (char)0xDC;
+        private const char msgTesteLorvenia2Falhas = (char)0xDD;
+        private const char msgTesteLorvenia2EscorvaBomba = (char)0xDE;
+        private const char msgTesteLorvenia2Desempenho = (char)0xDF;
+        private const char msgTesteLorvenia2Sensores = (char)0xE0;
+        private const char msgTesteLorvenia2CheckCircAcionamento = (char)0xE1;
+        private const char msgTesteLorvenia2Injetor = (char)0xE2;
+        private const char msgTesteLorvenia2DosagemBaixa = (char)0xE3;
+        private const char msgTesteLorvenia2Valv4x2 = (char)0xE4;
+        private const char msgTesteLorvenia2DosagemAlta = (char)0xE5;
+        private const char msgTesteLorvenia2LerFalhas = (char)0xE6;
+
+        //  Albonair Volvo (TestesAlbonair)
+        private const char msgTesteAlbonairDrenagem = (char)0xE8;
+        private const char msgTesteAlbonairEnchimento = (char)0xE9;
+        private const char msgTesteAlbonairSensores = (char)0xEA;
+        private const char msgTesteAlbonairSistemaAr = (char)0xEB;
+        private const char msgTesteAlbonairDosagem = (char)0xEC;
+        private const char msgTesteAlbonairCircuitoAr = (char)0xED;
+        private const char msgTesteAlbonairLerFalhas = (char)0xEE;
         #endregion FH4
 
         #endregion Variaveis
@@ -285,6 +326,42 @@ namespace PumpConection
         public static char EmitecDosagem { get { return msgTesteEmitecDosagem; } }
         public static char EmitecValvula { get { return msgTesteEmitecValvula; } }
         public static char EmitecBomba { get { return msgTesteEmitecBomba; } }
+
+        //DAF
+        public static char DAFIdentificacao { get { return msgTesteDAFIdentificacao; } }
+        public static char DAFFalhas { get { return msgTesteDAFFalhas; } }
+        public static char DAFEscorvaBomba { get { return msgTesteDAFEscorvaBomba; } }
+        public static char DAFDesempenho { get { return msgTesteDAFDesempenho; } }
+        public static char DAFSensores { get { return msgTesteDAFSensores; } }
+        public static char DAFCheckCircAcionamento { get { return msgTesteDAFCheckCircAcionamento; } }
+        public static char DAFInjetor { get { return msgTesteDAFInjetor; } }
+        public static char DAFDosagemBaixa { get { return msgTesteDAFDosagemBaixa; } }
+        public static char DAFValvulaPRV { get { return msgTesteDAFValvulaPRV; } }
+        public static char DAFCircuitoAr { get { return msgTesteDAFCircuitoAr; } }
+        public static char DAFDosagemAlta { get { return msgTesteDAFDosagemAlta; } }
+        public static char DAFLerFalhas { get { return msgTesteDAFLerFalhas; } }
+
+        //LORVENIA 2 IXRANO
+        public static char Lorvenia2Identificacao { get { return msgTesteLorvenia2Identificacao; } }
+        public static char Lorvenia2Falhas { get { return msgTesteLorvenia2Falhas; } }
+        public static char Lorvenia2EscorvaBomba { get { return msgTesteLorvenia2EscorvaBomba; } }
+        public static char Lorvenia2Desempenho { get { return msgTesteLorvenia2Desempenho; } }
+        public static char Lorvenia2Sensores { get { return msgTesteLorvenia2Sensores; } }
+        public static char Lorvenia2CheckCircAcionamento { get { return msgTesteLorvenia2CheckCircAcionamento; } }
+        public static char Lorvenia2Injetor { get { return msgTesteLorvenia2Injetor; } }
+        public static char Lorvenia2DosagemBaixa { get { return msgTesteLorvenia2DosagemBaixa; } }
+        public static char Lorvenia2Valv4x2 { get { return msgTesteLorvenia2Valv4x2; } }
+        public static char Lorvenia2DosagemAlta { get { return msgTesteLorvenia2DosagemAlta; } }
+        public static char Lorvenia2LerFalhas { get { return msgTesteLorvenia2LerFalhas; } }
+
+        //ALBONAIR VOLVO
+        public static char AlbonairDrenagem { get { return msgTesteAlbonairDrenagem; } }
+        public static char AlbonairEnchimento { get { return msgTesteAlbonairEnchimento; } }
+        public static char AlbonairSensores { get { return msgTesteAlbonairSensores; } }
+        public static char AlbonairSistemaAr { get { return msgTesteAlbonairSistemaAr; } }
+        public static char AlbonairDosagem { get { return msgTesteAlbonairDosagem; } }
+        public static char AlbonairCircuitoAr { get { return msgTesteAlbonairCircuitoAr; } }
+        public static char AlbonairLerFalhas { get { return msgTesteAlbonairLerFalhas; } }
 
         #endregion gets
 

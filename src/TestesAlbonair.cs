@@ -4,14 +4,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Security.Policy;
-using telverix_classlib.voc;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PumpConection;
 using PumpConection.Properties;
-using PumpConection.UI;
-using Raspando_Dados.PDF_Builder;
 using static PumpConection.Traducao;
 
 

@@ -1,15 +1,9 @@
 using System;
 using System.Linq;
-using DZDev.ImG.Properties;
-using DZHelper.UI;
 using PumpConection.Properties;
-using DZHelper.Graphics;
-using DZHelper;
 using System.Numerics;
 using System.Collections;
 using Newtonsoft.Json.Linq;
-using DZClassLibraryModuleGroup;
-using HistoryHelper;
 
 namespace PumpConection
 {

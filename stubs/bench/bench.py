@@ -272,6 +272,34 @@ KINDS = {
                        ('AD33', '199')]),
     'emitec_dosagem': K('Emitec dosing: status dosing on, injecting', 60, pump(8.5, 1800, 2.2),
                         [('AD30', '198'), ('AD31', '67'), ('AD32', '7'), ('AD33', '198')]),
+    # Lorvenia DAF / Lorvenia 2 Ixrano (FormDAF, FormBombaLorvenia2) and Albonair Volvo.
+    'lvdaf_ident': K('DAF (Lorvenia) identification: one record AD94, seven fields split on |', 8,
+                     [('AD94', '0281019034|SW 1037541122|BOSCH|120319|4401229|XLRTE47MS0E654321|2090987')]),
+    'lvdaf_falhas': K('DAF (Lorvenia) faults: 3 hex id bytes|status (bit 6 = active)|count - current', 15,
+                      [('AD38', '20|E8|00|72|12 - 1'), ('AD38', '20|47|13|8|3 - 0')]),
+    'lvdaf_sensores': K('DAF (Lorvenia) sensors: AD96..AD99 temperatures C, level %, ARLA C, bar, rpm, faults, ID', 30,
+                        [('AD96', temp(190, 250, 30)), ('AD98', temp(170, 230, 30)), ('AD97', temp(160, 220, 30)),
+                         ('AD10', P((0, 72), (30, 71), noise=0.2, nd=1)), ('AD11', temp(24, 25, 30)),
+                         ('AD99', temp(180, 240, 30)), ('AD6', P((0, 9.2), noise=0.04)), ('AD39', P((0, 1270), noise=5, nd=0)),
+                         ('AD95', '2'), ('AD94', '3')]),
+    'lv_prv': K('Lorvenia PRV valve: pressure held at the valve limit, 9.8 bar', 30, pump(9.8, 1270, 2.4)),
+    'lv2_ident': K('Lorvenia 2 identification: AD72..AD88 text', 8,
+                   [('AD72', '0281019034'), ('AD73', 'SW 1037541122'), ('AD74', 'BOSCH'), ('AD75', '120319'),
+                    ('AD76', '4401229'), ('AD77', '9BSR6X40003912345'), ('AD78', '0444043028'), ('AD79', 'HW 1.04'),
+                    ('AD80', '1037541122'), ('AD81', '3.2.1'), ('AD82', 'DENOXTRONIC 2'), ('AD83', '00412'),
+                    ('AD84', '150321'), ('AD85', '0000'), ('AD86', 'D2-17'), ('AD87', 'BOOT 1.0'), ('AD88', '1.0.3')]),
+    'lv2_falhas': K('Lorvenia 2 faults: MSB|LSB|status (bit 6 = active)|code - count', 15,
+                    [('AD38', '32|232|72|8424 - 1'), ('AD38', '5|98|8|1378 - 2')]),
+    'alb_drenagem': K('Albonair draining: ARLA AD6 and air AD27 fall to 0', 30,
+                      [('AD6', P((0, 5.0), (20, 0.1), noise=0.04)), ('AD40', P((0, 1.8), (20, 0.2), noise=0.04)),
+                       ('AD27', P((0, 2.0), (20, 0.1), noise=0.02))]),
+    'alb_enchimento': K('Albonair filling: ARLA pressure up to 5 bar', 30, pump(5.0, 1800, 1.8)[0::2]),
+    'alb_sensores': K('Albonair sensors: ARLA C, ARLA bar, air bar', 30,
+                      [('AD11', temp(24, 25, 30)), ('AD6', P((0, 0.1), noise=0.02)), ('AD27', P((0, 0.05), noise=0.01))]),
+    'alb_sistema_ar': K('Albonair air system: air pressure in three stages 0.8 / 1.6 / 2.4 bar', 30,
+                        [('AD27', S([0.8, 1.6, 2.4], 10, noise=0.02)), ('AD40', S([0.9, 1.2, 1.5], 10, noise=0.03))]),
+    'alb_dosagem': K('Albonair dosing: ARLA 5 bar, air 2 bar', 60,
+                     pump(5.0, 1800, 1.9)[0::2], [('AD27', P((0, 0), (3, 2.0), noise=0.02))]),
 }
 
 # Command byte -> kind. Chars are sent as ASCII; 'Á' arrives as the raw byte 0xC1. The numeric
@@ -313,6 +341,18 @@ COMMANDS = {
     'o': 'o_desempenho', 'q': 'injetor', 'R': 'o_escorva', 'r': 'o_dosagem', 'J': 'o_dosagem',
     'l': 'o_desempenho', 'm': 'injetor', 'n': 'o_dosagem', 'M': 'o_escorva',
     '_': 'falhas', 'f': 'emitec_dosagem', 'T': 'valvula', 'p': 'emitec_bomba',
+    # Lorvenia DAF (FormDAF, MsgsTeste DAF* 0xD0..0xDB): identification, faults, priming, performance,
+    # sensors, circuit check, injector, low / high dosing, PRV, air circuit, fault read.
+    0xD0: 'lvdaf_ident', 0xD1: 'lvdaf_falhas', 0xD2: 'lv_escorva', 0xD3: 'lv_desempenho', 0xD4: 'lvdaf_sensores',
+    0xD5: 'lv_desempenho', 0xD6: 'injetor', 0xD7: 'lv_dosagem', 0xD8: 'lv_prv', 0xD9: 'd1_circ_ar', 0xDA: 'lv_dosagem',
+    0xDB: 'lvdaf_falhas',
+    # Lorvenia 2 Ixrano (FormBombaLorvenia2, Lorvenia2* 0xDC..0xE6): as DAF, valve 4x2 instead of PRV.
+    0xDC: 'lv2_ident', 0xDD: 'lv2_falhas', 0xDE: 'lv_escorva', 0xDF: 'lv_desempenho', 0xE0: 'sens_ixr',
+    0xE1: 'lv_desempenho', 0xE2: 'injetor', 0xE3: 'lv_dosagem', 0xE4: 'valvula', 0xE5: 'lv_dosagem', 0xE6: 'lv2_falhas',
+    # Albonair Volvo (FormAlbonairVolvo, Albonair* 0xE8..0xEE): draining, filling, sensors, air system,
+    # dosing, air circuit, fault read.
+    0xE8: 'alb_drenagem', 0xE9: 'alb_enchimento', 0xEA: 'alb_sensores', 0xEB: 'alb_sistema_ar', 0xEC: 'alb_dosagem',
+    0xED: 'd1_circ_ar', 0xEE: 'falhas',
 }
 COMMANDS = {(ord(c) if isinstance(c, str) else c): KINDS[k] for c, k in COMMANDS.items()}
 STOP = ord('y')
