@@ -1,0 +1,75 @@
+using System.Linq;
+using Xunit;
+
+namespace PumpConection.Tests
+{
+    public class FormAlbonairVolvoTests
+    {
+        [Theory]
+        [InlineData("Drenagem", 0xE8, "[AD27:0.6]", "LBL_PressaoAr", "Sistema de ar (bar): 0.6")]
+        [InlineData("Enchimento", 0xE9, "[AD6:5.03]", "LBL_Pressao", "Pressão (bar): 5.03")]
+        [InlineData("Sensores", 0xEA, "[AD11:24.4]", "LBL_TempArla", "Temp. ARLA: 24.4")]
+        [InlineData("Sistema de ar", 0xEB, "[AD40:1.16]", "LBL_Corrente", "Corrente (A): 1.16")]
+        [InlineData("Dosagem", 0xEC, "[AD6:4.98]", "LBL_Dosagem", "Injetando ARLA")]
+        public void Cada_teste_envia_o_seu_codigo_e_mostra_a_leitura(string teste, int codigo, string quadro, string rotulo, string esperado)
+        {
+            using (Bancada bancada = new Bancada())
+            using (FormAlbonairVolvo form = new FormAlbonairVolvo())
+            {
+                form.Show();
+                bancada.Conectar(form);
+                form.Controls.Find(teste, true)[0].Clicar();
+                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+                Assert.Equal((byte)codigo, bancada.Recebido().Last());
+
+                bancada.Enviar(quadro);
+                Bancada.Esperar(() => form.Controls.Find(rotulo, true)[0].Text == esperado);
+                Assert.Equal(esperado, form.Controls.Find(rotulo, true)[0].Text);
+            }
+        }
+
+        /// <summary>
+        /// The parser reads these frames and shows nothing: the test runs until FIM.
+        /// </summary>
+        [Theory]
+        [InlineData("Circuito de ar", 0xED, "[AD49:40][AD47:4.29][AD48:2.27][AD40:0.67]")]
+        [InlineData("Ler Falhas", 0xEE, "[AD38:Valvula de ar]")]
+        public void Testes_sem_leitura_na_tela_correm_ate_FIM(string teste, int codigo, string quadro)
+        {
+            using (Bancada bancada = new Bancada())
+            using (FormAlbonairVolvo form = new FormAlbonairVolvo())
+            {
+                form.Show();
+                bancada.Conectar(form);
+                form.Controls.Find(teste, true)[0].Clicar();
+                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+                Assert.Equal((byte)codigo, bancada.Recebido().Last());
+
+                bancada.Enviar(quadro);
+                bancada.Enviar("FIM");
+                Bancada.Esperar(() => form.Controls.Find("BTN_TesteStartStop", true)[0].Text == Traducao.Termos.Iniciar());
+                Assert.Equal(Traducao.Termos.Iniciar(), form.Controls.Find("BTN_TesteStartStop", true)[0].Text);
+                Assert.Equal("", form.Controls.Find("LBL_Corrente", true)[0].Text);
+            }
+        }
+
+        /// <summary>
+        /// The sensor and air system steps drop the '|' of a piped value before reading it.
+        /// </summary>
+        [Fact]
+        public void Sensores_leem_o_valor_sem_os_pipes()
+        {
+            using (Bancada bancada = new Bancada())
+            using (FormAlbonairVolvo form = new FormAlbonairVolvo())
+            {
+                form.Show();
+                bancada.Conectar(form);
+                form.Controls.Find("Sensores", true)[0].Clicar();
+                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+                bancada.Enviar("[AD27:|2.1|]");
+                Bancada.Esperar(() => form.Controls.Find("LBL_PressaoAr", true)[0].Text != "");
+                Assert.Equal("Sistema de ar (bar): 2.1", form.Controls.Find("LBL_PressaoAr", true)[0].Text);
+            }
+        }
+    }
+}
