@@ -108,7 +108,7 @@ namespace PumpConection
         /// </summary>
         public void SensoresLeitura(string[] data)
         {
-            string[] Adress = { "AD10:", "AD8:", "AD41:", "AD11:", "AD9:" };
+            string[] Adress = { "AD10:", "AD8:", "AD41:", "AD11:", "AD9:", "AD54:" };
 
             // Dispara para cada linha de retorno
             foreach (var txt in data)

@@ -265,6 +265,7 @@ namespace PumpConection
         public void Identificacao(string[] data)
         {
             var Adress = new string[]{"AD42:"
+                                        , "AD43:"
                                         , "AD35:"
                                         , "AD36:"
                                         , "AD34:"

@@ -674,7 +674,7 @@ namespace PumpConection
 
         public void DosagemAlta(string[] data)
         {
-            string[] Busca = new string[] { "AD39:", "AD40:", "AD6:", "AD47:", "AD48:", "AD55:", "AD49:" };
+            string[] Busca = new string[] { "AD39:", "AD40:", "AD6:", "AD47:", "AD48:", "AD55:", "AD49:", "AD11:" };
 
             foreach (string item in data)
             {

@@ -6,7 +6,7 @@ namespace PumpConection.Tests
     public class FormBombaDenox21IvecoTests
     {
         [Theory]
-        [InlineData("Sensores", 'v', "[AD41:22.9]", "LBL_TempARLA", "Temp. ARLA (°C): 22.9")]
+        [InlineData("Sensores", 'v', "[AD54:1.9]", "LBL_TempTanqueV", "Temp. tanque ARLA (V): 1.9")]
         [InlineData("Escorva da Bomba", 'e', "[AD6:8.95]", "LBL_Pressao", "Pressão (bar): 8.95")]
         [InlineData("Válvula 4x2", 't', "[AD40:0.8]", "LBL_Corrente", "Corrente (A): 0.8")]
         [InlineData("Desempenho", 'z', "[AD39:1808]", "LBL_Rotacao", "Rotação: 1808")]

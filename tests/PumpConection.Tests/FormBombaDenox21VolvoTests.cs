@@ -6,7 +6,7 @@ namespace PumpConection.Tests
     public class FormBombaDenox21VolvoTests
     {
         [Theory]
-        [InlineData("Identificação", 'D', "[AD34:VOLVO]", "LBL_Identificacao", "Fabricante: VOLVO")]
+        [InlineData("Identificação", 'D', "[AD43:9BSR6X40003912346]", "LBL_Identificacao", "VIN 2: 9BSR6X40003912346")]
         [InlineData("Sensores", 'V', "[AD9:201]", "LBL_TempGasesPos", "Temp. gases pós: 201")]
         [InlineData("Purga", 'N', "[AD39:2395]", "LBL_Rotacao", "Rotação: 2395")]
         [InlineData("Desempenho", 'K', "[AD6:9.47]", "LBL_Pressao", "Pressão (bar): 9.47")]

@@ -15,7 +15,7 @@ namespace PumpConection.Tests
         [InlineData("Injetor", 0xE2, "[AD40:1.1]", "LBL_Corrente", "Corrente (A): 1.1")]
         [InlineData("Variação de pressão", 0xE3, "[AD61:9.1]", "LBL_PressaoFinal", "Pressão Final: 9.1")]
         [InlineData("Válvula 4x2", 0xE4, "[AD40:0.82]", "LBL_Corrente", "Corrente (A): 0.82")]
-        [InlineData("Dosagem", 0xE5, "[AD6:9.32]", "LBL_Pressao", "Pressão (bar): 9.32")]
+        [InlineData("Dosagem", 0xE5, "[AD11:25.1]", "LBL_TempDosadora", "Temp. Dos.: 25.1")]
         public void Cada_teste_envia_o_seu_codigo_e_mostra_a_leitura(string teste, int codigo, string quadro, string rotulo, string esperado)
         {
             using (Bancada bancada = new Bancada())
