@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -28,6 +29,27 @@ namespace PumpConection.Tests
         }
 
         [Fact]
+        public void FormLingua_guarda_o_idioma_escolhido()
+        {
+            try
+            {
+                using (FormLingua form = new FormLingua())
+                {
+                    form.Show();
+                    ((Button)form.Controls.Find("BTN_ES", true)[0]).PerformClick();
+                    Assert.Equal("ES", Properties.Settings.Default["Language"]);
+                    Properties.Settings.Default.Reload();
+                    Assert.Equal("ES", Properties.Settings.Default["Language"]);
+                }
+            }
+            finally
+            {
+                Properties.Settings.Default["Language"] = "PTBR";
+                Properties.Settings.Default.Save();
+            }
+        }
+
+        [Fact]
         public void TranslateForm_traduz_os_textos_marcados_e_deixa_o_portugues_sem_recurso()
         {
             using (FormConeAutom form = new FormConeAutom())
@@ -39,6 +61,40 @@ namespace PumpConection.Tests
                 {
                     Traducao.TranslateForm(outro.Controls, "FormSemTraducao", "EN");
                     Assert.Equal("Procurar Pump", outro.Controls["BTN_Procurar"].Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void Procura_acha_a_bancada_que_responde_e_guarda_a_porta()
+        {
+            using (Bancada bancada = new Bancada())
+            using (FormConeAutom form = new FormConeAutom())
+            {
+                string porta = "/dev/ttyUSB97";
+                File.Delete(porta);
+                Process.Start("ln", "-s " + bancada.Porta + " " + porta).WaitForExit();
+                try
+                {
+                    form.Show();
+                    var dialogos = Formularios.ResponderDialogos(() =>
+                    {
+                        ((Button)form.Controls["BTN_Procurar"]).PerformClick();
+                        for (int i = 0; i < 200 && form.DialogResult != DialogResult.OK; i++)
+                        {
+                            bancada.Enviar("[AD41:24.0]");
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(50);
+                        }
+                    });
+
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                    Assert.Equal(porta, form._SerialPortSelect);
+                    Assert.Contains(dialogos, d => d.Contains(Traducao.Termos.PumpEncontrado()));
+                }
+                finally
+                {
+                    File.Delete(porta);
                 }
             }
         }
