@@ -100,6 +100,33 @@ namespace PumpConection.Tests
         }
 
         [Fact]
+        public void Menu_abre_a_bomba_escolhida_ja_conectada_a_porta_achada()
+        {
+            using (Bancada bancada = new Bancada())
+            {
+                string porta = "/dev/ttyUSB96";
+                File.Delete(porta);
+                Process.Start("ln", "-s " + bancada.Porta + " " + porta).WaitForExit();
+                try
+                {
+                    using (FormMenuBombas menu = new FormMenuBombas(porta))
+                    {
+                        menu.Show();
+                        string conexao = null;
+                        Formularios.ResponderDialogos(() => ((Button)menu.Controls.Find("FormBombaBluetec", true)[0]).PerformClick(),
+                            DialogResult.OK, f => conexao = f.Controls.Find("BTN_Conction", true)[0].Text);
+
+                        Assert.Equal(Traducao.Termos.Desconectar(), conexao);
+                    }
+                }
+                finally
+                {
+                    File.Delete(porta);
+                }
+            }
+        }
+
+        [Fact]
         public void Procura_sem_resposta_da_bancada_termina_em_pump_nao_encontrado()
         {
             using (FormConeAutom form = new FormConeAutom())
