@@ -25,6 +25,8 @@ namespace PumpConection
         byte MsgTesteAtual;
         bool areInTest = false;
 
+        Label LBL_Pressao, LBL_Corrente, LBL_Rotacao;
+
         ComboBox CBx_SerialList = new ComboBox { Name = "CBx_SerialList", Width = 160 };
         Button BTN_SerialList = new Button { Name = "BTN_SerialList", Text = "Listar Serial", Width = 110 };
         Button BTN_Conction = new Button { Name = "BTN_Conction", Text = "Conectar", Width = 110 };
@@ -80,6 +82,32 @@ namespace PumpConection
             Label leitura = new Label { Name = nome, AutoSize = true, Font = new Font("Microsoft Sans Serif", 12F) };
             PNL_Leituras.Controls.Add(leitura);
             return leitura;
+        }
+
+        /// <summary>
+        /// The label named nome, added the first time it is asked for.
+        /// </summary>
+        protected Label LeituraPorNome(string nome)
+        {
+            Control[] achados = PNL_Leituras.Controls.Find(nome, false);
+            return achados.Length != 0 ? (Label)achados[0] : Leitura(nome);
+        }
+
+        /// <summary>
+        /// Adds the pump's pressure, current and rotation labels that MostrarBomba fills.
+        /// </summary>
+        protected void LeiturasDaBomba()
+        {
+            LBL_Pressao = Leitura("LBL_Pressao");
+            LBL_Corrente = Leitura("LBL_Corrente");
+            LBL_Rotacao = Leitura("LBL_Rotacao");
+        }
+
+        protected void MostrarBomba(float pressao, float corrente, float rotacao)
+        {
+            Mostrar(LBL_Pressao, Traducao.Termos.PressaoBar(), pressao);
+            Mostrar(LBL_Corrente, Traducao.Termos.CorrenteA(), corrente);
+            Mostrar(LBL_Rotacao, Traducao.Termos.RotacaoDoisPontos(), rotacao);
         }
 
         /// <summary>

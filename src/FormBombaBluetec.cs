@@ -8,15 +8,12 @@ namespace PumpConection
     public class FormBombaBluetec : FormBombaBase
     {
         TestesBluetec testes = new TestesBluetec();
-        Label LBL_Pressao, LBL_Corrente, LBL_Rotacao;
 
         public FormBombaBluetec()
         {
             Text = "Bluetec";
             testes.UITeste = this;
-            LBL_Pressao = Leitura("LBL_Pressao");
-            LBL_Corrente = Leitura("LBL_Corrente");
-            LBL_Rotacao = Leitura("LBL_Rotacao");
+            LeiturasDaBomba();
             AdicionarTeste(Traducao.Termos.EscorvaBomba(), MsgsTeste.BluetecEscorva, testes.EscorvaDaBomba, NovoTeste);
             AdicionarTeste(Traducao.Termos.Bomba(), MsgsTeste.BluetecBomba, testes.Desempenho, NovoTeste);
             AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.BluetecDosagem, testes.DosagemAlta, NovoTeste);
@@ -29,16 +26,9 @@ namespace PumpConection
             testes.NewTest();
         }
 
-        public void UpdateEscorvaBomba(float pressao, float corrente, float rotacao) => Mostrar3(pressao, corrente, rotacao);
-        public void UpdateBomba(float pressao, float corrente, float rotacao) => Mostrar3(pressao, corrente, rotacao);
-        public void UpdateDosagem(float pressao, float corrente, float rotacao) => Mostrar3(pressao, corrente, rotacao);
-        public void UpdateInjetor(float pressao, float corrente, float rotacao) => Mostrar3(pressao, corrente, rotacao);
-
-        private void Mostrar3(float pressao, float corrente, float rotacao)
-        {
-            Mostrar(LBL_Pressao, Traducao.Termos.PressaoBar(), pressao);
-            Mostrar(LBL_Corrente, Traducao.Termos.CorrenteA(), corrente);
-            Mostrar(LBL_Rotacao, Traducao.Termos.RotacaoDoisPontos(), rotacao);
-        }
+        public void UpdateEscorvaBomba(float pressao, float corrente, float rotacao) => MostrarBomba(pressao, corrente, rotacao);
+        public void UpdateBomba(float pressao, float corrente, float rotacao) => MostrarBomba(pressao, corrente, rotacao);
+        public void UpdateDosagem(float pressao, float corrente, float rotacao) => MostrarBomba(pressao, corrente, rotacao);
+        public void UpdateInjetor(float pressao, float corrente, float rotacao) => MostrarBomba(pressao, corrente, rotacao);
     }
 }

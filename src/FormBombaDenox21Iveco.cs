@@ -8,16 +8,14 @@ namespace PumpConection
     public class FormBombaDenox21Iveco : FormBombaBase
     {
         TestesDenox21Iveco testes = new TestesDenox21Iveco();
-        Label LBL_Pressao, LBL_Corrente, LBL_Rotacao, LBL_PressaoInicial, LBL_PressaoFinal;
+        Label LBL_PressaoInicial, LBL_PressaoFinal;
         Label LBL_TempGasesPre, LBL_TempGasesPos, LBL_NivelARLA, LBL_TempTanque, LBL_TempTanqueV, LBL_TempARLA;
 
         public FormBombaDenox21Iveco()
         {
             Text = "Denox 2.1 Iveco";
             testes.UITeste = this;
-            LBL_Pressao = Leitura("LBL_Pressao");
-            LBL_Corrente = Leitura("LBL_Corrente");
-            LBL_Rotacao = Leitura("LBL_Rotacao");
+            LeiturasDaBomba();
             LBL_PressaoInicial = Leitura("LBL_PressaoInicial");
             LBL_PressaoFinal = Leitura("LBL_PressaoFinal");
             LBL_TempGasesPre = Leitura("LBL_TempGasesPre");
@@ -51,24 +49,17 @@ namespace PumpConection
             Mostrar(LBL_TempARLA, Traducao.Termos.TempARLAC(), temperaturaARLA);
         }
 
-        public void UpdateEscorvaBomba(float pressao, float corrente, float rotacao) => Mostrar3(pressao, corrente, rotacao);
-        public void UpdateValv4x2(float pressao, float corrente, float rotacao) => Mostrar3(pressao, corrente, rotacao);
-        public void UpdateDesempenho(float pressao, float corrente, float rotacao) => Mostrar3(pressao, corrente, rotacao);
-        public void UpdateDosagem(float pressao, float corrente, float rotacao) => Mostrar3(pressao, corrente, rotacao);
-        public void UpdateInjetor(float pressao, float corrente, float rotacao) => Mostrar3(pressao, corrente, rotacao);
+        public void UpdateEscorvaBomba(float pressao, float corrente, float rotacao) => MostrarBomba(pressao, corrente, rotacao);
+        public void UpdateValv4x2(float pressao, float corrente, float rotacao) => MostrarBomba(pressao, corrente, rotacao);
+        public void UpdateDesempenho(float pressao, float corrente, float rotacao) => MostrarBomba(pressao, corrente, rotacao);
+        public void UpdateDosagem(float pressao, float corrente, float rotacao) => MostrarBomba(pressao, corrente, rotacao);
+        public void UpdateInjetor(float pressao, float corrente, float rotacao) => MostrarBomba(pressao, corrente, rotacao);
 
         public void UpdateVariacaoPressao(float pressao, float corrente, float rotacao, float pressaoInicial, float pressaoFinal)
         {
-            Mostrar3(pressao, corrente, rotacao);
+            MostrarBomba(pressao, corrente, rotacao);
             Mostrar(LBL_PressaoInicial, Traducao.Termos.PressaoInicial() + " (bar): ", pressaoInicial);
             Mostrar(LBL_PressaoFinal, Traducao.Termos.PressaoFinal() + " (bar): ", pressaoFinal);
-        }
-
-        private void Mostrar3(float pressao, float corrente, float rotacao)
-        {
-            Mostrar(LBL_Pressao, Traducao.Termos.PressaoBar(), pressao);
-            Mostrar(LBL_Corrente, Traducao.Termos.CorrenteA(), corrente);
-            Mostrar(LBL_Rotacao, Traducao.Termos.RotacaoDoisPontos(), rotacao);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace PumpConection
     public class FormBombaDenox21Volvo : FormBombaBase
     {
         TestesDenox21Volvo testes = new TestesDenox21Volvo();
-        Label LBL_Identificacao, LBL_Falhas, LBL_Pressao, LBL_Corrente, LBL_Rotacao;
+        Label LBL_Identificacao, LBL_Falhas;
         Label LBL_TempGasesPre, LBL_NivelARLA, LBL_TempGasesPos, LBL_TempTanque;
         string[] identificacao = { "", "", "", "", "", "", "", "" };
         List<string> falhas = new List<string>();
@@ -23,9 +23,7 @@ namespace PumpConection
             testes.TestFalhas = falha => { };
             LBL_Identificacao = Leitura("LBL_Identificacao");
             LBL_Falhas = Leitura("LBL_Falhas");
-            LBL_Pressao = Leitura("LBL_Pressao");
-            LBL_Corrente = Leitura("LBL_Corrente");
-            LBL_Rotacao = Leitura("LBL_Rotacao");
+            LeiturasDaBomba();
             LBL_TempGasesPre = Leitura("LBL_TempGasesPre");
             LBL_NivelARLA = Leitura("LBL_NivelARLA");
             LBL_TempGasesPos = Leitura("LBL_TempGasesPos");
@@ -73,15 +71,8 @@ namespace PumpConection
             Mostrar(LBL_TempTanque, Traducao.Termos.TempTanqueARLA() + " (°C): ", temperaturaTanque);
         }
 
-        public void UpdatePurga(float pressao, float corrente, float rotacao) => Mostrar3(pressao, corrente, rotacao);
-        public void UpdateDesempenho(float pressao, float corrente, float rotacao) => Mostrar3(pressao, corrente, rotacao);
-        public void UpdateDosagemAlta(float pressao, float corrente, float rotacao) => Mostrar3(pressao, corrente, rotacao);
-
-        private void Mostrar3(float pressao, float corrente, float rotacao)
-        {
-            Mostrar(LBL_Pressao, Traducao.Termos.PressaoBar(), pressao);
-            Mostrar(LBL_Corrente, Traducao.Termos.CorrenteA(), corrente);
-            Mostrar(LBL_Rotacao, Traducao.Termos.RotacaoDoisPontos(), rotacao);
-        }
+        public void UpdatePurga(float pressao, float corrente, float rotacao) => MostrarBomba(pressao, corrente, rotacao);
+        public void UpdateDesempenho(float pressao, float corrente, float rotacao) => MostrarBomba(pressao, corrente, rotacao);
+        public void UpdateDosagemAlta(float pressao, float corrente, float rotacao) => MostrarBomba(pressao, corrente, rotacao);
     }
 }

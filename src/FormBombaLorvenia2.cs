@@ -10,9 +10,8 @@ namespace PumpConection
     public class FormBombaLorvenia2 : FormBombaBase
     {
         TestesLorvenia2Ixrano testes = new TestesLorvenia2Ixrano();
-        Label LBL_Pressao, LBL_Corrente, LBL_Rotacao, LBL_TempDosadora, LBL_PressaoInicial, LBL_PressaoFinal, LBL_Dosagem, LBL_Falhas;
+        Label LBL_TempDosadora, LBL_PressaoInicial, LBL_PressaoFinal, LBL_Dosagem, LBL_Falhas;
         Label LBL_TensaoBateria, LBL_TempArla, LBL_NivelArla, LBL_TempCatalisador, LBL_TempTanque;
-        Dictionary<string, Label> LBL_Identificacao = new Dictionary<string, Label>();
         List<string> Falhas = new List<string>();
 
         public FormBombaLorvenia2()
@@ -20,9 +19,7 @@ namespace PumpConection
             Text = "Lorvenia 2";
             ClientSize = new System.Drawing.Size(1200, 600);
             testes.UITeste = this;
-            LBL_Pressao = Leitura("LBL_Pressao");
-            LBL_Corrente = Leitura("LBL_Corrente");
-            LBL_Rotacao = Leitura("LBL_Rotacao");
+            LeiturasDaBomba();
             LBL_TempDosadora = Leitura("LBL_TempDosadora");
             LBL_PressaoInicial = Leitura("LBL_PressaoInicial");
             LBL_PressaoFinal = Leitura("LBL_PressaoFinal");
@@ -57,28 +54,7 @@ namespace PumpConection
 
         public void UpdateIdentificacao(string value, string data)
         {
-            if (!LBL_Identificacao.ContainsKey(value))
-                LBL_Identificacao[value] = Leitura("LBL_" + value);
-            LBL_Identificacao[value].Text = TextoIdentificacao(value) + data;
-        }
-
-        /// <summary>
-        /// The field names the Lorvenia screens give the first seven keys; the others show their
-        /// key.
-        /// </summary>
-        private static string TextoIdentificacao(string value)
-        {
-            switch (value)
-            {
-                case "ECUNumber": return Traducao.Termos.NumeroHardware();
-                case "ECUsoftware": return Traducao.Termos.NumSoftware();
-                case "Systemsupplier": return Traducao.Termos.NumObjetosRegistroDados();
-                case "HWproductiondate": return Traducao.Termos.FuelMap();
-                case "HWserialnumber": return Traducao.Termos.NumDeCalibracao();
-                case "VIN": return Traducao.Termos.NumCertificacao();
-                case "HWassynumber": return Traducao.Termos.SoftwareUniControle();
-                default: return value + ": ";
-            }
+            LeituraPorNome("LBL_" + value).Text = FormDAF.TextoIdentificacao(value) + data;
         }
 
         /// <summary>
@@ -121,9 +97,7 @@ namespace PumpConection
 
         private void Mostrar4(float pressao, float corrente, float rotacao, float tempDosadora)
         {
-            Mostrar(LBL_Pressao, Traducao.Termos.PressaoBar(), pressao);
-            Mostrar(LBL_Corrente, Traducao.Termos.CorrenteA(), corrente);
-            Mostrar(LBL_Rotacao, Traducao.Termos.RotacaoDoisPontos(), rotacao);
+            MostrarBomba(pressao, corrente, rotacao);
             Mostrar(LBL_TempDosadora, Traducao.Termos.TempDosagem(), tempDosadora);
         }
     }

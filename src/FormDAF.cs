@@ -9,10 +9,9 @@ namespace PumpConection
     public class FormDAF : FormBombaBase
     {
         TestesDAF testes = new TestesDAF();
-        Label LBL_Pressao, LBL_Corrente, LBL_Rotacao, LBL_TempDosadora, LBL_PressaoInicial, LBL_PressaoFinal, LBL_Dosagem, LBL_Falhas;
+        Label LBL_TempDosadora, LBL_PressaoInicial, LBL_PressaoFinal, LBL_Dosagem, LBL_Falhas;
         Label LBL_TempPreDoc, LBL_TempPosFiltroParticulado, LBL_TempPosSRC, LBL_NivelArla, LBL_TempArla,
             LBL_TempPosDoc, LBL_PressaoArla, LBL_RPMBomba, LBL_NumFalhas, LBL_IDMF3;
-        Dictionary<string, Label> LBL_Identificacao = new Dictionary<string, Label>();
         List<string> Falhas = new List<string>();
 
         public FormDAF()
@@ -20,9 +19,7 @@ namespace PumpConection
             Text = "DAF";
             ClientSize = new System.Drawing.Size(1000, 560);
             testes.UITeste = this;
-            LBL_Pressao = Leitura("LBL_Pressao");
-            LBL_Corrente = Leitura("LBL_Corrente");
-            LBL_Rotacao = Leitura("LBL_Rotacao");
+            LeiturasDaBomba();
             LBL_TempDosadora = Leitura("LBL_TempDosadora");
             LBL_PressaoInicial = Leitura("LBL_PressaoInicial");
             LBL_PressaoFinal = Leitura("LBL_PressaoFinal");
@@ -74,15 +71,14 @@ namespace PumpConection
 
         public void UpdateIdentificacao(string value, string data)
         {
-            if (!LBL_Identificacao.ContainsKey(value))
-                LBL_Identificacao[value] = Leitura("LBL_" + value);
-            LBL_Identificacao[value].Text = TextoIdentificacao(value) + data;
+            LeituraPorNome("LBL_" + value).Text = TextoIdentificacao(value) + data;
         }
 
         /// <summary>
-        /// The field names the Lorvenia screens give these seven keys.
+        /// The field names the Lorvenia screens give the first seven keys (FormBombaLorvenia2 shows
+        /// its identification with them too); the others show their key.
         /// </summary>
-        private static string TextoIdentificacao(string value)
+        internal static string TextoIdentificacao(string value)
         {
             switch (value)
             {
@@ -143,9 +139,7 @@ namespace PumpConection
 
         private void Mostrar4(float pressao, float corrente, float rotacao, float tempDosadora)
         {
-            Mostrar(LBL_Pressao, Traducao.Termos.PressaoBar(), pressao);
-            Mostrar(LBL_Corrente, Traducao.Termos.CorrenteA(), corrente);
-            Mostrar(LBL_Rotacao, Traducao.Termos.RotacaoDoisPontos(), rotacao);
+            MostrarBomba(pressao, corrente, rotacao);
             Mostrar(LBL_TempDosadora, Traducao.Termos.TempDosagem(), tempDosadora);
         }
     }

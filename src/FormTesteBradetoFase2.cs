@@ -9,7 +9,7 @@ namespace PumpConection
     public class FormTesteBradetoFase2 : FormBombaBase
     {
         TestesBradetoFase2 testes = new TestesBradetoFase2();
-        Label LBL_Identificacao, LBL_Falhas, LBL_Preparacao, LBL_Pressao, LBL_Rotacao, LBL_Corrente, LBL_PressaoFinal, LBL_PressaoInicial;
+        Label LBL_Identificacao, LBL_Falhas, LBL_Preparacao, LBL_PressaoFinal, LBL_PressaoInicial;
         string[] identificacao = { "", "", "", "", "", "" };
 
         public FormTesteBradetoFase2()
@@ -19,9 +19,7 @@ namespace PumpConection
             LBL_Identificacao = Leitura("LBL_Identificacao");
             LBL_Falhas = Leitura("LBL_Falhas");
             LBL_Preparacao = Leitura("LBL_Preparacao");
-            LBL_Pressao = Leitura("LBL_Pressao");
-            LBL_Rotacao = Leitura("LBL_Rotacao");
-            LBL_Corrente = Leitura("LBL_Corrente");
+            LeiturasDaBomba();
             LBL_PressaoInicial = Leitura("LBL_PressaoInicial");
             LBL_PressaoFinal = Leitura("LBL_PressaoFinal");
             AdicionarTeste(Traducao.Termos.Identificacao(), MsgsTeste.MgsTesteBradetoFase2Identificacao, testes.Identificacao, NovoTeste);
@@ -70,9 +68,7 @@ namespace PumpConection
 
         private void Mostrar3(float pressao, float rotacao, float corrente)
         {
-            Mostrar(LBL_Pressao, Traducao.Termos.PressaoBar(), SemValor(pressao));
-            Mostrar(LBL_Rotacao, Traducao.Termos.RotacaoDoisPontos(), SemValor(rotacao));
-            Mostrar(LBL_Corrente, Traducao.Termos.CorrenteA(), SemValor(corrente));
+            MostrarBomba(SemValor(pressao), SemValor(corrente), SemValor(rotacao));
         }
 
         /// <summary>
