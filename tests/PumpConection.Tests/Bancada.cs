@@ -48,6 +48,36 @@ namespace PumpConection.Tests
             form.Chamar(conectar);
         }
 
+        /// <summary>
+        /// Connects the form, picks the test with its button and presses Start; returns the
+        /// command the bench received.
+        /// </summary>
+        public byte IniciarTeste(Form form, string teste)
+        {
+            form.Show();
+            Conectar(form);
+            form.Controls.Find(teste, true)[0].Clicar();
+            form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+            return Recebido().Last();
+        }
+
+        /// <summary>
+        /// One test of a screen: Start sends codigo, and the frame quadro shows esperado on the
+        /// label rotulo.
+        /// </summary>
+        public static void TestarTela(Form form, string teste, int codigo, string quadro, string rotulo, string esperado)
+        {
+            using (Bancada bancada = new Bancada())
+            using (form)
+            {
+                Xunit.Assert.Equal((byte)codigo, bancada.IniciarTeste(form, teste));
+
+                bancada.Enviar(quadro);
+                Esperar(() => form.Controls.Find(rotulo, true).FirstOrDefault()?.Text == esperado);
+                Xunit.Assert.Equal(esperado, form.Controls.Find(rotulo, true).FirstOrDefault()?.Text);
+            }
+        }
+
         public void Enviar(string texto)
         {
             byte[] dados = Encoding.GetEncoding("ISO-8859-1").GetBytes(texto);

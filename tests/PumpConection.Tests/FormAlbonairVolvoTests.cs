@@ -13,19 +13,7 @@ namespace PumpConection.Tests
         [InlineData("Dosagem", 0xEC, "[AD6:4.98]", "LBL_Dosagem", "Injetando ARLA")]
         public void Cada_teste_envia_o_seu_codigo_e_mostra_a_leitura(string teste, int codigo, string quadro, string rotulo, string esperado)
         {
-            using (Bancada bancada = new Bancada())
-            using (FormAlbonairVolvo form = new FormAlbonairVolvo())
-            {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find(teste, true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
-                Assert.Equal((byte)codigo, bancada.Recebido().Last());
-
-                bancada.Enviar(quadro);
-                Bancada.Esperar(() => form.Controls.Find(rotulo, true)[0].Text == esperado);
-                Assert.Equal(esperado, form.Controls.Find(rotulo, true)[0].Text);
-            }
+            Bancada.TestarTela(new FormAlbonairVolvo(), teste, codigo, quadro, rotulo, esperado);
         }
 
         /// <summary>
@@ -39,11 +27,7 @@ namespace PumpConection.Tests
             using (Bancada bancada = new Bancada())
             using (FormAlbonairVolvo form = new FormAlbonairVolvo())
             {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find(teste, true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
-                Assert.Equal((byte)codigo, bancada.Recebido().Last());
+                Assert.Equal((byte)codigo, bancada.IniciarTeste(form, teste));
 
                 bancada.Enviar(quadro);
                 bancada.Enviar("FIM");
@@ -62,10 +46,7 @@ namespace PumpConection.Tests
             using (Bancada bancada = new Bancada())
             using (FormAlbonairVolvo form = new FormAlbonairVolvo())
             {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find("Sensores", true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+                bancada.IniciarTeste(form, "Sensores");
                 bancada.Enviar("[AD27:|2.1|]");
                 Bancada.Esperar(() => form.Controls.Find("LBL_PressaoAr", true)[0].Text != "");
                 Assert.Equal("Sistema de ar (bar): 2.1", form.Controls.Find("LBL_PressaoAr", true)[0].Text);

@@ -12,19 +12,7 @@ namespace PumpConection.Tests
         [InlineData("Injetor", 'm', "[AD40:1.1]", "LBL_Corrente", "Corrente (A): 1.1")]
         public void Cada_teste_envia_o_seu_codigo_e_mostra_a_leitura(string teste, char codigo, string quadro, string rotulo, string esperado)
         {
-            using (Bancada bancada = new Bancada())
-            using (FormBombaBluetec form = new FormBombaBluetec())
-            {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find(teste, true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
-                Assert.Equal((byte)codigo, bancada.Recebido().Last());
-
-                bancada.Enviar(quadro);
-                Bancada.Esperar(() => form.Controls.Find(rotulo, true)[0].Text == esperado);
-                Assert.Equal(esperado, form.Controls.Find(rotulo, true)[0].Text);
-            }
+            Bancada.TestarTela(new FormBombaBluetec(), teste, codigo, quadro, rotulo, esperado);
         }
 
         [Fact]
@@ -33,10 +21,7 @@ namespace PumpConection.Tests
             using (Bancada bancada = new Bancada())
             using (FormBombaBluetec form = new FormBombaBluetec())
             {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find(Traducao.Termos.Dosagem(), true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+                bancada.IniciarTeste(form, Traducao.Termos.Dosagem());
                 bancada.Enviar("[AD6:9.3]");
                 bancada.Enviar("[AD40:2.4]");
                 Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");

@@ -15,19 +15,7 @@ namespace PumpConection.Tests
         [InlineData("Injetor", 'w', "[AD40:1.01]", "LBL_Corrente", "Corrente (A): 1.01")]
         public void Cada_teste_envia_o_seu_codigo_e_mostra_a_leitura(string teste, char codigo, string quadro, string rotulo, string esperado)
         {
-            using (Bancada bancada = new Bancada())
-            using (FormBombaDenox21Iveco form = new FormBombaDenox21Iveco())
-            {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find(teste, true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
-                Assert.Equal((byte)codigo, bancada.Recebido().Last());
-
-                bancada.Enviar(quadro);
-                Bancada.Esperar(() => form.Controls.Find(rotulo, true)[0].Text == esperado);
-                Assert.Equal(esperado, form.Controls.Find(rotulo, true)[0].Text);
-            }
+            Bancada.TestarTela(new FormBombaDenox21Iveco(), teste, codigo, quadro, rotulo, esperado);
         }
 
         [Fact]
@@ -36,10 +24,7 @@ namespace PumpConection.Tests
             using (Bancada bancada = new Bancada())
             using (FormBombaDenox21Iveco form = new FormBombaDenox21Iveco())
             {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find(Traducao.Termos.Sensores(), true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+                bancada.IniciarTeste(form, Traducao.Termos.Sensores());
                 bancada.Enviar("[AD10:71.6][AD9:199.9]");
                 Bancada.Esperar(() => form.Controls.Find("LBL_NivelARLA", true)[0].Text != "");
                 form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();

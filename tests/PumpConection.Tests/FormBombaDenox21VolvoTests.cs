@@ -14,19 +14,7 @@ namespace PumpConection.Tests
         [InlineData("Ler Falhas", 'H', "[AD38:Valvula de ar]", "LBL_Falhas", "Falhas: Valvula de ar")]
         public void Cada_teste_envia_o_seu_codigo_e_mostra_a_leitura(string teste, char codigo, string quadro, string rotulo, string esperado)
         {
-            using (Bancada bancada = new Bancada())
-            using (FormBombaDenox21Volvo form = new FormBombaDenox21Volvo())
-            {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find(teste, true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
-                Assert.Equal((byte)codigo, bancada.Recebido().Last());
-
-                bancada.Enviar(quadro);
-                Bancada.Esperar(() => form.Controls.Find(rotulo, true)[0].Text == esperado);
-                Assert.Equal(esperado, form.Controls.Find(rotulo, true)[0].Text);
-            }
+            Bancada.TestarTela(new FormBombaDenox21Volvo(), teste, codigo, quadro, rotulo, esperado);
         }
 
         [Fact]
@@ -35,10 +23,7 @@ namespace PumpConection.Tests
             using (Bancada bancada = new Bancada())
             using (FormBombaDenox21Volvo form = new FormBombaDenox21Volvo())
             {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find(Traducao.Termos.Desempenho(), true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+                bancada.IniciarTeste(form, Traducao.Termos.Desempenho());
                 bancada.Enviar("[AD6:9,5]");
                 Bancada.Esperar(() => form.Controls.Find("LBL_Pressao", true)[0].Text != "");
                 bancada.Enviar("[AD6:erro][AD40:2.3]");

@@ -12,19 +12,7 @@ namespace PumpConection.Tests
         [InlineData("Dosagem", 'f', "[AD40:2.2]", "LBL_Corrente", "Corrente (A): 2.2")]
         public void Cada_teste_envia_o_seu_codigo_e_mostra_a_leitura(string teste, char codigo, string quadro, string rotulo, string esperado)
         {
-            using (Bancada bancada = new Bancada())
-            using (FormBombaEmitec form = new FormBombaEmitec())
-            {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find(teste, true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
-                Assert.Equal((byte)codigo, bancada.Recebido().Last());
-
-                bancada.Enviar(quadro);
-                Bancada.Esperar(() => form.Controls.Find(rotulo, true)[0].Text == esperado);
-                Assert.Equal(esperado, form.Controls.Find(rotulo, true)[0].Text);
-            }
+            Bancada.TestarTela(new FormBombaEmitec(), teste, codigo, quadro, rotulo, esperado);
         }
 
         [Fact]
@@ -33,10 +21,7 @@ namespace PumpConection.Tests
             using (Bancada bancada = new Bancada())
             using (FormBombaEmitec form = new FormBombaEmitec())
             {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find(Traducao.Termos.Bomba(), true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+                bancada.IniciarTeste(form, Traducao.Termos.Bomba());
                 bancada.Enviar("[AD30:198][AD31:4][AD32:0][AD33:195]");
                 Bancada.Esperar(() => form.Controls.Find("LBL_Status", true)[0].Text != "");
 

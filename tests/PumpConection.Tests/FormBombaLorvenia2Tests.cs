@@ -18,19 +18,7 @@ namespace PumpConection.Tests
         [InlineData("Dosagem", 0xE5, "[AD11:25.1]", "LBL_TempDosadora", "Temp. Dos.: 25.1")]
         public void Cada_teste_envia_o_seu_codigo_e_mostra_a_leitura(string teste, int codigo, string quadro, string rotulo, string esperado)
         {
-            using (Bancada bancada = new Bancada())
-            using (FormBombaLorvenia2 form = new FormBombaLorvenia2())
-            {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find(teste, true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
-                Assert.Equal((byte)codigo, bancada.Recebido().Last());
-
-                bancada.Enviar(quadro);
-                Bancada.Esperar(() => form.Controls.Find(rotulo, true).FirstOrDefault()?.Text == esperado);
-                Assert.Equal(esperado, form.Controls.Find(rotulo, true).FirstOrDefault()?.Text);
-            }
+            Bancada.TestarTela(new FormBombaLorvenia2(), teste, codigo, quadro, rotulo, esperado);
         }
 
         /// <summary>
@@ -42,11 +30,7 @@ namespace PumpConection.Tests
             using (Bancada bancada = new Bancada())
             using (FormBombaLorvenia2 form = new FormBombaLorvenia2())
             {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find("Ler Falhas", true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
-                Assert.Equal((byte)0xE6, bancada.Recebido().Last());
+                Assert.Equal((byte)0xE6, bancada.IniciarTeste(form, "Ler Falhas"));
 
                 bancada.Enviar("[AD38:32|232|72|8424 - 1]");
                 bancada.Enviar("FIM");
@@ -67,10 +51,7 @@ namespace PumpConection.Tests
             using (Bancada bancada = new Bancada())
             using (FormBombaLorvenia2 form = new FormBombaLorvenia2())
             {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find("Falhas", true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+                bancada.IniciarTeste(form, "Falhas");
                 bancada.Enviar("[AD38:5|98|8|1378 - 2][AD38:1|1|64|257 - 1]");
                 string esperado = "2 | 0562 | Passivo | Tensão de alimentação do sistema baixa | 1378\n1 | 0101 | Ativa | Não registrado | 257";
                 Bancada.Esperar(() => form.Controls.Find("LBL_Falhas", true)[0].Text == esperado);
@@ -87,10 +68,7 @@ namespace PumpConection.Tests
             using (Bancada bancada = new Bancada())
             using (FormBombaLorvenia2 form = new FormBombaLorvenia2())
             {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find("Variação de pressão", true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+                bancada.IniciarTeste(form, "Variação de pressão");
                 bancada.Enviar("[AD6:9.5][AD11:25.0]");
                 Bancada.Esperar(() => form.Controls.Find("LBL_TempDosadora", true)[0].Text != "");
                 Assert.Equal("", form.Controls.Find("LBL_Dosagem", true)[0].Text);

@@ -13,19 +13,7 @@ namespace PumpConection.Tests
         [InlineData("Injetor", 'q', "[AD40:1.17]", "LBL_Corrente", "Corrente (A): 1.17")]
         public void Cada_teste_envia_o_seu_codigo_e_mostra_a_leitura(string teste, char codigo, string quadro, string rotulo, string esperado)
         {
-            using (Bancada bancada = new Bancada())
-            using (FormBombaTenneco form = new FormBombaTenneco())
-            {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find(teste, true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
-                Assert.Equal((byte)codigo, bancada.Recebido().Last());
-
-                bancada.Enviar(quadro);
-                Bancada.Esperar(() => form.Controls.Find(rotulo, true)[0].Text == esperado);
-                Assert.Equal(esperado, form.Controls.Find(rotulo, true)[0].Text);
-            }
+            Bancada.TestarTela(new FormBombaTenneco(), teste, codigo, quadro, rotulo, esperado);
         }
 
         [Fact]
@@ -34,10 +22,7 @@ namespace PumpConection.Tests
             using (Bancada bancada = new Bancada())
             using (FormBombaTenneco form = new FormBombaTenneco())
             {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find(Traducao.Termos.Injetor(), true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+                bancada.IniciarTeste(form, Traducao.Termos.Injetor());
                 bancada.Enviar("[AD6:9.3][AD39:1800][AD40:1.17]");
                 Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");
 

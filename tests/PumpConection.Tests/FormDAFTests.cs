@@ -18,19 +18,7 @@ namespace PumpConection.Tests
         [InlineData("Dosagem", 0xDA, "[AD39:1279]", "LBL_Rotacao", "Rotação: 1279")]
         public void Cada_teste_envia_o_seu_codigo_e_mostra_a_leitura(string teste, int codigo, string quadro, string rotulo, string esperado)
         {
-            using (Bancada bancada = new Bancada())
-            using (FormDAF form = new FormDAF())
-            {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find(teste, true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
-                Assert.Equal((byte)codigo, bancada.Recebido().Last());
-
-                bancada.Enviar(quadro);
-                Bancada.Esperar(() => form.Controls.Find(rotulo, true).FirstOrDefault()?.Text == esperado);
-                Assert.Equal(esperado, form.Controls.Find(rotulo, true).FirstOrDefault()?.Text);
-            }
+            Bancada.TestarTela(new FormDAF(), teste, codigo, quadro, rotulo, esperado);
         }
 
         /// <summary>
@@ -44,11 +32,7 @@ namespace PumpConection.Tests
             using (Bancada bancada = new Bancada())
             using (FormDAF form = new FormDAF())
             {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find(teste, true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
-                Assert.Equal((byte)codigo, bancada.Recebido().Last());
+                Assert.Equal((byte)codigo, bancada.IniciarTeste(form, teste));
 
                 bancada.Enviar(quadro);
                 bancada.Enviar("FIM");
@@ -69,10 +53,7 @@ namespace PumpConection.Tests
             using (Bancada bancada = new Bancada())
             using (FormDAF form = new FormDAF())
             {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find("Falhas", true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+                bancada.IniciarTeste(form, "Falhas");
                 bancada.Enviar("[AD38:20|E8|00|72|12 - 1][AD38:1|2|3|64|5 - 1]");
                 string esperado = "1 | 20E800 | Ativa | Pressão do ARLA 32 muito baixa | 12\n1 | 010203 | Ativa | Não registrado | 5";
                 Bancada.Esperar(() => form.Controls.Find("LBL_Falhas", true)[0].Text == esperado);
@@ -91,10 +72,7 @@ namespace PumpConection.Tests
             using (Bancada bancada = new Bancada())
             using (FormDAF form = new FormDAF())
             {
-                form.Show();
-                bancada.Conectar(form);
-                form.Controls.Find("Variação de pressão", true)[0].Clicar();
-                form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
+                bancada.IniciarTeste(form, "Variação de pressão");
                 bancada.Enviar(quadro);
                 Bancada.Esperar(() => form.Controls.Find("LBL_Pressao", true)[0].Text != "");
                 Assert.Equal(esperado, form.Controls.Find("LBL_Dosagem", true)[0].Text);
