@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace PumpConection
@@ -19,21 +20,34 @@ namespace PumpConection
         {
             string lang = (language ?? "").ToUpper();
             var manager = Properties.Resources.ResourceManager;
-            string buttons = manager.GetString("TranslationButton" + formName + lang);
-            string labels = manager.GetString("TranslationLabel" + formName + lang);
+            Traduzir(controls, Textos(manager.GetString("TranslationButton" + formName + lang)),
+                Textos(manager.GetString("TranslationLabel" + formName + lang)));
+        }
+
+        /// <summary>
+        /// The "ControlName=Text" lines of a translation resource by control name (none when the
+        /// resource is missing).
+        /// </summary>
+        private static Dictionary<string, string> Textos(string recurso)
+        {
+            var textos = new Dictionary<string, string>();
+            foreach (string line in (recurso ?? "").Split('\n'))
+            {
+                string[] parts = line.TrimEnd('\r').Split(new[] { '=' }, 2);
+                if (parts.Length == 2)
+                    textos[parts[0]] = parts[1].Replace("\\n", "\n");
+            }
+            return textos;
+        }
+
+        private static void Traduzir(Control.ControlCollection controls, Dictionary<string, string> buttons, Dictionary<string, string> labels)
+        {
             foreach (Control control in controls)
             {
-                if ((string)control.Tag == "Translate")
-                {
-                    string texts = control is Button ? buttons : control is Label ? labels : null;
-                    foreach (string line in (texts ?? "").Split('\n'))
-                    {
-                        string[] parts = line.TrimEnd('\r').Split(new[] { '=' }, 2);
-                        if (parts.Length == 2 && parts[0] == control.Name)
-                            control.Text = parts[1].Replace("\\n", "\n");
-                    }
-                }
-                TranslateForm(control.Controls, formName, language);
+                Dictionary<string, string> texts = control is Button ? buttons : control is Label ? labels : null;
+                if ((string)control.Tag == "Translate" && texts != null && texts.TryGetValue(control.Name, out string text))
+                    control.Text = text;
+                Traduzir(control.Controls, buttons, labels);
             }
         }
     }
