@@ -34,6 +34,15 @@ namespace PumpConection
 
         public new event SerialDataReceivedEventHandler DataReceived;
 
+        /// <summary>
+        /// A form reads BytesToRead bytes; a queued read that finds them already taken asks for
+        /// none, and Mono would then block the UI thread until the bench sends again.
+        /// </summary>
+        public new int Read(byte[] buffer, int offset, int count)
+        {
+            return count == 0 ? 0 : base.Read(buffer, offset, count);
+        }
+
         public new void Open()
         {
             base.Open();

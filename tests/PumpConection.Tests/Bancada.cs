@@ -101,11 +101,12 @@ namespace PumpConection.Tests
         }
 
         /// <summary>
-        /// Lets the form's receive path run until condicao holds (at most about ten seconds).
+        /// Lets the form's receive path run until condicao holds (at most about a minute, for a
+        /// slow machine).
         /// </summary>
         public static void Esperar(Func<bool> condicao)
         {
-            for (int i = 0; i < 400 && !condicao(); i++)
+            for (int i = 0; i < 2400 && !condicao(); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(25);

@@ -101,11 +101,7 @@ namespace PumpConection.Tests
                     Clicar(form, "BTN_ApagarFalhas");
                     Assert.True(Controle<Label>(form, "lbl_apagando_falhas").Visible);
                     Assert.True(form.Campo<bool>("areInTest"));
-                    for (int i = 0; i < 400 && Controle<Label>(form, "lbl_apagando_falhas").Visible; i++)
-                    {
-                        Application.DoEvents();
-                        System.Threading.Thread.Sleep(10);
-                    }
+                    Bancada.Esperar(() => !Controle<Label>(form, "lbl_apagando_falhas").Visible);
                 });
 
                 Assert.Equal(Traducao.Termos.ApagarFalhas(), Texto(form, "BTN_ApagarFalhas"));

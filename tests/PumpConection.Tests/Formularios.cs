@@ -17,6 +17,30 @@ namespace PumpConection.Tests
     {
         const BindingFlags Todos = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
+        static Formularios()
+        {
+            // A modal dialog that no test answers (one left by a test that failed or ran out of
+            // time) would wait for ever: after half a minute it is closed, so the run goes on.
+            new System.Threading.Thread(() =>
+            {
+                var vistos = new System.Collections.Generic.Dictionary<Form, DateTime>();
+                for (;;)
+                {
+                    System.Threading.Thread.Sleep(1000);
+                    Form[] abertos;
+                    try { abertos = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray(); }
+                    catch (Exception) { continue; }
+                    foreach (Form f in vistos.Keys.Except(abertos).ToList()) vistos.Remove(f);
+                    foreach (Form f in abertos)
+                    {
+                        if (!vistos.ContainsKey(f)) vistos[f] = DateTime.UtcNow;
+                        else if ((DateTime.UtcNow - vistos[f]).TotalSeconds > 30)
+                            try { f.BeginInvoke(new Action(f.Close)); } catch (Exception) { }
+                    }
+                }
+            }) { IsBackground = true }.Start();
+        }
+
         static MemberInfo Membro(Type tipo, string nome)
         {
             for (; tipo != null; tipo = tipo.BaseType)

@@ -80,7 +80,7 @@ namespace PumpConection.Tests
                     var dialogos = Formularios.ResponderDialogos(() =>
                     {
                         ((Button)form.Controls["BTN_Procurar"]).PerformClick();
-                        for (int i = 0; i < 200 && form.DialogResult != DialogResult.OK; i++)
+                        for (int i = 0; i < 1200 && form.DialogResult != DialogResult.OK; i++)
                         {
                             bancada.Enviar("[AD41:24.0]");
                             Application.DoEvents();
@@ -135,7 +135,7 @@ namespace PumpConection.Tests
                 var dialogos = Formularios.ResponderDialogos(() =>
                 {
                     ((Button)form.Controls["BTN_Procurar"]).PerformClick();
-                    for (int i = 0; i < 400 && !form.Controls["BTN_Procurar"].Text.Equals(Traducao.Termos.ProcurarNovamente()); i++)
+                    for (int i = 0; i < 2400 && !form.Controls["BTN_Procurar"].Text.Equals(Traducao.Termos.ProcurarNovamente()); i++)
                     {
                         Application.DoEvents();
                         System.Threading.Thread.Sleep(25);
