@@ -212,9 +212,7 @@ namespace PumpConection
         {
             lock (SerialComPort)
             {
-                // A queued call can find the bytes already read by the one before it; Read of
-                // nothing would wait for the next byte on the UI thread.
-                if (!SerialComPort.IsOpen || SerialComPort.BytesToRead == 0) return;
+                if (!SerialComPort.IsOpen) return;
                 byte[] dados = new byte[SerialComPort.BytesToRead];
                 SerialComPort.Read(dados, 0, dados.Length);
                 SerialBuffer.Append(Encoding.GetEncoding("ISO-8859-1").GetString(dados));

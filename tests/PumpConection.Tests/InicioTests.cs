@@ -135,11 +135,7 @@ namespace PumpConection.Tests
                 var dialogos = Formularios.ResponderDialogos(() =>
                 {
                     ((Button)form.Controls["BTN_Procurar"]).PerformClick();
-                    for (int i = 0; i < 2400 && !form.Controls["BTN_Procurar"].Text.Equals(Traducao.Termos.ProcurarNovamente()); i++)
-                    {
-                        Application.DoEvents();
-                        System.Threading.Thread.Sleep(25);
-                    }
+                    Bancada.Esperar(() => form.Controls["BTN_Procurar"].Text.Equals(Traducao.Termos.ProcurarNovamente()));
                 }, DialogResult.No);
 
                 Assert.Equal(Traducao.Termos.PumpNaoEncontrado(), form.Controls["LBL_Feedback"].Text);
