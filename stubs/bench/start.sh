@@ -3,8 +3,9 @@
 # Builds ptyfix.so if missing, starts bench.py in the background (the pty linked at $BENCH_PORT,
 # default /dev/ttyUSB0), waits for the link, runs mono src/bin/$CONFIGURATION/net48/PumpConection.exe
 # (CONFIGURATION defaults to Debug) from the repo root with LD_PRELOAD=ptyfix.so, and stops the
-# simulator when the program exits. Extra arguments go to the program. Needs a display (DISPLAY,
-# or run it under xvfb-run -a). BENCH_SPEED makes the bench's timed tests run faster.
+# simulator when the program, and the copy of it that it restarts, has exited. Extra arguments go
+# to the program. Needs a display (DISPLAY, or run it under xvfb-run -a). BENCH_SPEED makes the
+# bench's timed tests run faster.
 set -eu
 
 here=$(cd "$(dirname "$0")" && pwd)
@@ -42,4 +43,15 @@ done
 cd "$root"
 status=0
 LD_PRELOAD="$here/ptyfix.so${LD_PRELOAD:+:$LD_PRELOAD}" mono "$exe" "$@" || status=$?
+# Application.Restart (after the first-run language choice) starts a new copy of the program
+# before the first one exits; the bench stays up until no copy run from here is left.
+running() {
+    for p in /proc/[0-9]*; do
+        case $(tr '\0' ' ' 2>/dev/null <"$p/cmdline") in
+            *"$exe"*) [ "$(readlink "$p/cwd")" = "$root" ] && return 0 ;;
+        esac
+    done
+    return 1
+}
+while running; do sleep 1; done
 exit "$status"
