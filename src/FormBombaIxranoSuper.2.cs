@@ -161,6 +161,10 @@ namespace PumpConection
 
 
                     break;
+                case "BTN_NovoTeste_s_central":
+                case "BTN_NovoTeste":
+                    MsgTesteAtual = MsgsTeste.ECU_ComandValvulaPRV;
+                    break;
 
             }
         }

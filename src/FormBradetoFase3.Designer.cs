@@ -1372,12 +1372,14 @@ namespace PumpConection
             this.LBL_TimerDesp.Size = new Size(66, 32);
             this.LBL_TimerDesp.TabIndex = 93;
             this.LBL_TimerDesp.Text = "__:__";
+            this.LBL_TimerDesp.Visible = false;
 
             this.PrBar_Desp.Location = new Point(95, 484);
             this.PrBar_Desp.Margin = new Padding(4);
             this.PrBar_Desp.Name = "PrBar_Desp";
             this.PrBar_Desp.Size = new Size(430, 10);
             this.PrBar_Desp.TabIndex = 94;
+            this.PrBar_Desp.Visible = false;
 
             this.label8.AutoSize = true;
             this.label8.Font = new Font("Microsoft Sans Serif", 12.25f);

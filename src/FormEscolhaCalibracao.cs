@@ -88,7 +88,7 @@ namespace PumpConection
             LBL_Titulo.Size = new Size(436, 30);
             LBL_Titulo.TabIndex = 0;
             LBL_Titulo.Tag = "Translate";
-            LBL_Titulo.Text = "Escolha o teste de calibração";
+            LBL_Titulo.Text = "Escolha uma opção";
             LBL_Titulo.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // BTN_Opcao1
@@ -141,7 +141,7 @@ namespace PumpConection
             MinimizeBox = false;
             Name = "FormEscolhaCalibracao";
             StartPosition = FormStartPosition.CenterScreen;
-            Text = "Calibração";
+            Text = "Escolha";
             ResumeLayout(false);
         }
     }

@@ -817,12 +817,14 @@ namespace PumpConection
             this.LBL_TimerDesp.Size = new Size(82, 32);
             this.LBL_TimerDesp.TabIndex = 7;
             this.LBL_TimerDesp.Text = "__:__";
+            this.LBL_TimerDesp.Visible = false;
 
             this.PrBar_Desp.Location = new Point(100, 452);
             this.PrBar_Desp.Margin = new Padding(4);
             this.PrBar_Desp.Name = "PrBar_Desp";
             this.PrBar_Desp.Size = new Size(890, 10);
             this.PrBar_Desp.TabIndex = 8;
+            this.PrBar_Desp.Visible = false;
 
             this.label8.AutoSize = true;
             this.label8.Font = new Font("Microsoft Sans Serif", 12.25f);

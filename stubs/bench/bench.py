@@ -228,9 +228,10 @@ KINDS = {
                      pump(5.6, 2000, 1.7), [('AD27', P((0, 0), (10, 5.5), noise=0.04))]),
     'd51_desempenho': K('Denox 5.1 performance: 5.6 bar', 60, pump(5.6, 2000, 1.7),
                         [('AD27', P((0, 0), (10, 5.5), noise=0.04))], marks(((0, 5.6),), 10)),
-    'd51_dosagem': K('Denox 5.1 dosing and pressure variation (one code): 5.6 -> 5.4 bar', 135,
+    'd51_dosagem': K('Denox 5.1 dosing and pressure variation (one code): 5.6 -> 5.4 bar; [AD:ON] at 10 s '
+                     'starts the dosing clock (80 s), whose end stops the bench', 135,
                      pump(0, 2000, 1.8, prof=D51P), [('AD27', P((0, 0), (10, 5.5), (-3, 5.3), noise=0.04))],
-                     marks(D51P, 12)),
+                     marks(D51P, 12), [('AD', W('ON', 10))]),
     'sens_51': K('Denox 5.1 sensors: battery V, ARLA C, level mm / L / %', 30,
                  [('AD51', P((0, 24.1), noise=0.05)), ('AD11', temp(22.5, 23.5, 30)),
                   ('AD100', P((0, 215), (30, 214), noise=0.3, nd=0)), ('AD10', P((0, 38.5), (30, 38.3), noise=0.05, nd=1)),

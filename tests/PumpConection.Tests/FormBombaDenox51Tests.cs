@@ -112,19 +112,34 @@ namespace PumpConection.Tests
         }
 
         [Fact]
-        public void Dosagem_mostra_as_pressoes_e_inicia_o_relogio_com_AD_ON()
+        public void Dosagem_inicia_o_relogio_com_AD_ON_e_no_fim_dele_para_a_bancada_e_pede_a_quantidade()
         {
-            using (FormBombaDenox51 form = Abrir("BTN_TesteDosagemAlta"))
+            using (Bancada bancada = new Bancada())
+            using (FormBombaDenox51 form = new FormBombaDenox51())
             {
-                Receber(form, "[AD6:5.54][AD27:5.5][AD40:1.8]");
+                Formularios.ResponderDialogos(() => Assert.Equal((byte)'0', bancada.IniciarTeste(form, "BTN_TesteDosagemAlta")));
+                form.Campo<TestTimer>("ClockDosagem").MsInterval = 5;
+                bancada.Enviar("[AD6:5.54][AD27:5.5][AD40:1.8]");
+                Bancada.Esperar(() => Texto(form, "LBL_CorrDosAlta") == "Corrente (A): 1.8");
                 Assert.False(Contando(form, "ClockDosagem"));
-                Receber(form, "[AD:ON]");
+                bancada.Enviar("[AD:ON]");
 
-                Assert.True(Contando(form, "ClockDosagem"));
+                byte[] parada = new byte[0];
+                Bancada.Esperar(() => (parada = bancada.Recebido()).Length > 0);
+                Assert.Equal((byte)'y', parada.Last());
                 Assert.Equal("Denox51Dosagem", form.Campo<string>("InfoAtual"));
                 Assert.Equal("Pressão estimada: 5.54 bar", Texto(form, "LBL_PressDosAlta"));
                 Assert.Equal("Pressão real: 5.5 bar", Texto(form, "LBL_PressDosAltaReal"));
-                Assert.Equal("Corrente (A): 1.8", Texto(form, "LBL_CorrDosAlta"));
+
+                var dialogos = Formularios.ResponderDialogos(() => form.Campo<Button>("BTN_TesteStartStop").Clicar(), DialogResult.OK, d =>
+                {
+                    if (!(d is DialogInsertData)) return;
+                    d.Controls.Find("TB_Valor", true)[0].Text = "25";
+                    ((Button)d.Controls.Find("BTN_OK", true)[0]).PerformClick();
+                });
+                Assert.Contains(dialogos, d => d.StartsWith("DialogInsertData"));
+                Assert.Contains(dialogos, d => d.Contains("APROVADO"));
+                Assert.True(form.Campo<GeradorDeRelatorio>("myRelatorio").TesteDosagem);
             }
         }
 

@@ -63,9 +63,7 @@ namespace PumpConection.Tests
         [InlineData("BTN_TesteDosagemAlta", "BTN_Op1", 192, "[AD6:9.2]", "LBL_PressDosBaixa", "9.2 bar")]
         [InlineData("BTN_TesteDosagemAlta", "BTN_Op2", 189, "[AD40:2.4]", "LBL_CorrDosBaixa", "2.4")]
         [InlineData("BTN_TesteDosagemAlta", "BTN_Op3", 190, "[AD39:1270]", "LBL_RotDosBaixa", "1270")]
-        // The PRV valve has no command of its own: the priming byte of the injector chosen at
-        // Shown (0xB1 for 1409439) is what goes out.
-        [InlineData("BTN_NovoTeste", null, 177, "[AD6:13.1]", "LBL_PressaoValvPRV", "13.1 bar")]
+        [InlineData("BTN_NovoTeste", null, 0xA9, "[AD6:13.1]", "LBL_PressaoValvPRV", "13.1 bar")]
         public void Cada_teste_envia_o_seu_codigo_e_mostra_as_leituras_da_bancada(string botao, string opcao, int codigo, string quadro, string rotulo, string esperado)
         {
             using (Bancada bancada = new Bancada())
