@@ -32,6 +32,8 @@ namespace PumpConection
             AdicionarTeste(Traducao.Termos.LerFalhas(), MsgsTeste.AlbonairLerFalhas, testes.FalhasLeitura, NovoTeste);
         }
 
+        protected override void GerarRelatorio() => myRelatorio.GerarRelatorioAlbonairVolvo();
+
         private void NovoTeste()
         {
             testes.ResetValues();

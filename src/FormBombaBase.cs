@@ -8,9 +8,10 @@ using System.Windows.Forms;
 namespace PumpConection
 {
     /// <summary>
-    /// Serial link and test buttons shared by the pump screens that have no designer of their own.
-    /// A screen adds one button per test with AdicionarTeste and a label per reading with
-    /// Leitura; its Update members show what its Testes class hands them.
+    /// Serial link, test buttons and report shared by the pump screens that have no designer of
+    /// their own. A screen adds one button per test with AdicionarTeste and a label per reading
+    /// with Leitura; its Update members show what its Testes class hands them, and
+    /// GerarRelatorio names its pump's report.
     /// </summary>
     public abstract class FormBombaBase : Form
     {
@@ -21,7 +22,10 @@ namespace PumpConection
         SerialPort SerialComPort = new SerialPort();
         StringBuilder SerialBuffer = new StringBuilder("");
         FuncDelegateTeste DelegadoDeTeste;
-        Action InicioDoTeste;
+        Action InicioDoTeste, MarcarTeste;
+        Func<bool> VereditoDoTeste;
+        bool querRelatorio = false;
+        private protected GeradorDeRelatorioFeira myRelatorio = new GeradorDeRelatorioFeira();
         byte MsgTesteAtual;
         bool areInTest = false;
 
@@ -31,6 +35,7 @@ namespace PumpConection
         Button BTN_SerialList = new Button { Name = "BTN_SerialList", Text = "Listar Serial", Width = 110 };
         Button BTN_Conction = new Button { Name = "BTN_Conction", Text = "Conectar", Width = 110 };
         Button BTN_TesteStartStop = new Button { Name = "BTN_TesteStartStop", Text = "Iniciar", Width = 110, Enabled = false };
+        Button BTN_Ger_Relatorio = new Button { Name = "BTN_Ger_Relatorio", Text = "Iniciar Relatório", Width = 140 };
         Label LBL_TesteAtual = new Label { AutoSize = true, Font = new Font("Microsoft Sans Serif", 14F, FontStyle.Bold) };
         FlowLayoutPanel PNL_Botoes = new FlowLayoutPanel { Dock = DockStyle.Left, Width = 220, FlowDirection = FlowDirection.TopDown };
         FlowLayoutPanel PNL_Leituras = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown };
@@ -41,7 +46,7 @@ namespace PumpConection
             StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(800, 520);
             FlowLayoutPanel conexao = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36 };
-            conexao.Controls.AddRange(new Control[] { CBx_SerialList, BTN_SerialList, BTN_Conction, BTN_TesteStartStop });
+            conexao.Controls.AddRange(new Control[] { CBx_SerialList, BTN_SerialList, BTN_Conction, BTN_TesteStartStop, BTN_Ger_Relatorio });
             PNL_Leituras.Controls.Add(LBL_TesteAtual);
             Controls.Add(PNL_Leituras);
             Controls.Add(PNL_Botoes);
@@ -50,15 +55,17 @@ namespace PumpConection
             BTN_SerialList.Click += (sender, e) => SerialSetCOMPort();
             BTN_Conction.Click += BTN_Conction_Click;
             BTN_TesteStartStop.Click += BTN_TesteStartStop_Click;
+            BTN_Ger_Relatorio.Click += (sender, e) => { if (querRelatorio) Relatorio(); else Set_Relatorio(); };
             FormClosing += (sender, e) => safeSerialClose();
             SerialSetCOMPort();
         }
 
         /// <summary>
         /// One button per test: it selects the command sent at Start, the parser method the
-        /// frames go to while the test runs, and what is reset before it starts.
+        /// frames go to while the test runs, what is reset before it starts, the report flag
+        /// marcar sets as it starts and the rule veredito whose verdict is shown at its end.
         /// </summary>
-        protected void AdicionarTeste(string nome, char codigo, FuncDelegateTeste teste, Action inicio)
+        protected void AdicionarTeste(string nome, char codigo, FuncDelegateTeste teste, Action inicio, Action marcar = null, Func<bool> veredito = null)
         {
             Button botao = new Button { Name = nome, Text = nome, Width = 200, Height = 36 };
             botao.Click += (sender, e) =>
@@ -71,10 +78,26 @@ namespace PumpConection
                 MsgTesteAtual = (byte)codigo;
                 DelegadoDeTeste = teste;
                 InicioDoTeste = inicio;
+                MarcarTeste = marcar;
+                VereditoDoTeste = veredito;
                 LBL_TesteAtual.Text = nome;
                 BTN_TesteStartStop.Enabled = true;
             };
             PNL_Botoes.Controls.Add(botao);
+        }
+
+        /// <summary>
+        /// The pump's report: GeradorDeRelatorioFeira's GerarRelatorio for this pump.
+        /// </summary>
+        protected abstract void GerarRelatorio();
+
+        /// <summary>
+        /// The quantity the operator measured, typed in DialogInsertData (0 if cancelled).
+        /// </summary>
+        protected static float ValorInjetado()
+        {
+            using (DialogInsertData dialogo = new DialogInsertData())
+                return dialogo.ShowDialog() == DialogResult.OK ? dialogo.ValorRetornado : 0;
         }
 
         protected Label Leitura(string nome)
@@ -183,7 +206,10 @@ namespace PumpConection
                 return;
             }
             SerialBuffer.Clear();
+            foreach (Label leitura in new[] { LBL_Pressao, LBL_Corrente, LBL_Rotacao })
+                if (leitura != null) leitura.Text = "";
             InicioDoTeste();
+            MarcarTeste?.Invoke();
             SerialComPort.Write(new byte[] { MsgTesteAtual }, 0, 1);
             areInTest = true;
             BTN_TesteStartStop.Text = Traducao.Termos.Finalizar();
@@ -193,6 +219,45 @@ namespace PumpConection
         {
             areInTest = false;
             BTN_TesteStartStop.Text = Traducao.Termos.Iniciar();
+            if (VereditoDoTeste == null) return;
+            using (TesteAprovadoReprovado resultado = new TesteAprovadoReprovado())
+            {
+                resultado.AprovadoReprovado(VereditoDoTeste());
+                resultado.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// The client's data start a new report; the tests run after it are marked in it.
+        /// </summary>
+        private void Set_Relatorio()
+        {
+            using (FormCadastroCliente cadastro = new FormCadastroCliente())
+            {
+                cadastro.Sistema_Sugerido = Text;
+                if (cadastro.ShowDialog() != DialogResult.OK) return;
+                querRelatorio = true;
+                myRelatorio.Clean_Rel();
+                myRelatorio.Nome_Cliente = cadastro.Nome_Cliente;
+                myRelatorio.Nome_Tecnico = cadastro.Nome_Tecnico;
+                myRelatorio.Bomba = cadastro.Sistema_Testado;
+                myRelatorio.FalhaAlegada = cadastro.Falha_Alegada;
+                myRelatorio.InicioTeste = cadastro.Hora_Inicio;
+                myRelatorio.Ordem = cadastro.Ordem;
+                myRelatorio.Placa = cadastro.Placa;
+                myRelatorio.Peca = cadastro.Peca;
+                myRelatorio.Serial = cadastro.SerialPump;
+                MessageBox.Show(Traducao.Termos.AvisoRealizeTestesRelatorio());
+                BTN_Ger_Relatorio.Text = Traducao.Termos.FinalizarRelatorio();
+            }
+        }
+
+        private void Relatorio()
+        {
+            querRelatorio = false;
+            GerarRelatorio();
+            BTN_Ger_Relatorio.Text = Traducao.Termos.IniciarRelatorio();
+            MessageBox.Show(Traducao.Termos.RelatorioGeradoSucesso());
         }
 
         private void SerialComPort_DataReceived(object sender, SerialDataReceivedEventArgs e)

@@ -20,6 +20,8 @@ namespace PumpConection
             AdicionarTeste(Traducao.Termos.Injetor(), MsgsTeste.BluetecInjetor, testes.Injetor, NovoTeste);
         }
 
+        protected override void GerarRelatorio() => myRelatorio.GerarRelatorioBluetec();
+
         private void NovoTeste()
         {
             testes.ResetValues();

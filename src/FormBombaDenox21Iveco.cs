@@ -33,6 +33,8 @@ namespace PumpConection
             AdicionarTeste(Traducao.Termos.Injetor(), MsgsTeste.Denox21IvecoInjetor, testes.Injetor, NovoTeste);
         }
 
+        protected override void GerarRelatorio() => myRelatorio.GerarRelatorioDenox21Iveco();
+
         private void NovoTeste()
         {
             testes.ResetValues();

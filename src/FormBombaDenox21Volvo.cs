@@ -36,6 +36,8 @@ namespace PumpConection
             AdicionarTeste(Traducao.Termos.LerFalhas(), MsgsTeste.Denox21VolvoFalha, testes.FalhasLeitura, NovoTeste);
         }
 
+        protected override void GerarRelatorio() => myRelatorio.GerarRelatorioDenox21Volvo();
+
         private void NovoTeste()
         {
             testes.ResetValues();

@@ -23,6 +23,8 @@ namespace PumpConection
             AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.EmitecDosagem, testes.Injetor, NovoTeste);
         }
 
+        protected override void GerarRelatorio() => myRelatorio.GerarRelatorioEmitec();
+
         private void NovoTeste()
         {
             testes.ResetValues();

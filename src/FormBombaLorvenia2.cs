@@ -43,6 +43,8 @@ namespace PumpConection
             AdicionarTeste(Traducao.Termos.LerFalhas(), MsgsTeste.Lorvenia2LerFalhas, testes.FalhasLeitura, NovoTeste);
         }
 
+        protected override void GerarRelatorio() => myRelatorio.GerarRelatorioLorvenia2();
+
         private void NovoTeste()
         {
             testes.ResetValues();

@@ -14,12 +14,17 @@ namespace PumpConection
             Text = "Tenneco";
             testes.UITeste = this;
             LeiturasDaBomba();
-            AdicionarTeste(Traducao.Termos.EscorvaBomba(), MsgsTeste.TennecoEscorva, testes.EscorvaDaBomba, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Bomba(), MsgsTeste.TennecoBomba, testes.Desempenho, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Dosagem() + " 12V", MsgsTeste.TennecoDosagem12V, testes.DosagemAlta, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Dosagem() + " 24V", MsgsTeste.TennecoDosagem24V, testes.Drenagem, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Injetor(), MsgsTeste.TennecoInjetor, testes.Injetor, NovoTeste);
+            AdicionarTeste(Traducao.Termos.EscorvaBomba(), MsgsTeste.TennecoEscorva, testes.EscorvaDaBomba, NovoTeste, () => myRelatorio.TesteEscBom = true);
+            AdicionarTeste(Traducao.Termos.Bomba(), MsgsTeste.TennecoBomba, testes.Desempenho, NovoTeste, () => myRelatorio.TesteBomba = true,
+                () => myRelatorio.BombaTenneco(testes.Corrente, testes.Rotacao, testes.PressaoARLA, 0));
+            AdicionarTeste(Traducao.Termos.Dosagem() + " 12V", MsgsTeste.TennecoDosagem12V, testes.DosagemAlta, NovoTeste, () => myRelatorio.TesteDosagem12V = true,
+                () => myRelatorio.Dosagem12VTenneco(testes.Corrente, testes.Rotacao, testes.PressaoARLA, ValorInjetado()));
+            AdicionarTeste(Traducao.Termos.Dosagem() + " 24V", MsgsTeste.TennecoDosagem24V, testes.Drenagem, NovoTeste, () => myRelatorio.TesteDosagem24V = true,
+                () => myRelatorio.Dosagem24VTenneco(testes.Corrente, testes.Rotacao, testes.PressaoARLA, ValorInjetado()));
+            AdicionarTeste(Traducao.Termos.Injetor(), MsgsTeste.TennecoInjetor, testes.Injetor, NovoTeste, () => myRelatorio.TesteInjetor = true);
         }
+
+        protected override void GerarRelatorio() => myRelatorio.GerarRelatorioTenneco();
 
         private void NovoTeste()
         {

@@ -49,6 +49,8 @@ namespace PumpConection
             AdicionarTeste(Traducao.Termos.LerFalhas(), MsgsTeste.DAFLerFalhas, testes.FalhasLeitura, NovoTeste);
         }
 
+        protected override void GerarRelatorio() => myRelatorio.GerarRelatorioDAF();
+
         private void NovoTeste()
         {
             testes.ResetValues();

@@ -30,6 +30,8 @@ namespace PumpConection
             AdicionarTeste(Traducao.Termos.Calibracao(), MsgsTeste.MgsTesteBradetoFase2Calibracao, testes.Calibracao, NovoTeste);
         }
 
+        protected override void GerarRelatorio() => myRelatorio.GerarRelatorioMF2();
+
         private void NovoTeste()
         {
             testes.ResetValues();

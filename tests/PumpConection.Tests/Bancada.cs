@@ -49,13 +49,16 @@ namespace PumpConection.Tests
         }
 
         /// <summary>
-        /// Connects the form, picks the test with its button and presses Start; returns the
-        /// command the bench received.
+        /// Connects the form (the first time it is shown), picks the test with its button and
+        /// presses Start; returns the command the bench received.
         /// </summary>
         public byte IniciarTeste(Form form, string teste)
         {
-            form.Show();
-            Conectar(form);
+            if (!form.Visible)
+            {
+                form.Show();
+                Conectar(form);
+            }
             form.Controls.Find(teste, true)[0].Clicar();
             form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
             return Recebido().Last();
@@ -76,6 +79,24 @@ namespace PumpConection.Tests
                 Esperar(() => form.Controls.Find(rotulo, true).FirstOrDefault()?.Text == esperado);
                 Xunit.Assert.Equal(esperado, form.Controls.Find(rotulo, true).FirstOrDefault()?.Text);
             }
+        }
+
+        /// <summary>
+        /// Ends the running test with FIM, types quantidade where the screen asks for the
+        /// injected quantity, and returns the dialogs seen (the verdict among them).
+        /// </summary>
+        public System.Collections.Generic.List<string> Terminar(Form form, string quantidade = null)
+        {
+            return Formularios.ResponderDialogos(() =>
+            {
+                Enviar("FIM");
+                Esperar(() => form.Controls.Find("BTN_TesteStartStop", true)[0].Text == Traducao.Termos.Iniciar());
+            }, DialogResult.OK, d =>
+            {
+                if (!(d is DialogInsertData)) return;
+                d.Controls.Find("TB_Valor", true)[0].Text = quantidade;
+                ((Button)d.Controls.Find("BTN_OK", true)[0]).PerformClick();
+            });
         }
 
         public void Enviar(string texto)

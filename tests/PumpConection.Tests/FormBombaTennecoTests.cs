@@ -17,18 +17,43 @@ namespace PumpConection.Tests
         }
 
         [Fact]
-        public void Injetor_mostra_so_a_corrente()
+        public void Injetor_mostra_so_a_corrente_e_nao_a_leitura_do_teste_anterior()
         {
             using (Bancada bancada = new Bancada())
             using (FormBombaTenneco form = new FormBombaTenneco())
             {
+                bancada.IniciarTeste(form, Traducao.Termos.EscorvaBomba());
+                bancada.Enviar("[AD6:9.3][AD39:1800]");
+                Bancada.Esperar(() => form.Controls.Find("LBL_Pressao", true)[0].Text != "");
+                bancada.Terminar(form);
+
                 bancada.IniciarTeste(form, Traducao.Termos.Injetor());
-                bancada.Enviar("[AD6:9.3][AD39:1800][AD40:1.17]");
+                bancada.Enviar("[AD40:1.17]");
                 Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");
 
                 Assert.Equal("Corrente (A): 1.17", form.Controls.Find("LBL_Corrente", true)[0].Text);
                 Assert.Equal("", form.Controls.Find("LBL_Pressao", true)[0].Text);
                 Assert.Equal("", form.Controls.Find("LBL_Rotacao", true)[0].Text);
+            }
+        }
+
+        [Theory]
+        [InlineData("100", "Aprovado")]
+        [InlineData("110", "Reprovado")]
+        public void Dosagem_12V_pede_a_quantidade_e_vai_ao_relatorio_com_o_veredito(string quantidade, string veredito)
+        {
+            using (Bancada bancada = new Bancada())
+            using (FormBombaTenneco form = new FormBombaTenneco())
+            {
+                RelatorioTests.IniciarRelatorio(form, "Transportes Silva");
+                bancada.IniciarTeste(form, Traducao.Termos.Dosagem() + " 12V");
+                bancada.Enviar("[AD6:9.0][AD39:1800][AD40:2.3]");
+                Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");
+
+                Assert.Contains(bancada.Terminar(form, quantidade), d => d.Contains(veredito.ToUpper()));
+                string linha = RelatorioTests.LinhaDoRelatorio(form, "Dosagem 12V", out string texto);
+                Assert.Contains("Transportes Silva", texto);
+                Assert.Matches("Realizado +" + veredito, linha);
             }
         }
     }
