@@ -19,15 +19,19 @@ namespace PumpConection
             LBL_PressaoAr = Leitura("LBL_PressaoAr");
             LBL_TempArla = Leitura("LBL_TempArla");
             LBL_Dosagem = Leitura("LBL_Dosagem");
-            AdicionarTeste(Traducao.Termos.Drenagem(), MsgsTeste.AlbonairDrenagem, testes.Drenagem, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Enchimento(), MsgsTeste.AlbonairEnchimento, testes.Enchimento, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Sensores(), MsgsTeste.AlbonairSensores, testes.SensoresLeitura, NovoTeste);
+            AdicionarTeste(Traducao.Termos.Drenagem(), MsgsTeste.AlbonairDrenagem, testes.Drenagem, NovoTeste, () => myRelatorio.TesteDrenagem = true,
+                () => myRelatorio.DrenagemAlbonair(testes.PressaoAR, testes.PressaoARLA));
+            AdicionarTeste(Traducao.Termos.Enchimento(), MsgsTeste.AlbonairEnchimento, testes.Enchimento, NovoTeste, () => myRelatorio.TesteEnchimento = true);
+            AdicionarTeste(Traducao.Termos.Sensores(), MsgsTeste.AlbonairSensores, testes.SensoresLeitura, NovoTeste, () => myRelatorio.TesteSensores = true,
+                () => myRelatorio.SensoresAlbonair(testes.PressaoARLA, testes.PressaoAR, testes.TempArla));
             AdicionarTeste(Traducao.Termos.SistemadeAr(), MsgsTeste.AlbonairSistemaAr, testes.SistemaAr, () =>
             {
                 testes.ResetSistemaAr();
                 NovoTeste();
-            });
-            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.AlbonairDosagem, testes.Dosagem, NovoTeste);
+            }, () => myRelatorio.TesteSistemaAr = true,
+                () => myRelatorio.SistemaArAlbonair(testes.PressaoInicial, testes.PressaoSegundoEstagio, testes.PressaoUltimoEstagio));
+            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.AlbonairDosagem, testes.Dosagem, NovoTeste, () => myRelatorio.TesteDosagem = true,
+                () => myRelatorio.DosagemAlbonair(ValorInjetado()));
             AdicionarTeste(Traducao.Termos.CircuitoAr(), MsgsTeste.AlbonairCircuitoAr, testes.CircuitoDoAr, NovoTeste);
             AdicionarTeste(Traducao.Termos.LerFalhas(), MsgsTeste.AlbonairLerFalhas, testes.FalhasLeitura, NovoTeste);
         }

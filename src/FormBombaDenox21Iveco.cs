@@ -24,13 +24,17 @@ namespace PumpConection
             LBL_TempTanque = Leitura("LBL_TempTanque");
             LBL_TempTanqueV = Leitura("LBL_TempTanqueV");
             LBL_TempARLA = Leitura("LBL_TempARLA");
-            AdicionarTeste(Traducao.Termos.Sensores(), MsgsTeste.Denox21IvecoSensores, testes.SensoresLeitura, NovoTeste);
-            AdicionarTeste(Traducao.Termos.EscorvaBomba(), MsgsTeste.Denox21IvecoEscorva, testes.EscorvaDaBomba, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Valvula4x2(), MsgsTeste.Denox21IvecoValvula, testes.CircuitoDoAr, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Desempenho(), MsgsTeste.Denox21IvecoDesempenho, testes.Desempenho, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.Denox21IvecoDosagem, testes.DosagemAlta, NovoTeste);
-            AdicionarTeste(Traducao.Termos.VariacaoPressao(), MsgsTeste.Denox21IvecoVariPressao, testes.DosagemBaixa, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Injetor(), MsgsTeste.Denox21IvecoInjetor, testes.Injetor, NovoTeste);
+            AdicionarTeste(Traducao.Termos.Sensores(), MsgsTeste.Denox21IvecoSensores, testes.SensoresLeitura, NovoTeste, () => myRelatorio.TesteSensores = true);
+            AdicionarTeste(Traducao.Termos.EscorvaBomba(), MsgsTeste.Denox21IvecoEscorva, testes.EscorvaDaBomba, NovoTeste, () => myRelatorio.TesteEscBom = true,
+                () => myRelatorio.EscorvaDenox21Iveco(testes.Corrente, testes.Rotacao, testes.PressaoARLA));
+            AdicionarTeste(Traducao.Termos.Valvula4x2(), MsgsTeste.Denox21IvecoValvula, testes.CircuitoDoAr, NovoTeste, () => myRelatorio.TesteValvAr = true);
+            AdicionarTeste(Traducao.Termos.Desempenho(), MsgsTeste.Denox21IvecoDesempenho, testes.Desempenho, NovoTeste, () => myRelatorio.TesteDesemp = true,
+                () => myRelatorio.DesempenhoDenox21Iveco(testes.PressaoARLA));
+            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.Denox21IvecoDosagem, testes.DosagemAlta, NovoTeste, () => myRelatorio.TesteDosagem = true,
+                () => myRelatorio.DosagemDenox21Iveco(testes.PressaoARLA, ValorInjetado()));
+            AdicionarTeste(Traducao.Termos.VariacaoPressao(), MsgsTeste.Denox21IvecoVariPressao, testes.DosagemBaixa, NovoTeste, () => myRelatorio.TesteVarPress = true,
+                () => myRelatorio.VarPressDenox21Iveco(testes.PressaoARLA, testes.PressDif));
+            AdicionarTeste(Traducao.Termos.Injetor(), MsgsTeste.Denox21IvecoInjetor, testes.Injetor, NovoTeste, () => myRelatorio.TesteInjetor = true);
         }
 
         protected override void GerarRelatorio() => myRelatorio.GerarRelatorioDenox21Iveco();

@@ -28,12 +28,15 @@ namespace PumpConection
             LBL_NivelARLA = Leitura("LBL_NivelARLA");
             LBL_TempGasesPos = Leitura("LBL_TempGasesPos");
             LBL_TempTanque = Leitura("LBL_TempTanque");
-            AdicionarTeste(Traducao.Termos.Identificacao(), MsgsTeste.Denox21VolvoFabricante, testes.Identificacao, NovoTeste);
+            AdicionarTeste(Traducao.Termos.Identificacao(), MsgsTeste.Denox21VolvoFabricante, testes.Identificacao, NovoTeste, () => myRelatorio.TesteIdent = true);
             AdicionarTeste(Traducao.Termos.Sensores(), MsgsTeste.Denox21VolvoSensores, testes.SensoresLeitura, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Purga(), MsgsTeste.Denox21VolvoPurga, testes.EscorvaDoSistema, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Desempenho(), MsgsTeste.Denox21VolvoDesempenho, testes.Desempenho, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.Denox21VolvoDosagem, testes.DosagemAlta, NovoTeste);
-            AdicionarTeste(Traducao.Termos.LerFalhas(), MsgsTeste.Denox21VolvoFalha, testes.FalhasLeitura, NovoTeste);
+            AdicionarTeste(Traducao.Termos.Purga(), MsgsTeste.Denox21VolvoPurga, testes.EscorvaDoSistema, NovoTeste, () => myRelatorio.TestePurga = true);
+            AdicionarTeste(Traducao.Termos.Desempenho(), MsgsTeste.Denox21VolvoDesempenho, testes.Desempenho, NovoTeste, () => myRelatorio.TesteDesemp = true,
+                () => myRelatorio.DesempenhoDenox21Volvo(testes.PressaoARLA));
+            // The screen knows no injector: null takes the rule's range for any injector but "Inj 970".
+            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.Denox21VolvoDosagem, testes.DosagemAlta, NovoTeste, () => myRelatorio.TesteDosagem = true,
+                () => myRelatorio.DosagemDenox21Volvo(testes.PressaoARLA, ValorInjetado(), null));
+            AdicionarTeste(Traducao.Termos.LerFalhas(), MsgsTeste.Denox21VolvoFalha, testes.FalhasLeitura, NovoTeste, () => myRelatorio.TesteFalhas = true);
         }
 
         protected override void GerarRelatorio() => myRelatorio.GerarRelatorioDenox21Volvo();

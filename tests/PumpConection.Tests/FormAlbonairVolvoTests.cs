@@ -52,5 +52,23 @@ namespace PumpConection.Tests
                 Assert.Equal("Sistema de ar (bar): 2.1", form.Controls.Find("LBL_PressaoAr", true)[0].Text);
             }
         }
+
+        [Fact]
+        public void Drenagem_vai_ao_relatorio_com_o_veredito_das_pressoes()
+        {
+            using (Bancada bancada = new Bancada())
+            using (FormAlbonairVolvo form = new FormAlbonairVolvo())
+            {
+                RelatorioTests.IniciarRelatorio(form, "Transportes Silva");
+                bancada.IniciarTeste(form, Traducao.Termos.Drenagem());
+                bancada.Enviar("[AD27:3.0][AD6:2.1]");
+                Bancada.Esperar(() => form.Controls.Find("LBL_Pressao", true)[0].Text != "" && form.Controls.Find("LBL_PressaoAr", true)[0].Text != "");
+
+                Assert.Contains(bancada.Terminar(form), d => d.Contains("APROVADO"));
+                string linha = RelatorioTests.LinhaDoRelatorio(form, "Drenagem", out string texto);
+                Assert.Contains("Transportes Silva", texto);
+                Assert.Matches("Realizado +Aprovado", linha);
+            }
+        }
     }
 }
