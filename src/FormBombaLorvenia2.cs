@@ -30,17 +30,20 @@ namespace PumpConection
             LBL_TempCatalisador = Leitura("LBL_TempCatalisador");
             LBL_TempTanque = Leitura("LBL_TempTanque");
             LBL_Falhas = Leitura("LBL_Falhas");
-            AdicionarTeste(Traducao.Termos.Identificacao(), MsgsTeste.Lorvenia2Identificacao, testes.Identificacao, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Falhas(), MsgsTeste.Lorvenia2Falhas, testes.Falhas, NovoTeste);
-            AdicionarTeste(Traducao.Termos.EscorvaBomba(), MsgsTeste.Lorvenia2EscorvaBomba, testes.EscorvaDaBomba, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Desempenho(), MsgsTeste.Lorvenia2Desempenho, testes.Desempenho, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Sensores(), MsgsTeste.Lorvenia2Sensores, testes.SensoresLeitura, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Calibracao(), MsgsTeste.Lorvenia2CheckCircAcionamento, testes.CheckCircAcionamento, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Injetor(), MsgsTeste.Lorvenia2Injetor, testes.Injetor, NovoTeste);
+            AdicionarTeste(Traducao.Termos.Identificacao(), MsgsTeste.Lorvenia2Identificacao, testes.Identificacao, NovoTeste, () => myRelatorio.TesteIdent = true);
+            AdicionarTeste(Traducao.Termos.Falhas(), MsgsTeste.Lorvenia2Falhas, testes.Falhas, NovoTeste, () => myRelatorio.TesteFalhas = true);
+            AdicionarTeste(Traducao.Termos.EscorvaBomba(), MsgsTeste.Lorvenia2EscorvaBomba, testes.EscorvaDaBomba, NovoTeste, () => myRelatorio.TesteEscBom = true);
+            AdicionarTeste(Traducao.Termos.Desempenho(), MsgsTeste.Lorvenia2Desempenho, testes.Desempenho, NovoTeste, () => myRelatorio.TesteDesemp = true,
+                () => myRelatorio.DesempenhoLorveNiaSCentral(testes.PressaoARLA));
+            AdicionarTeste(Traducao.Termos.Sensores(), MsgsTeste.Lorvenia2Sensores, testes.SensoresLeitura, NovoTeste, () => myRelatorio.TesteSensores = true);
+            AdicionarTeste(Traducao.Termos.Calibracao(), MsgsTeste.Lorvenia2CheckCircAcionamento, testes.CheckCircAcionamento, NovoTeste, () => myRelatorio.TesteCheckCircuito = true,
+                () => myRelatorio.CheckCentralLorveNia2(testes.PressaoARLA));
+            AdicionarTeste(Traducao.Termos.Injetor(), MsgsTeste.Lorvenia2Injetor, testes.Injetor, NovoTeste, () => myRelatorio.TesteInjetor = true);
             AdicionarTeste(Traducao.Termos.VariacaoPressao(), MsgsTeste.Lorvenia2DosagemBaixa, testes.DosagemBaixa, NovoTeste);
             AdicionarTeste(Traducao.Termos.Valvula4x2(), MsgsTeste.Lorvenia2Valv4x2, testes.CircuitoDoAr, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.Lorvenia2DosagemAlta, testes.DosagemAlta, NovoTeste);
-            AdicionarTeste(Traducao.Termos.LerFalhas(), MsgsTeste.Lorvenia2LerFalhas, testes.FalhasLeitura, NovoTeste);
+            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.Lorvenia2DosagemAlta, testes.DosagemAlta, NovoTeste, () => myRelatorio.TesteDosagem = true,
+                () => myRelatorio.DosagemLorveNia2SCentral(testes.PressaoARLA, ValorInjetado()));
+            AdicionarTeste(Traducao.Termos.LerFalhas(), MsgsTeste.Lorvenia2LerFalhas, testes.FalhasLeitura, NovoTeste, () => myRelatorio.TesteFalhas = true);
         }
 
         protected override void GerarRelatorio() => myRelatorio.GerarRelatorioLorvenia2();

@@ -37,15 +37,18 @@ namespace PumpConection
             LBL_Falhas = Leitura("LBL_Falhas");
             AdicionarTeste(Traducao.Termos.Identificacao(), MsgsTeste.DAFIdentificacao, IdentificacaoPorCampos, NovoTeste);
             AdicionarTeste(Traducao.Termos.Falhas(), MsgsTeste.DAFFalhas, testes.Falhas, NovoTeste);
-            AdicionarTeste(Traducao.Termos.EscorvaBomba(), MsgsTeste.DAFEscorvaBomba, testes.EscorvaDaBomba, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Desempenho(), MsgsTeste.DAFDesempenho, testes.Desempenho, NovoTeste);
+            AdicionarTeste(Traducao.Termos.EscorvaBomba(), MsgsTeste.DAFEscorvaBomba, testes.EscorvaDaBomba, NovoTeste, () => myRelatorio.TesteEscBom = true);
+            AdicionarTeste(Traducao.Termos.Desempenho(), MsgsTeste.DAFDesempenho, testes.Desempenho, NovoTeste, () => myRelatorio.TesteDesemp = true,
+                () => myRelatorio.DesempenhoDAF(testes.PressaoARLA, testes.Rotacao));
             AdicionarTeste(Traducao.Termos.Sensores(), MsgsTeste.DAFSensores, testes.SensoresLeitura, NovoTeste);
             AdicionarTeste(Traducao.Termos.Calibracao(), MsgsTeste.DAFCheckCircAcionamento, testes.CheckCircAcionamento, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Injetor(), MsgsTeste.DAFInjetor, testes.Injetor, NovoTeste);
+            AdicionarTeste(Traducao.Termos.Injetor(), MsgsTeste.DAFInjetor, testes.Injetor, NovoTeste, () => myRelatorio.TesteInjetor = true);
             AdicionarTeste(Traducao.Termos.VariacaoPressao(), MsgsTeste.DAFDosagemBaixa, testes.DosagemBaixa, NovoTeste);
-            AdicionarTeste(Traducao.Termos.ValvulaPRV(), MsgsTeste.DAFValvulaPRV, testes.ValvulaPRV, NovoTeste);
+            AdicionarTeste(Traducao.Termos.ValvulaPRV(), MsgsTeste.DAFValvulaPRV, testes.ValvulaPRV, NovoTeste, () => myRelatorio.TesteValvPRV = true,
+                () => myRelatorio.ValvulaPRVDAF(testes.PressaoARLA, testes.Rotacao));
             AdicionarTeste(Traducao.Termos.CircuitoAr(), MsgsTeste.DAFCircuitoAr, testes.CircuitoDoAr, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.DAFDosagemAlta, testes.DosagemAlta, NovoTeste);
+            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.DAFDosagemAlta, testes.DosagemAlta, NovoTeste, () => myRelatorio.TesteDosagem = true,
+                () => myRelatorio.DosagemDAF(testes.PressaoARLA, ValorInjetado()));
             AdicionarTeste(Traducao.Termos.LerFalhas(), MsgsTeste.DAFLerFalhas, testes.FalhasLeitura, NovoTeste);
         }
 
@@ -78,7 +81,8 @@ namespace PumpConection
 
         /// <summary>
         /// The field names the Lorvenia screens give the first seven keys (FormBombaLorvenia2 shows
-        /// its identification with them too); the others show their key.
+        /// its identification with them too, and its AD79..AD88 under the next ten); a key not
+        /// listed shows itself.
         /// </summary>
         internal static string TextoIdentificacao(string value)
         {
@@ -91,6 +95,16 @@ namespace PumpConection
                 case "HWserialnumber": return Traducao.Termos.NumDeCalibracao();
                 case "VIN": return Traducao.Termos.NumCertificacao();
                 case "HWassynumber": return Traducao.Termos.SoftwareUniControle();
+                case "HWversionnumber": return "Versão do hardware: ";
+                case "ECUSoftPartnumber": return "Número da peça do software da unidade de controle: ";
+                case "ECUSoftPartversion": return Traducao.Termos.VersaoSoftware() + ": ";
+                case "Systemname": return Traducao.Termos.Sistema() + ": ";
+                case "Repairshopcode1": return "Código da oficina: ";
+                case "Programdate1": return Traducao.Termos.DataGravacaoSoftware() + ": ";
+                case "partnumbersecurityaccesskeys": return "Número da peça das chaves de acesso de segurança: ";
+                case "DiagNumber": return "Número de diagnóstico: ";
+                case "Bootswnumber": return "Número do software de boot: ";
+                case "Bootswversion": return "Versão do software de boot: ";
                 default: return value + ": ";
             }
         }

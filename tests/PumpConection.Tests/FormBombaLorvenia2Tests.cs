@@ -7,6 +7,7 @@ namespace PumpConection.Tests
     {
         [Theory]
         [InlineData("Identificação", 0xDC, "[AD77:9BSR6X40003912345]", "LBL_VIN", "Número de certificação: 9BSR6X40003912345")]
+        [InlineData("Identificação", 0xDC, "[AD88:V2.01]", "LBL_Bootswversion", "Versão do software de boot: V2.01")]
         [InlineData("Falhas", 0xDD, "[AD38:32|232|72|8424 - 1]", "LBL_Falhas", "1 | 20E8 | Ativa | Pressão do ARLA 32 muito baixa | 8424")]
         [InlineData("Escorva da Bomba", 0xDE, "[AD11:25.6]", "LBL_TempDosadora", "Temp. Dos.: 25.6")]
         [InlineData("Desempenho", 0xDF, "[AD6:9.3]", "LBL_Pressao", "Pressão (bar): 9.3")]
@@ -76,6 +77,24 @@ namespace PumpConection.Tests
                 Bancada.Esperar(() => form.Controls.Find("LBL_Dosagem", true)[0].Text != "");
                 Assert.Equal("Injetando ARLA", form.Controls.Find("LBL_Dosagem", true)[0].Text);
                 Assert.Equal("Temp. Dos.: 25", form.Controls.Find("LBL_TempDosadora", true)[0].Text);
+            }
+        }
+
+        [Fact]
+        public void Dosagem_pede_a_quantidade_e_vai_ao_relatorio_com_o_veredito()
+        {
+            using (Bancada bancada = new Bancada())
+            using (FormBombaLorvenia2 form = new FormBombaLorvenia2())
+            {
+                RelatorioTests.IniciarRelatorio(form, "Transportes Silva");
+                bancada.IniciarTeste(form, "Dosagem");
+                bancada.Enviar("[AD6:9.3][AD39:1270][AD40:2.4]");
+                Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");
+
+                Assert.Contains(bancada.Terminar(form, "50"), d => d.Contains("APROVADO"));
+                string linha = RelatorioTests.LinhaDoRelatorio(form, "Dosagem", out string texto);
+                Assert.Contains("Transportes Silva", texto);
+                Assert.Matches("Realizado +Aprovado", linha);
             }
         }
     }
