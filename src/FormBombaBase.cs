@@ -206,8 +206,9 @@ namespace PumpConection
                 return;
             }
             SerialBuffer.Clear();
-            foreach (Label leitura in new[] { LBL_Pressao, LBL_Corrente, LBL_Rotacao })
-                if (leitura != null) leitura.Text = "";
+            foreach (string leitura in new[] { "LBL_Pressao", "LBL_Corrente", "LBL_Rotacao" })
+                foreach (Control rotulo in PNL_Leituras.Controls.Find(leitura, false))
+                    rotulo.Text = "";
             InicioDoTeste();
             MarcarTeste?.Invoke();
             SerialComPort.Write(new byte[] { MsgTesteAtual }, 0, 1);
