@@ -14,10 +14,11 @@ namespace PumpConection
             Text = "Bluetec";
             testes.UITeste = this;
             LeiturasDaBomba();
-            AdicionarTeste(Traducao.Termos.EscorvaBomba(), MsgsTeste.BluetecEscorva, testes.EscorvaDaBomba, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Bomba(), MsgsTeste.BluetecBomba, testes.Desempenho, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.BluetecDosagem, testes.DosagemAlta, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Injetor(), MsgsTeste.BluetecInjetor, testes.Injetor, NovoTeste);
+            AdicionarTeste(Traducao.Termos.EscorvaBomba(), MsgsTeste.BluetecEscorva, testes.EscorvaDaBomba, NovoTeste, () => myRelatorio.TesteEscBom = true);
+            AdicionarTeste(Traducao.Termos.Bomba(), MsgsTeste.BluetecBomba, testes.Desempenho, NovoTeste, () => myRelatorio.TesteBomba = true);
+            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.BluetecDosagem, testes.DosagemAlta, NovoTeste, () => myRelatorio.TesteDosagem = true,
+                () => myRelatorio.DosagemBluetec(testes.Corrente, testes.Rotacao, testes.PressaoARLA, ValorInjetado()));
+            AdicionarTeste(Traducao.Termos.Injetor(), MsgsTeste.BluetecInjetor, testes.Injetor, NovoTeste, () => myRelatorio.TesteInjetor = true);
         }
 
         protected override void GerarRelatorio() => myRelatorio.GerarRelatorioBluetec();

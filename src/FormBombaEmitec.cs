@@ -18,9 +18,10 @@ namespace PumpConection
             LBL_Pressao = Leitura("LBL_Pressao");
             LBL_Corrente = Leitura("LBL_Corrente");
             LBL_Status = Leitura("LBL_Status");
-            AdicionarTeste(Traducao.Termos.ValvulaAr(), MsgsTeste.EmitecValvula, testes.CircuitoDoAr, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Bomba(), MsgsTeste.EmitecBomba, testes.Desempenho, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.EmitecDosagem, testes.Injetor, NovoTeste);
+            AdicionarTeste(Traducao.Termos.ValvulaAr(), MsgsTeste.EmitecValvula, testes.CircuitoDoAr, NovoTeste, () => myRelatorio.TesteValvAr = true);
+            AdicionarTeste(Traducao.Termos.Bomba(), MsgsTeste.EmitecBomba, testes.Desempenho, NovoTeste, () => myRelatorio.TesteBomba = true);
+            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.EmitecDosagem, testes.Injetor, NovoTeste, () => myRelatorio.TesteDosagem = true,
+                () => myRelatorio.DosagemEmitec(testes.Corrente, testes.Rotacao, testes.PressaoARLA, ValorInjetado()));
         }
 
         protected override void GerarRelatorio() => myRelatorio.GerarRelatorioEmitec();

@@ -22,11 +22,13 @@ namespace PumpConection
             LeiturasDaBomba();
             LBL_PressaoInicial = Leitura("LBL_PressaoInicial");
             LBL_PressaoFinal = Leitura("LBL_PressaoFinal");
-            AdicionarTeste(Traducao.Termos.Identificacao(), MsgsTeste.MgsTesteBradetoFase2Identificacao, testes.Identificacao, NovoTeste);
-            AdicionarTeste(Traducao.Termos.LerFalhas(), MsgsTeste.MgsTesteBradetoFase2Falhas, testes.FalhasLeitura, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Desempenho(), MsgsTeste.MgsTesteBradetoFase2Desempenho, testes.Desempenho, NovoTeste);
-            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.MgsTesteBradetoFase2DosagemAlta, testes.DosagemBaixa, NovoTeste);
-            AdicionarTeste(Traducao.Termos.PreparacaoDoSistema(), MsgsTeste.MgsTesteBradetoFase2Operacao, testes.Operacao, NovoTeste);
+            AdicionarTeste(Traducao.Termos.Identificacao(), MsgsTeste.MgsTesteBradetoFase2Identificacao, testes.Identificacao, NovoTeste, () => myRelatorio.TesteIdent = true);
+            AdicionarTeste(Traducao.Termos.LerFalhas(), MsgsTeste.MgsTesteBradetoFase2Falhas, testes.FalhasLeitura, NovoTeste, () => myRelatorio.TesteFalhas = true);
+            AdicionarTeste(Traducao.Termos.Desempenho(), MsgsTeste.MgsTesteBradetoFase2Desempenho, testes.Desempenho, NovoTeste, () => myRelatorio.TesteDesemp = true,
+                () => myRelatorio.DesempenhoMF2(testes.Corrente, testes.Rotacao, testes.PressaoARLA));
+            AdicionarTeste(Traducao.Termos.Dosagem(), MsgsTeste.MgsTesteBradetoFase2DosagemAlta, testes.DosagemBaixa, NovoTeste, () => myRelatorio.TesteDosagem = true,
+                () => myRelatorio.DosagemMF2(testes.Corrente, testes.Rotacao, testes.PressaoARLA, ValorInjetado()));
+            AdicionarTeste(Traducao.Termos.PreparacaoDoSistema(), MsgsTeste.MgsTesteBradetoFase2Operacao, testes.Operacao, NovoTeste, () => myRelatorio.TestePreparacao = true);
             AdicionarTeste(Traducao.Termos.Calibracao(), MsgsTeste.MgsTesteBradetoFase2Calibracao, testes.Calibracao, NovoTeste);
         }
 
@@ -40,12 +42,14 @@ namespace PumpConection
 
         /// <summary>
         /// Each call fills one of the six slots; an empty slot keeps what the label shows.
+        /// TestesBradetoFase2 names none of the six (AD62..AD67), so each shows its number.
         /// </summary>
         public void UpdateIdentificacao(string[] data)
         {
             for (int i = 0; i < identificacao.Length && i < data.Length; i++)
                 if (data[i] != "") identificacao[i] = data[i];
-            LBL_Identificacao.Text = string.Join("\n", identificacao.Where(texto => texto != ""));
+            LBL_Identificacao.Text = string.Join("\n", identificacao.Select((texto, i) => texto == "" ? "" : Traducao.Termos.Identificacao() + " " + (i + 1) + ": " + texto)
+                .Where(texto => texto != ""));
         }
 
         public void UpdateFalhas(string falha)

@@ -6,7 +6,7 @@ namespace PumpConection.Tests
     public class FormTesteBradetoFase2Tests
     {
         [Theory]
-        [InlineData("Identificação", '2', "[AD65:SW 4.2]", "LBL_Identificacao", "SW 4.2")]
+        [InlineData("Identificação", '2', "[AD62:BRADETO][AD65:SW 4.2]", "LBL_Identificacao", "Identificação 1: BRADETO\nIdentificação 4: SW 4.2")]
         [InlineData("Ler Falhas", '3', "[AD68:SCR-Ser error (DM1)]", "LBL_Falhas", "Falhas: SCR-Ser error (DM1)")]
         [InlineData("Desempenho", 'Z', "[AD60:9.7]", "LBL_PressaoInicial", "Pressão Inicial (bar): 9.7")]
         [InlineData("Dosagem", 'Q', "[AD6:9.68]", "LBL_Pressao", "Pressão (bar): 9.68")]
@@ -33,6 +33,24 @@ namespace PumpConection.Tests
                 Assert.Equal("Pressão (bar): 9.7", form.Controls.Find("LBL_Pressao", true)[0].Text);
                 Assert.Equal("Pressão Final (bar): 9.6", form.Controls.Find("LBL_PressaoFinal", true)[0].Text);
                 Assert.Equal("", form.Controls.Find("LBL_Corrente", true)[0].Text);
+            }
+        }
+
+        [Fact]
+        public void Desempenho_vai_ao_relatorio_com_o_veredito()
+        {
+            using (Bancada bancada = new Bancada())
+            using (FormTesteBradetoFase2 form = new FormTesteBradetoFase2())
+            {
+                RelatorioTests.IniciarRelatorio(form, "Transportes Silva");
+                bancada.IniciarTeste(form, Traducao.Termos.Desempenho());
+                bancada.Enviar("[AD6:9.7][AD39:1100][AD40:2.3]");
+                Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");
+
+                Assert.Contains(bancada.Terminar(form), d => d.Contains("APROVADO"));
+                string linha = RelatorioTests.LinhaDoRelatorio(form, "Desempenho", out string texto);
+                Assert.Contains("Transportes Silva", texto);
+                Assert.Matches("Realizado +Aprovado", linha);
             }
         }
     }
