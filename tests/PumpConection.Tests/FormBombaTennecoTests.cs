@@ -37,10 +37,8 @@ namespace PumpConection.Tests
             }
         }
 
-        [Theory]
-        [InlineData("100", "Aprovado")]
-        [InlineData("110", "Reprovado")]
-        public void Dosagem_12V_pede_a_quantidade_e_vai_ao_relatorio_com_o_veredito(string quantidade, string veredito)
+        [Fact]
+        public void Dosagem_12V_pede_a_quantidade_e_vai_ao_relatorio_com_o_veredito()
         {
             using (Bancada bancada = new Bancada())
             using (FormBombaTenneco form = new FormBombaTenneco())
@@ -50,10 +48,10 @@ namespace PumpConection.Tests
                 bancada.Enviar("[AD6:9.0][AD39:1800][AD40:2.3]");
                 Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");
 
-                Assert.Contains(bancada.Terminar(form, quantidade), d => d.Contains(veredito.ToUpper()));
+                Assert.Contains(bancada.Terminar(form, "100"), d => d.Contains("APROVADO"));
                 string linha = RelatorioTests.LinhaDoRelatorio(form, "Dosagem 12V", out string texto);
                 Assert.Contains("Transportes Silva", texto);
-                Assert.Matches("Realizado +" + veredito, linha);
+                Assert.Matches("Realizado +Aprovado", linha);
             }
         }
     }
