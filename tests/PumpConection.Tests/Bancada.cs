@@ -82,6 +82,32 @@ namespace PumpConection.Tests
         }
 
         /// <summary>
+        /// A screen's report: the client's name typed in FormCadastroCliente, the test teste run
+        /// with quadros (shown on rotulo) to FIM, quantidade typed where it is asked, APROVADO, and
+        /// in the PDF the client's name and the row linha "Realizado ... Aprovado".
+        /// </summary>
+        public static void TestarRelatorio(Form form, string teste, string quadros, string rotulo, string quantidade, string linha)
+        {
+            using (Bancada bancada = new Bancada())
+            using (form)
+            {
+                Control relatorio = form.Controls.Find("BTN_Ger_Relatorio", true)[0];
+                Formularios.ResponderDialogos(() => relatorio.Clicar(), DialogResult.OK, f =>
+                {
+                    if (f is FormCadastroCliente) f.Controls.Find("TB_NomeCliente", true)[0].Text = "Transportes Silva";
+                });
+                bancada.IniciarTeste(form, teste);
+                bancada.Enviar(quadros);
+                Esperar(() => form.Controls.Find(rotulo, true)[0].Text != "");
+                Xunit.Assert.Contains(bancada.Terminar(form, quantidade), d => d.Contains("APROVADO"));
+
+                string texto = RelatorioTests.TextoDoPdf(RelatorioTests.RelatorioGerado(() => Formularios.ResponderDialogos(() => relatorio.Clicar())));
+                Xunit.Assert.Contains("Transportes Silva", texto);
+                Xunit.Assert.Matches("Realizado +Aprovado", texto.Split('\n').First(l => l.TrimStart().StartsWith(linha)));
+            }
+        }
+
+        /// <summary>
         /// Ends the running test with FIM, types quantidade where the screen asks for the
         /// injected quantity, and returns the dialogs seen (the verdict among them).
         /// </summary>

@@ -56,19 +56,7 @@ namespace PumpConection.Tests
         [Fact]
         public void Drenagem_vai_ao_relatorio_com_o_veredito_das_pressoes()
         {
-            using (Bancada bancada = new Bancada())
-            using (FormAlbonairVolvo form = new FormAlbonairVolvo())
-            {
-                RelatorioTests.IniciarRelatorio(form, "Transportes Silva");
-                bancada.IniciarTeste(form, Traducao.Termos.Drenagem());
-                bancada.Enviar("[AD27:3.0][AD6:2.1]");
-                Bancada.Esperar(() => form.Controls.Find("LBL_Pressao", true)[0].Text != "" && form.Controls.Find("LBL_PressaoAr", true)[0].Text != "");
-
-                Assert.Contains(bancada.Terminar(form), d => d.Contains("APROVADO"));
-                string linha = RelatorioTests.LinhaDoRelatorio(form, "Drenagem", out string texto);
-                Assert.Contains("Transportes Silva", texto);
-                Assert.Matches("Realizado +Aprovado", linha);
-            }
+            Bancada.TestarRelatorio(new FormAlbonairVolvo(), Traducao.Termos.Drenagem(), "[AD27:3.0][AD6:2.1]", "LBL_Pressao", null, "Drenagem");
         }
     }
 }

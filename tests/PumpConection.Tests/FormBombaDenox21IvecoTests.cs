@@ -42,19 +42,7 @@ namespace PumpConection.Tests
         [Fact]
         public void Desempenho_vai_ao_relatorio_com_o_veredito_da_pressao()
         {
-            using (Bancada bancada = new Bancada())
-            using (FormBombaDenox21Iveco form = new FormBombaDenox21Iveco())
-            {
-                RelatorioTests.IniciarRelatorio(form, "Transportes Silva");
-                bancada.IniciarTeste(form, Traducao.Termos.Desempenho());
-                bancada.Enviar("[AD6:9.5][AD39:1800][AD40:2.2]");
-                Bancada.Esperar(() => form.Controls.Find("LBL_Pressao", true)[0].Text != "");
-
-                Assert.Contains(bancada.Terminar(form), d => d.Contains("APROVADO"));
-                string linha = RelatorioTests.LinhaDoRelatorio(form, "Desempenho", out string texto);
-                Assert.Contains("Transportes Silva", texto);
-                Assert.Matches("Realizado +Aprovado", linha);
-            }
+            Bancada.TestarRelatorio(new FormBombaDenox21Iveco(), Traducao.Termos.Desempenho(), "[AD6:9.5][AD39:1800][AD40:2.2]", "LBL_Pressao", null, "Desempenho");
         }
     }
 }

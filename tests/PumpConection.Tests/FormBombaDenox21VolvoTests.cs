@@ -36,19 +36,7 @@ namespace PumpConection.Tests
         [Fact]
         public void Dosagem_pede_a_quantidade_e_vai_ao_relatorio_com_o_veredito()
         {
-            using (Bancada bancada = new Bancada())
-            using (FormBombaDenox21Volvo form = new FormBombaDenox21Volvo())
-            {
-                RelatorioTests.IniciarRelatorio(form, "Transportes Silva");
-                bancada.IniciarTeste(form, Traducao.Termos.Dosagem());
-                bancada.Enviar("[AD6:9.0][AD39:1800][AD40:2.3]");
-                Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");
-
-                Assert.Contains(bancada.Terminar(form, "100"), d => d.Contains("APROVADO"));
-                string linha = RelatorioTests.LinhaDoRelatorio(form, "Dosagem", out string texto);
-                Assert.Contains("Transportes Silva", texto);
-                Assert.Matches("Realizado +Aprovado", linha);
-            }
+            Bancada.TestarRelatorio(new FormBombaDenox21Volvo(), Traducao.Termos.Dosagem(), "[AD6:9.0][AD39:1800][AD40:2.3]", "LBL_Corrente", "100", "Dosagem");
         }
     }
 }

@@ -83,19 +83,7 @@ namespace PumpConection.Tests
         [Fact]
         public void Dosagem_pede_a_quantidade_e_vai_ao_relatorio_com_o_veredito()
         {
-            using (Bancada bancada = new Bancada())
-            using (FormBombaLorvenia2 form = new FormBombaLorvenia2())
-            {
-                RelatorioTests.IniciarRelatorio(form, "Transportes Silva");
-                bancada.IniciarTeste(form, "Dosagem");
-                bancada.Enviar("[AD6:9.3][AD39:1270][AD40:2.4]");
-                Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");
-
-                Assert.Contains(bancada.Terminar(form, "50"), d => d.Contains("APROVADO"));
-                string linha = RelatorioTests.LinhaDoRelatorio(form, "Dosagem", out string texto);
-                Assert.Contains("Transportes Silva", texto);
-                Assert.Matches("Realizado +Aprovado", linha);
-            }
+            Bancada.TestarRelatorio(new FormBombaLorvenia2(), "Dosagem", "[AD6:9.3][AD39:1270][AD40:2.4]", "LBL_Corrente", "50", "Dosagem");
         }
     }
 }

@@ -40,19 +40,7 @@ namespace PumpConection.Tests
         [Fact]
         public void Dosagem_12V_pede_a_quantidade_e_vai_ao_relatorio_com_o_veredito()
         {
-            using (Bancada bancada = new Bancada())
-            using (FormBombaTenneco form = new FormBombaTenneco())
-            {
-                RelatorioTests.IniciarRelatorio(form, "Transportes Silva");
-                bancada.IniciarTeste(form, Traducao.Termos.Dosagem() + " 12V");
-                bancada.Enviar("[AD6:9.0][AD39:1800][AD40:2.3]");
-                Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");
-
-                Assert.Contains(bancada.Terminar(form, "100"), d => d.Contains("APROVADO"));
-                string linha = RelatorioTests.LinhaDoRelatorio(form, "Dosagem 12V", out string texto);
-                Assert.Contains("Transportes Silva", texto);
-                Assert.Matches("Realizado +Aprovado", linha);
-            }
+            Bancada.TestarRelatorio(new FormBombaTenneco(), Traducao.Termos.Dosagem() + " 12V", "[AD6:9.0][AD39:1800][AD40:2.3]", "LBL_Corrente", "100", "Dosagem 12V");
         }
     }
 }

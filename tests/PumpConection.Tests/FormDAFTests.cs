@@ -82,19 +82,7 @@ namespace PumpConection.Tests
         [Fact]
         public void Valvula_PRV_vai_ao_relatorio_com_o_veredito_da_pressao_e_da_rotacao()
         {
-            using (Bancada bancada = new Bancada())
-            using (FormDAF form = new FormDAF())
-            {
-                RelatorioTests.IniciarRelatorio(form, "Transportes Silva");
-                bancada.IniciarTeste(form, "Válvula PRV");
-                bancada.Enviar("[AD6:13.2][AD39:3700]");
-                Bancada.Esperar(() => form.Controls.Find("LBL_Rotacao", true)[0].Text != "");
-
-                Assert.Contains(bancada.Terminar(form), d => d.Contains("APROVADO"));
-                string linha = RelatorioTests.LinhaDoRelatorio(form, "Válvula PRV", out string texto);
-                Assert.Contains("Transportes Silva", texto);
-                Assert.Matches("Realizado +Aprovado", linha);
-            }
+            Bancada.TestarRelatorio(new FormDAF(), "Válvula PRV", "[AD6:13.2][AD39:3700]", "LBL_Rotacao", null, "Válvula PRV");
         }
     }
 }

@@ -39,19 +39,7 @@ namespace PumpConection.Tests
         [Fact]
         public void Desempenho_vai_ao_relatorio_com_o_veredito()
         {
-            using (Bancada bancada = new Bancada())
-            using (FormTesteBradetoFase2 form = new FormTesteBradetoFase2())
-            {
-                RelatorioTests.IniciarRelatorio(form, "Transportes Silva");
-                bancada.IniciarTeste(form, Traducao.Termos.Desempenho());
-                bancada.Enviar("[AD6:9.7][AD39:1100][AD40:2.3]");
-                Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");
-
-                Assert.Contains(bancada.Terminar(form), d => d.Contains("APROVADO"));
-                string linha = RelatorioTests.LinhaDoRelatorio(form, "Desempenho", out string texto);
-                Assert.Contains("Transportes Silva", texto);
-                Assert.Matches("Realizado +Aprovado", linha);
-            }
+            Bancada.TestarRelatorio(new FormTesteBradetoFase2(), Traducao.Termos.Desempenho(), "[AD6:9.7][AD39:1100][AD40:2.3]", "LBL_Corrente", null, "Desempenho");
         }
     }
 }

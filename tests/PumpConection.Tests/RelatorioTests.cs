@@ -35,28 +35,6 @@ namespace PumpConection.Tests
                 .OrderBy(File.GetLastWriteTime).Last();
         }
 
-        /// <summary>
-        /// Starts a screen's report as the operator does: the report button, the client's name
-        /// typed in FormCadastroCliente.
-        /// </summary>
-        public static void IniciarRelatorio(System.Windows.Forms.Form form, string cliente)
-        {
-            Formularios.ResponderDialogos(() => form.Controls.Find("BTN_Ger_Relatorio", true)[0].Clicar(), System.Windows.Forms.DialogResult.OK, f =>
-            {
-                if (f is FormCadastroCliente) f.Controls.Find("TB_NomeCliente", true).Single().Text = cliente;
-            });
-        }
-
-        /// <summary>
-        /// Ends a screen's report with its button and returns the row of the test teste in the
-        /// PDF, and the whole text.
-        /// </summary>
-        public static string LinhaDoRelatorio(System.Windows.Forms.Form form, string teste, out string texto)
-        {
-            texto = TextoDoPdf(RelatorioGerado(() => Formularios.ResponderDialogos(() => form.Controls.Find("BTN_Ger_Relatorio", true)[0].Clicar())));
-            return texto.Split('\n').First(l => l.TrimStart().StartsWith(teste));
-        }
-
         [Fact]
         public void Relatorio_Denox22_mostra_os_dados_do_cliente_e_os_resultados()
         {
