@@ -25,8 +25,7 @@ namespace PumpConection.Tests
                 bancada.Enviar("[AD6:9.3]");
                 bancada.Enviar("[AD40:2.4]");
                 Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");
-                bancada.Enviar("FIM");
-                Bancada.Esperar(() => form.Controls.Find("BTN_TesteStartStop", true)[0].Text == Traducao.Termos.Iniciar());
+                bancada.Terminar(form);
 
                 Assert.Equal("Pressão (bar): 9.3", form.Controls.Find("LBL_Pressao", true)[0].Text);
                 Assert.Equal(Traducao.Termos.Iniciar(), form.Controls.Find("BTN_TesteStartStop", true)[0].Text);

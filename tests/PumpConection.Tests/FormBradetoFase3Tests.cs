@@ -94,11 +94,7 @@ namespace PumpConection.Tests
                 Iniciar(form, bancada, botao);
                 bancada.Enviar(quadros);
                 Bancada.Esperar(() => form.Campo<object>("testes").Campo<float>("Rotacao") > 0);
-                var dialogos = Formularios.ResponderDialogos(() =>
-                {
-                    bancada.Enviar("FIM");
-                    Bancada.Esperar(() => T(form, "BTN_TesteStartStop") == Termos.Iniciar());
-                });
+                var dialogos = bancada.Terminar(form);
 
                 Assert.Contains(dialogos, d => d.Contains(aprovado ? "APROVADO" : "REPROVADO"));
                 Assert.Equal((byte)'y', bancada.Recebido().Last());

@@ -56,11 +56,7 @@ namespace PumpConection.Tests
                 Iniciar(form, bancada, "BTN_TesteDesempenho");
                 bancada.Enviar("[AD6:9.6]");
                 Bancada.Esperar(() => Texto(form, "LBL_PressDesp").Contains("9.6"));
-                var dialogos = Formularios.ResponderDialogos(() =>
-                {
-                    bancada.Enviar("FIM");
-                    Bancada.Esperar(() => Texto(form, "BTN_TesteStartStop") == Traducao.Termos.Iniciar());
-                });
+                var dialogos = bancada.Terminar(form);
 
                 Assert.Contains(dialogos, d => d.Contains("APROVADO"));
                 Assert.True(form.Campo<GeradorDeRelatorioCompleto>("myRelatorio").TesteDesemp);

@@ -49,11 +49,7 @@ namespace PumpConection.Tests
         {
             bancada.Enviar(quadros);
             Bancada.Esperar(() => T(form, rotulo).EndsWith(leitura));
-            return Formularios.ResponderDialogos(() =>
-            {
-                bancada.Enviar("FIM");
-                Bancada.Esperar(() => T(form, "BTN_TesteStartStop") == Termos.Iniciar());
-            });
+            return bancada.Terminar(form);
         }
 
         [Fact]
