@@ -48,8 +48,8 @@ namespace PumpConection
         {
             for (int i = 0; i < identificacao.Length && i < data.Length; i++)
                 if (data[i] != "") identificacao[i] = data[i];
-            LBL_Identificacao.Text = string.Join("\n", identificacao.Select((texto, i) => texto == "" ? "" : Traducao.Termos.Identificacao() + " " + (i + 1) + ": " + texto)
-                .Where(texto => texto != ""));
+            LBL_Identificacao.Text = string.Join("\n", Enumerable.Range(0, identificacao.Length).Where(i => identificacao[i] != "")
+                .Select(i => Traducao.Termos.Identificacao() + " " + (i + 1) + ": " + identificacao[i]));
         }
 
         public void UpdateFalhas(string falha)
