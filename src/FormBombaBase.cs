@@ -206,9 +206,8 @@ namespace PumpConection
                 return;
             }
             SerialBuffer.Clear();
-            foreach (string leitura in new[] { "LBL_Pressao", "LBL_Corrente", "LBL_Rotacao" })
-                foreach (Control rotulo in PNL_Leituras.Controls.Find(leitura, false))
-                    rotulo.Text = "";
+            foreach (Control leitura in PNL_Leituras.Controls)
+                if (leitura != LBL_TesteAtual) leitura.Text = "";
             InicioDoTeste();
             MarcarTeste?.Invoke();
             SerialComPort.Write(new byte[] { MsgTesteAtual }, 0, 1);

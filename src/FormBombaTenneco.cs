@@ -15,8 +15,8 @@ namespace PumpConection
             testes.UITeste = this;
             LeiturasDaBomba();
             AdicionarTeste(Traducao.Termos.EscorvaBomba(), MsgsTeste.TennecoEscorva, testes.EscorvaDaBomba, NovoTeste, () => myRelatorio.TesteEscBom = true);
-            AdicionarTeste(Traducao.Termos.Bomba(), MsgsTeste.TennecoBomba, testes.Desempenho, NovoTeste, () => myRelatorio.TesteBomba = true,
-                () => myRelatorio.BombaTenneco(testes.Corrente, testes.Rotacao, testes.PressaoARLA, 0));
+            AdicionarTeste(Traducao.Termos.Bomba(), MsgsTeste.TennecoBomba, testes.Desempenho, NovoTeste, () => myRelatorio.TesteBomba = myRelatorio.TesteDesemp = true,
+                () => myRelatorio.DesempenhoAprovado = myRelatorio.BombaTenneco(testes.Corrente, testes.Rotacao, testes.PressaoARLA, 0));
             AdicionarTeste(Traducao.Termos.Dosagem() + " 12V", MsgsTeste.TennecoDosagem12V, testes.DosagemAlta, NovoTeste, () => myRelatorio.TesteDosagem12V = true,
                 () => myRelatorio.Dosagem12VTenneco(testes.Corrente, testes.Rotacao, testes.PressaoARLA, ValorInjetado()));
             AdicionarTeste(Traducao.Termos.Dosagem() + " 24V", MsgsTeste.TennecoDosagem24V, testes.Drenagem, NovoTeste, () => myRelatorio.TesteDosagem24V = true,

@@ -1367,12 +1367,14 @@ namespace PumpConection
             this.label4.Size = new Size(82, 32);
             this.label4.TabIndex = 6;
             this.label4.Text = "__:__";
+            this.label4.Visible = false;
 
             this.progressBar2.Location = new Point(100, 452);
             this.progressBar2.Margin = new Padding(4);
             this.progressBar2.Name = "progressBar2";
             this.progressBar2.Size = new Size(890, 10);
             this.progressBar2.TabIndex = 7;
+            this.progressBar2.Visible = false;
 
             this.label9.AutoSize = true;
             this.label9.Font = new Font("Microsoft Sans Serif", 12.25f);

@@ -383,9 +383,8 @@ namespace PumpConection
         }
 
         /// <summary>
-        /// Resets only the ten original test flags and the text fields. The newer flags, such as
-        /// Rel_TestePreparacao, and the verdict fields such as CircArAprov keep their values until
-        /// overwritten.
+        /// Resets every test flag and the text fields. The verdict fields such as CircArAprov keep
+        /// their values until overwritten.
         /// </summary>
         public void Clean_Rel()
         {
@@ -399,6 +398,17 @@ namespace PumpConection
             Rel_TesteDesemp = false;
             Rel_TesteDrenagem = false;
             Rel_TesteDosagem = false;
+            Rel_TestePreparacao = false;
+            Rel_TesteInjetor = false;
+            Rel_TesteValvAr = false;
+            Rel_TesteBomba = false;
+            Rel_TesteVarPress = false;
+            Rel_TestePurga = false;
+            Rel_TesteDosagemFH4 = false;
+            Rel_TesteValv4x2 = false;
+            Rel_TesteDosagem12V = false;
+            Rel_TesteDosagem24V = false;
+            Rel_CheckCircuito = false;
 
             Rel_Nome_Cliente = "";
             Rel_Bomba = "";

@@ -696,9 +696,9 @@ namespace PumpConection
         }
 
         /// <summary>
-        /// Clears the ten flags up to TesteIdentMotor and the header strings, setting the strings
-        /// to empty. The approval fields keep their last values, so the evaluators must run again
-        /// before the next report.
+        /// Clears every test flag and the header strings, setting the strings to empty. The
+        /// approval fields keep their last values, so the evaluators must run again before the
+        /// next report.
         /// </summary>
         public void Clean_Rel()
         {
@@ -712,6 +712,18 @@ namespace PumpConection
             Rel_TesteDrenagem = false;
             Rel_TesteDosagem = false;
             Rel_TesteIdentMotor = false;
+            Rel_TestePreparacao = false;
+            Rel_TesteInjetor = false;
+            Rel_TesteValvAr = false;
+            Rel_TesteBomba = false;
+            Rel_TesteVarPress = false;
+            Rel_TestePurga = false;
+            Rel_TesteDosagemFH4 = false;
+            Rel_TesteValv4x2 = false;
+            Rel_TesteDosagem12V = false;
+            Rel_TesteDosagem24V = false;
+            Rel_CheckCircuito = false;
+            Rel_TesteCompleto = false;
 
             Rel_Nome_Cliente = "";
             Rel_Bomba = "";

@@ -1253,9 +1253,8 @@ namespace PumpConection
 
         #region GERADOR Funcoes Geradoras
         /// <summary>
-        /// Only these ten test flags and the text fields are reset. The other Rel_Teste flags and
-        /// every result field, such as DosagemAprov and CircArAprov, keep their values until they
-        /// are set again.
+        /// Every test flag and the text fields are reset. The result fields, such as DosagemAprov
+        /// and CircArAprov, keep their values until they are set again.
         /// </summary>
         public void Clean_Rel()
         {
@@ -1271,6 +1270,19 @@ namespace PumpConection
             Rel_TesteDrenagem = false;
             Rel_TesteDosagem = false;
             Rel_TesteValvPRV = false;
+            Rel_TesteSistemaAr = false;
+            Rel_TesteEnchimento = false;
+            Rel_TestePreparacao = false;
+            Rel_TesteInjetor = false;
+            Rel_TesteValvAr = false;
+            Rel_TesteBomba = false;
+            Rel_TesteVarPress = false;
+            Rel_TestePurga = false;
+            Rel_TesteDosagemFH4 = false;
+            Rel_TesteValv4x2 = false;
+            Rel_TesteDosagem12V = false;
+            Rel_TesteDosagem24V = false;
+            Rel_CheckCircuito = false;
 
             Rel_Nome_Cliente = "";
             Rel_Bomba = "";

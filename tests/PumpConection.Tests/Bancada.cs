@@ -90,21 +90,28 @@ namespace PumpConection.Tests
         {
             using (Bancada bancada = new Bancada())
             using (form)
-            {
-                Control relatorio = form.Controls.Find("BTN_Ger_Relatorio", true)[0];
-                Formularios.ResponderDialogos(() => relatorio.Clicar(), DialogResult.OK, f =>
-                {
-                    if (f is FormCadastroCliente) f.Controls.Find("TB_NomeCliente", true)[0].Text = "Transportes Silva";
-                });
-                bancada.IniciarTeste(form, teste);
-                bancada.Enviar(quadros);
-                Esperar(() => form.Controls.Find(rotulo, true)[0].Text != "");
-                Xunit.Assert.Contains(bancada.Terminar(form, quantidade), d => d.Contains("APROVADO"));
+                Xunit.Assert.Matches("(?m)^ *" + linha + " +Realizado +Aprovado", bancada.Relatorio(form, "Transportes Silva", teste, quadros, rotulo, quantidade));
+        }
 
-                string texto = RelatorioTests.TextoDoPdf(RelatorioTests.RelatorioGerado(() => Formularios.ResponderDialogos(() => relatorio.Clicar())));
-                Xunit.Assert.Contains("Transportes Silva", texto);
-                Xunit.Assert.Matches("Realizado +Aprovado", texto.Split('\n').First(l => l.TrimStart().StartsWith(linha)));
-            }
+        /// <summary>
+        /// Starts a report for cliente, runs teste with quadros (shown on rotulo) to an APROVADO
+        /// verdict, makes the report and returns its text; the PDF holds the client's name.
+        /// </summary>
+        public string Relatorio(Form form, string cliente, string teste, string quadros, string rotulo, string quantidade)
+        {
+            Control relatorio = form.Controls.Find("BTN_Ger_Relatorio", true)[0];
+            Formularios.ResponderDialogos(() => relatorio.Clicar(), DialogResult.OK, f =>
+            {
+                if (f is FormCadastroCliente) f.Controls.Find("TB_NomeCliente", true)[0].Text = cliente;
+            });
+            IniciarTeste(form, teste);
+            Enviar(quadros);
+            Esperar(() => form.Controls.Find(rotulo, true)[0].Text != "");
+            Xunit.Assert.Contains(Terminar(form, quantidade), d => d.Contains("APROVADO"));
+
+            string texto = RelatorioTests.TextoDoPdf(RelatorioTests.RelatorioGerado(() => Formularios.ResponderDialogos(() => relatorio.Clicar())));
+            Xunit.Assert.Contains(cliente, texto);
+            return texto;
         }
 
         /// <summary>

@@ -54,6 +54,26 @@ namespace PumpConection.Tests
         }
 
         [Fact]
+        public void Enchimento_nao_mostra_as_leituras_do_teste_anterior()
+        {
+            using (Bancada bancada = new Bancada())
+            using (FormAlbonairVolvo form = new FormAlbonairVolvo())
+            {
+                bancada.IniciarTeste(form, Traducao.Termos.Drenagem());
+                bancada.Enviar("[AD27:2.42][AD6:2.1]");
+                Bancada.Esperar(() => form.Controls.Find("LBL_Pressao", true)[0].Text != "");
+                bancada.Terminar(form);
+
+                bancada.IniciarTeste(form, Traducao.Termos.Enchimento());
+                bancada.Enviar("[AD40:1.16]");
+                Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");
+
+                Assert.Equal("", form.Controls.Find("LBL_PressaoAr", true)[0].Text);
+                Assert.Equal("", form.Controls.Find("LBL_Pressao", true)[0].Text);
+            }
+        }
+
+        [Fact]
         public void Drenagem_vai_ao_relatorio_com_o_veredito_das_pressoes()
         {
             Bancada.TestarRelatorio(new FormAlbonairVolvo(), Traducao.Termos.Drenagem(), "[AD27:3.0][AD6:2.1]", "LBL_Pressao", null, "Drenagem");

@@ -27,14 +27,14 @@ namespace PumpConection.Tests
                 bancada.IniciarTeste(form, Traducao.Termos.Sensores());
                 bancada.Enviar("[AD10:71.6][AD9:199.9]");
                 Bancada.Esperar(() => form.Controls.Find("LBL_NivelARLA", true)[0].Text != "");
+                Assert.Equal("Nível ARLA: 71.6", form.Controls.Find("LBL_NivelARLA", true)[0].Text);
+                Assert.Equal("Temp. gases pós: 199.9", form.Controls.Find("LBL_TempGasesPos", true)[0].Text);
                 form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
                 form.Controls.Find(Traducao.Termos.Injetor(), true)[0].Clicar();
                 form.Controls.Find("BTN_TesteStartStop", true)[0].Clicar();
                 bancada.Enviar("[AD6:9.3][AD40:1.1]");
                 Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");
 
-                Assert.Equal("Nível ARLA: 71.6", form.Controls.Find("LBL_NivelARLA", true)[0].Text);
-                Assert.Equal("Temp. gases pós: 199.9", form.Controls.Find("LBL_TempGasesPos", true)[0].Text);
                 Assert.Equal("", form.Controls.Find("LBL_Pressao", true)[0].Text);
             }
         }

@@ -16,31 +16,23 @@ namespace PumpConection.Tests
             Bancada.TestarTela(new FormBombaTenneco(), teste, codigo, quadro, rotulo, esperado);
         }
 
+        /// <summary>
+        /// A second report lists only the tests run after it was started; Bomba has its verdict.
+        /// </summary>
         [Fact]
-        public void Injetor_mostra_so_a_corrente_e_nao_a_leitura_do_teste_anterior()
+        public void Segundo_relatorio_mostra_so_os_seus_testes_e_a_Bomba_o_seu_veredito()
         {
             using (Bancada bancada = new Bancada())
             using (FormBombaTenneco form = new FormBombaTenneco())
             {
-                bancada.IniciarTeste(form, Traducao.Termos.EscorvaBomba());
-                bancada.Enviar("[AD6:9.3][AD39:1800]");
-                Bancada.Esperar(() => form.Controls.Find("LBL_Pressao", true)[0].Text != "");
-                bancada.Terminar(form);
+                string primeiro = bancada.Relatorio(form, "Transportes Silva", Traducao.Termos.Bomba(), "[AD6:9.52][AD39:1800][AD40:2.3]", "LBL_Pressao", null);
+                Assert.Matches("(?m)^ *Bomba +Realizado +Aprovado", primeiro);
 
-                bancada.IniciarTeste(form, Traducao.Termos.Injetor());
-                bancada.Enviar("[AD40:1.17]");
-                Bancada.Esperar(() => form.Controls.Find("LBL_Corrente", true)[0].Text != "");
-
-                Assert.Equal("Corrente (A): 1.17", form.Controls.Find("LBL_Corrente", true)[0].Text);
-                Assert.Equal("", form.Controls.Find("LBL_Pressao", true)[0].Text);
-                Assert.Equal("", form.Controls.Find("LBL_Rotacao", true)[0].Text);
+                string segundo = bancada.Relatorio(form, "Oficina Souza", Traducao.Termos.Dosagem() + " 12V", "[AD6:9.0][AD39:1800][AD40:2.3]", "LBL_Corrente", "100");
+                Assert.Matches("(?m)^ *Dosagem 12V +Realizado +Aprovado", segundo);
+                Assert.Matches("(?m)^ *Bomba +Não Realizado +---", segundo);
+                Assert.DoesNotContain("Transportes Silva", segundo);
             }
-        }
-
-        [Fact]
-        public void Dosagem_12V_pede_a_quantidade_e_vai_ao_relatorio_com_o_veredito()
-        {
-            Bancada.TestarRelatorio(new FormBombaTenneco(), Traducao.Termos.Dosagem() + " 12V", "[AD6:9.0][AD39:1800][AD40:2.3]", "LBL_Corrente", "100", "Dosagem 12V");
         }
     }
 }
