@@ -42,7 +42,6 @@ namespace PumpConection
         {
             testes.ResetValues();
             testes.NewTest();
-            LBL_Dosagem.Text = "";
         }
 
         public void UpdateDrenagem(float pressao = 9999, float corrente = 9999, float pressaoAr = 9999)

@@ -53,8 +53,6 @@ namespace PumpConection
             testes.ResetValues();
             testes.NewTest();
             Falhas.Clear();
-            LBL_Falhas.Text = "";
-            LBL_Dosagem.Text = "";
         }
 
         public void UpdateIdentificacao(string value, string data)

@@ -59,8 +59,6 @@ namespace PumpConection
             testes.ResetValues();
             testes.NewTest();
             Falhas.Clear();
-            LBL_Falhas.Text = "";
-            LBL_Dosagem.Text = "";
         }
 
         /// <summary>
