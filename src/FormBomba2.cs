@@ -378,6 +378,7 @@ namespace PumpConection
         private void Comunicacao_Delegada()
         {
 
+            if (!SerialComPort.IsOpen) { return; }
             // The array is sized from the byte count taken before the lock.
             char[] read = new char[SerialComPort.BytesToRead];
             string readS = "";
