@@ -518,6 +518,7 @@ namespace PumpConection
                 else
                 {
                     // equivalente a flush, clear, isso limpa o buffer da stringbuilder
+                    falhas_buff.Clear();
                     falhas_buff.Append(ajustado);
                     // An AD38 frame is handed on as one single string, and only once "]]" has
                     // arrived. Until then the method returns before SerialBuffer is reset.
