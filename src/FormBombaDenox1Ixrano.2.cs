@@ -492,7 +492,7 @@ namespace PumpConection
 
         private void BTN_ApagarFalhas_Click(object sender, EventArgs e)
         {
-            if (!SerialComPort.IsOpen && !(BTN_TesteStartStop.Text == Traducao.Termos.Finalizar())) return;
+            if (!SerialComPort.IsOpen) return;
             LBL_Falha.Text = "";
             // Uppercase 'Y' clears the fault memory. Lowercase 'y' stops a test.
             this.SerialComPort.Write('Y'.ToString());
