@@ -323,6 +323,8 @@ namespace PumpConection
             //===================================================================================================
             // COM
             // recebimento da COM
+            if (!SerialComPort.IsOpen)
+                return;
             char[] buffer = new char[SerialComPort.BytesToRead];
             string str = "";
             string[] STR_array = null;
@@ -980,6 +982,8 @@ namespace PumpConection
                 MessageBox.Show(Traducao.Termos.AvisoEncerreTesteSair());
                 return;
             }
+
+            Gen_Button_Method((Button)sender, PNL_TesteDosagemBaixa);
             BTN_TesteStartStop.Enabled = true;
         }
 
