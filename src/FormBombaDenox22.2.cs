@@ -621,8 +621,6 @@ namespace PumpConection
                 Graph.AddToQueue(Graph.RotacaoData, rotacao.ToString());
                 // Exibe valores em labels
                 Graph.RotacaoLastRead = motor_type.Contains("6HD") ? calcRot6HD(rotacao) : calcRot22(rotacao);
-                // The value is capped after conversion, so the label below shows at most 5.
-                Graph.RotacaoLastRead = Graph.RotacaoLastRead > 5 ? 5 : Graph.RotacaoLastRead;
                 lblRotDos.Text = "RPM Desejado: " + (motor_type == "" ? "--" : ((int)Graph.RotacaoLastRead).ToString());
             }
 
