@@ -591,7 +591,6 @@ namespace PumpConection
             {
                 this.Graph.AddToQueue(this.Graph.RotacaoData, rotacao.ToString());
                 this.Graph.RotacaoLastRead = this.motor_type.Contains("6HD") ? (double)this.calcRot6HD(rotacao) : (double)this.calcRot22(rotacao);
-                this.Graph.RotacaoLastRead = this.Graph.RotacaoLastRead > 5.0 ? 5.0 : this.Graph.RotacaoLastRead;
                 this.lblRotDos.Text = "RPM Desejado: " + (this.motor_type == "" ? "--" : ((int)this.Graph.RotacaoLastRead).ToString());
             }
             if ((double)corrente != 99999.0)
