@@ -165,10 +165,9 @@ namespace PumpConection
 
             if (BtnInTest())
             {
-                // For the priming test areInTest is cleared first, so TestEnd returns at its
-                // guard. It sends no "y", shows no result dialog and leaves the button caption
-                // unchanged.
-                if (InfoAtual == "Denox22EscBom") areInTest = false;
+                // For the priming test areInTest is set first, so TestEnd passes its guard,
+                // sends "y" and resets the button caption.
+                if (InfoAtual == "Denox22EscBom") areInTest = true;
 
                 TestEnd();
             }

@@ -167,13 +167,15 @@ namespace PumpConection.Tests
             }
         }
 
-        [Fact]
-        public void Finalizar_durante_o_teste_para_a_bancada()
+        [Theory]
+        [InlineData("BTN_TesteInjetor")]
+        [InlineData("BTN_TesteEscorvaBomba")]
+        public void Finalizar_durante_o_teste_para_a_bancada(string botao)
         {
             using (Bancada bancada = new Bancada())
             using (FormBombaDenox22FH4 form = new FormBombaDenox22FH4())
             {
-                Iniciar(form, bancada, "BTN_TesteInjetor");
+                Iniciar(form, bancada, botao);
 
                 var dialogos = Formularios.ResponderDialogos(() => form.Campo<Button>("BTN_TesteStartStop").Clicar());
 
