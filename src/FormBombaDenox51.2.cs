@@ -810,9 +810,9 @@ namespace PumpConection
 
         private void BTN_LerFalhas_Click(object sender, EventArgs e)
         {
-            // This returns only when the port is closed and the start/stop button does not show
-            // the finish caption.
-            if (!SerialComPort.IsOpen && !(BTN_TesteStartStop.Text == Traducao.Termos.Finalizar()))
+            // This returns when the port is closed or the start/stop button shows the finish
+            // caption.
+            if (!SerialComPort.IsOpen || BTN_TesteStartStop.Text == Traducao.Termos.Finalizar())
                 return;
 
             LBL_Falha.Text = "";
@@ -844,7 +844,7 @@ namespace PumpConection
 
         private void BTN_ApagarFalhas_Click_1(object sender, EventArgs e)
         {
-            if (!SerialComPort.IsOpen && !(BTN_TesteStartStop.Text == Traducao.Termos.Finalizar()))
+            if (!SerialComPort.IsOpen || BTN_TesteStartStop.Text == Traducao.Termos.Finalizar())
                 return;
 
             LBL_Falha.Text = "";
