@@ -478,6 +478,9 @@ namespace PumpConection
         /// </summary>
         private void Comunicacao_Delegada()
         {
+            if (!SerialComPort.IsOpen)
+                return;
+
             // BytesToRead is sampled here, and only that many characters are taken. Anything that
             // arrives later is left for the next queued call.
             char[] CharArray = new char[SerialComPort.BytesToRead];
