@@ -177,7 +177,7 @@ namespace PumpConection
             string aux_f_1 = (Rel_TesteFalhas ? TxtRealizado() : TxtNaoRealizado());
             string aux_h = (Rel_TesteDesemp ? TxtRealizado() : TxtNaoRealizado());
             string aux_i = (Rel_TesteDosagem ? TxtRealizado() : TxtNaoRealizado());
-            string aux_j = (Rel_TesteDosagem ? TxtRealizado() : TxtNaoRealizado());
+            string aux_j = (Rel_TesteDosagemFH4 ? TxtRealizado() : TxtNaoRealizado());
             string aux_k = (Rel_TesteDosagem ? TxtRealizado() : TxtNaoRealizado());
             string aux_l =  (Rel_TesteSensores ? TxtRealizado() : TxtNaoRealizado());
             string aux_m =  (Rel_TesteCircAr ? TxtRealizado() : TxtNaoRealizado());
@@ -192,8 +192,8 @@ namespace PumpConection
             string aux_v =  (Rel_TestePurga ? TxtRealizado() : TxtNaoRealizado());
             string aux_w =  (Rel_TesteValv4x2 ? TxtRealizado() : TxtNaoRealizado());
 
-            // Both dosage rows take their status from Rel_TesteDosagem, so they always show the
-            // same performed state.
+            // The solution dosage row takes its status from Rel_TesteDosagem and the secondary
+            // dosage row from Rel_TesteDosagemFH4.
             string[] vetTestResults = { aux_o, aux_h, aux_u, aux_t, aux_w, aux_i, aux_j};
 
             // Each approval cell is "---" when its test was not performed. Only a performed test
