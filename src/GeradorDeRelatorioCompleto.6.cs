@@ -162,7 +162,7 @@ namespace PumpConection
 
             // Position i here fills row i of the table, paired with TestesTenneco[i]. Keep this
             // order in step with that array.
-            string[] stats_teste = { escBom_status, bomba_status, injetor_status, dosagem12V_status, dosagem24V_status };
+            string[] stats_teste = { escBom_status, desempenho_status, injetor_status, dosagem12V_status, dosagem24V_status };
 
             // The result cell shows "---" when the test was not run. Otherwise it shows approved
             // or failed.
