@@ -155,7 +155,7 @@ namespace PumpConection
             String l2 = Rel_TesteFalhas ? TxtRealizado() : TxtNaoRealizado();
             String l3 = Rel_TesteDesemp ? TxtRealizado() : TxtNaoRealizado();
             String l4 = Rel_TesteDosagem ? TxtRealizado() : TxtNaoRealizado();
-            String l5 = Rel_TesteDosagem ? TxtRealizado() : TxtNaoRealizado();
+            String l5 = Rel_TesteDosagemFH4 ? TxtRealizado() : TxtNaoRealizado();
             String l6 = Rel_TesteDosagem ? TxtRealizado() : TxtNaoRealizado();
             String l7 = Rel_TesteSensores ? TxtRealizado() : TxtNaoRealizado();
             String l8 = Rel_TesteCircAr ? TxtRealizado() : TxtNaoRealizado();
@@ -171,8 +171,8 @@ namespace PumpConection
             String l21 = Rel_TesteValv4x2 ? TxtRealizado() : TxtNaoRealizado();
 
             // Position i here must describe TestesDenox22[i]. The array needs at least
-            // TestesDenox22.Length entries, or the loop throws IndexOutOfRangeException. Entries 5
-            // and 6 both come from Rel_TesteDosagem.
+            // TestesDenox22.Length entries, or the loop throws IndexOutOfRangeException. Entry 5
+            // comes from Rel_TesteDosagem and entry 6 from Rel_TesteDosagemFH4.
             String[] rows = { l10, l3, l18, l17, l21, l4, l5 };
             // An approval cell shows "---" when its test was not performed; otherwise it shows
             // approved or failed from the matching result flag.
@@ -183,8 +183,7 @@ namespace PumpConection
             String O18 = Rel_TesteVarPress ? (VarPress ? TxtAprovado() : TxtReprovado()) : "---";
             String O5 = Rel_TesteDosagemFH4 ? (DosagemAprovFH4 ? TxtAprovado() : TxtReprovado()) : "---";
             // Aligned with rows and TestesDenox22. Slots holding a literal "---" never show a pass
-            // or fail. Slot 6 uses the FH4 dosing flags even though its status comes from
-            // Rel_TesteDosagem.
+            // or fail. Slot 6 takes both status and approval from the FH4 dosing flags.
             String[] AprovColumn = { "---", O3, O18, "---", "---", O4, O5 };
             // The row count comes from TestesDenox22, not from rows or AprovColumn. Adding a test
             // name means adding an entry to both arrays at the same position.
