@@ -159,7 +159,7 @@ namespace PumpConection
             // Position i gives the status for row i, named by TestesTenneco[i]. The array has five
             // entries, so TestesTenneco must not hold more than five names, or the loop throws
             // IndexOutOfRangeException.
-            string[] telaRealizado = { telaTestesUV2, telaCirculacaoUV, telaInjetor, telaTestesEspecificos1, telaTestesEspecificos2 };
+            string[] telaRealizado = { telaTestesUV2, telaTesteUV1, telaInjetor, telaTestesEspecificos1, telaTestesEspecificos2 };
 
             // Each approval cell reads "---" when its test did not run, whatever its pass flag
             // says. Only a test that ran shows passed or failed.
