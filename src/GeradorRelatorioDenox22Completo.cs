@@ -461,7 +461,7 @@ namespace PumpConection
 
         /// <summary>
         /// The literal string "NULL" in Assinatura means there is no signature. The image goes on
-        /// the last page, which is not page 2 where the "Assinatura" line is printed.
+        /// page 2, where the "Assinatura" line is printed.
         /// </summary>
         private void AddAss(string fileLocation)
         {
@@ -473,8 +473,7 @@ namespace PumpConection
 
 
             PdfDocument doc = PdfReader.Open(fileLocation);
-            int pagesCt = doc.Pages.Count;
-            PdfPage page = doc.Pages[pagesCt - 1];
+            PdfPage page = doc.Pages[2];
             XGraphics gfx = XGraphics.FromPdfPage(page);
             XImage img = XImage.FromFile(dadosRelatorio.Assinatura);
 
