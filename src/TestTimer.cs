@@ -91,9 +91,9 @@ namespace PumpConection
                 TimeLabel.Text = (Slider.Maximum - Slider.Value) / 120 + ":" + (((Slider.Maximum - Slider.Value) / 2) % 60);
                 OnTick?.Invoke();
             }
-            // Delegado still runs after Abort, because clearing Ticking only ends the loop.
+            // Delegado runs only if the count was not cleared by Abort.
             await Task.Delay(MsInterval);
-            if (this.hasFunction)
+            if (this.hasFunction && Ticking)
                 this.Delegado();
 
             this.Slider.Value = 0;

@@ -144,6 +144,29 @@ namespace PumpConection.Tests
         }
 
         [Fact]
+        public void Dosagem_finalizada_antes_do_fim_do_relogio_nao_para_o_teste_seguinte()
+        {
+            using (Bancada bancada = new Bancada())
+            using (FormBombaDenox51 form = new FormBombaDenox51())
+            {
+                Formularios.ResponderDialogos(() => bancada.IniciarTeste(form, "BTN_TesteDosagemAlta"));
+                form.Campo<TestTimer>("ClockDosagem").MsInterval = 50;
+                bancada.Enviar("[AD:ON]");
+                Bancada.Esperar(() => Contando(form, "ClockDosagem"));
+                Formularios.ResponderDialogos(() => form.Campo<Button>("BTN_TesteStartStop").Clicar(), DialogResult.OK, d =>
+                {
+                    if (d is DialogInsertData) d.Controls.Find("TB_Valor", true)[0].Text = "25";
+                });
+                Assert.Equal((byte)'y', bancada.Recebido().Last());
+
+                // The next test's start stops the dosing clock; its end call must not send the
+                // stop bytes to the test now running.
+                Assert.Equal((byte)'7', bancada.IniciarTeste(form, "BTN_TesteEscorvaBomba"));
+                Assert.Empty(bancada.Recebido());
+            }
+        }
+
+        [Fact]
         public void Injetor_mostra_a_corrente()
         {
             using (FormBombaDenox51 form = Abrir("BTN_TesteInjetor"))
