@@ -241,10 +241,10 @@ namespace PumpConection
 
                                 branchDoFail = (branch1 + branch2 + branch3).ToString("X6");
                             }
-                            catch (FormatException)
+                            catch (Exception ex) when (ex is FormatException || ex is ArgumentException || ex is OverflowException)
                             {
-                                // Only FormatException is caught. When it fires, toLog keeps the
-                                // collapsed raw line.
+                                // Format, argument and overflow errors are caught. When one fires,
+                                // toLog keeps the collapsed raw line.
                                 sucess = false;
                             }
                             //branchDoFail => Id(Hexa: #FFFFFF)
