@@ -863,17 +863,16 @@ namespace PumpConection
                 // Field 3 is read as the active-fault count, and the int cast truncates any
                 // fraction, so 2.7 becomes 2.
                 int falhas_ativas = (int)Meth.SafeConversionStringToFloat(ArrayFalhas[0]);
-                // A count of zero or less leaves the whole method. Later lines in data are not
-                // parsed and UpdateFalhas is not called.
+                // A count of zero or less reads no fault, so UpdateFalhas receives an empty list.
                 if (falhas_ativas <= 0)
                 {
-                    return;
+                    falhas_ativas = 0;
                 }
                 // Each fault takes three entries: the code at i, the status at i+1, and a third
                 // not read. Two faults read i = 1 and i = 4.
                 for (int i = 1; i <= falhas_ativas * 3; i += 3)
                 {
-                    if ((i + 1) > ArrayFalhas.Count)
+                    if ((i + 1) >= ArrayFalhas.Count)
                     {
                         //Se quando ele tentar acessar a posicao i+1 e não existir, na lista quebrar o for
                         break;

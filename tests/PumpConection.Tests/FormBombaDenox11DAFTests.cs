@@ -85,6 +85,10 @@ namespace PumpConection.Tests
                 Assert.Equal(Traducao.Termos.Permanente(), linhas[0][2]);
                 Assert.Equal(new[] { "4376", Traducao.Termos.Temporaria() }, new[] { linhas[1][0], linhas[1][2] });
                 Assert.True(form.Campo<bool>("areInTest"));
+
+                // A later read with no active fault (after clearing them) empties the grid.
+                Receber(form, "[AD38:1]3]3]0]0]]");
+                Assert.Equal(0, Controle<DataGridView>(form, "dataGridView1").Rows.Count);
             }
         }
 
