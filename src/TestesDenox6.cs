@@ -44,7 +44,7 @@ namespace PumpConection
 
         public override string[] GetParametros()
         {
-            return new string[] { "Atingiu 3 bar de pressão ?", "Pressão > 9 bar", "Pressão Inicial >= 9 bar, Diferença de Pressão <= 10 %", "A válvula foi acionada ?", "O Injetor pulsou ?", "Valor Injetado entre 180 mL e 220 mL", "Dif. Press. >= 0.25 bar" + Environment.NewLine + "Press. Max >= 9.0f bar" + Environment.NewLine + "Press. Final <= 0 bar" };
+            return new string[] { "Atingiu 3 bar de pressão ?", "Pressão > 9 bar", "Pressão Inicial >= 9 bar, Diferença de Pressão <= 10 %", "O Injetor pulsou ?", "A válvula foi acionada ?", "Valor Injetado entre 180 mL e 220 mL", "Dif. Press. >= 0.25 bar" + Environment.NewLine + "Press. Max >= 9.0f bar" + Environment.NewLine + "Press. Final <= 0 bar" };
         }
 
         public override string[] GetRealizacao()
