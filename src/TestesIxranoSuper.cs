@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Security.Policy;
+using System.Text;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -130,16 +131,11 @@ namespace PumpConection
         /// </summary>
         JObject DataObtained(byte[] bytes)
         {
-            string code = "";
-            for (int i = 0; i < bytes.Length; i++)
-                code += ((char)bytes[i]).ToString();
+            string code = Encoding.UTF8.GetString(bytes);
 
-            // Each byte became one char, so a two-byte UTF-8 letter shows up as two chars (for
-            // example "Ã£" for "ã"), and this chain folds them back. The bare "Ã" must be replaced
-            // after every two-char pair that starts with it, or those pairs would break. "à§" is
-            // handled after that step because the bare "Ã" replacement is what produces it. "<BR>"
-            // markers become real line breaks.
-            code = code.Replace("Ã£", "ã").Replace("Ãª", "ê").Replace("Ã³", "ó").Replace("Ãº", "ú").Replace("Ã©", "é").Replace("Ã¡", "á").Replace("Ã¨", "è").Replace("Ã¢", "â").Replace("Ã®", "î").Replace("Ã´", "ô").Replace("Ã\u00AD", "í").Replace("Ã", "à").Replace("à§", "ç").Replace("<BR>", Environment.NewLine);
+            // The bytes are decoded as UTF-8, so every accented letter comes through as it is.
+            // "<BR>" markers become real line breaks.
+            code = code.Replace("<BR>", Environment.NewLine);
 
             
 
