@@ -125,12 +125,9 @@ namespace PumpConection {
 
         #region Falhas
         private Newtonsoft.Json.Linq.JObject DataObtained(byte[] bytes) {
-            string Json = "";
-            for (var i = 0; i < bytes.Length; i++) {
-                Json += ((char)(bytes[i])).ToString();
-            }
+            string Json = System.Text.Encoding.UTF8.GetString(bytes);
 
-            Json = Json.Replace("Ã£", "ã").Replace("Ãª", "ê").Replace("Ã³", "ó").Replace("Ãº", "ú").Replace("Ã©", "é").Replace("Ã¡", "á").Replace("Ã¨", "è").Replace("Ã¢", "â").Replace("Ã®", "î").Replace("Ã´", "ô").Replace("Ã\u00AD", "í").Replace("Ã", "à").Replace("à§", "ç").Replace("<BR>", Environment.NewLine);
+            Json = Json.Replace("<BR>", Environment.NewLine);
 
             // The cast requires the resource's top-level JSON value to be an object keyed by fault
             // code. Any other shape throws here.
