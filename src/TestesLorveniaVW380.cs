@@ -150,30 +150,10 @@ namespace PumpConection
 
         JObject DataObtained(byte[] bytes)
         {
-            string Check = "";
-            for (int i = 0; i < bytes.Length; i++)
-            {
-                Check += Convert.ToChar(bytes[i]).ToString();
-               
-            }
-            // Each byte became one char with the same code (0-255), so a two-byte UTF-8 letter
-            // arrives as two chars: bytes C3 A3 read as "Ã£" and are mapped back to "ã". The
-            // specific pairs must run before the bare "Ã" rule. The "à§" rule must run after it,
-            // because "Ã§" only becomes "à§" there. "<BR>" markers become line breaks.
-            Check = Check.Replace("Ã£", "ã")
-                                .Replace("Ãª", "ê")
-                                .Replace("Ã³", "ó")
-                                .Replace("Ãº", "ú")
-                                .Replace("Ã©", "é")
-                                .Replace("Ã¡", "á")
-                                .Replace("Ã¨", "è")
-                                .Replace("Ã¢", "â")
-                                .Replace("Ã®", "î")
-                                .Replace("Ã´", "ô")
-                                .Replace("Ã\u00AD", "í")
-                                .Replace("Ã", "à")
-                                .Replace("à§", "ç")
-                                .Replace("<BR>", Environment.NewLine);
+            // The resource is UTF-8 text, so it is decoded as a whole and every accented letter
+            // keeps its form. "<BR>" markers become line breaks.
+            string Check = System.Text.Encoding.UTF8.GetString(bytes);
+            Check = Check.Replace("<BR>", Environment.NewLine);
             // The cast expects an object at the top level, since Falhas indexes it by fault code.
             JObject o = (JObject)JsonConvert.DeserializeObject(Check);
             return o;
