@@ -206,6 +206,7 @@ namespace PumpConection
         {
 
 
+            if (!SerialComPort.IsOpen) return;
             // BytesToRead is sampled on the UI thread, not when the event fired. One call may
             // drain bytes from several queued events, and later calls then read zero bytes and add
             // nothing.

@@ -2694,6 +2694,7 @@ namespace PumpConection
 
         private void Comunicacao_Delegada()
         {
+            if (!SerialComPort.IsOpen) return;
             char[] arrChtSerialData = new char[SerialComPort.BytesToRead];
             string tempInt = "";
             string[] messages = null;

@@ -395,6 +395,7 @@ namespace PumpConection
         }
 
         private void Comunicacao_Delegada() {
+            if (!SerialComPort.IsOpen) return;
             // The array is sized from BytesToRead at the moment the UI thread runs this. Bytes
             // arriving later raise another DataReceived and are read in a later call.
             char[] SerialMsg = new char[SerialComPort.BytesToRead];

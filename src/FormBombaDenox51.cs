@@ -357,6 +357,8 @@ namespace PumpConection
         /// </summary>
         private void Comunicacao_Delegada()
         {
+            if (!SerialComPort.IsOpen)
+                return;
             // BytesToRead is sampled when this queued call runs, not when the event fired. An
             // earlier call may already have taken the bytes, which leaves the array empty and
             // appends nothing.
