@@ -2399,7 +2399,7 @@ namespace PumpConection
 
         private void BTN_LerFalhas_Click(object sender, EventArgs e)
         {
-            if (!SerialComPort.IsOpen && BTN_TesteStartStop.Text != Traducao.Termos.Finalizar())
+            if (!SerialComPort.IsOpen || BTN_TesteStartStop.Text == Traducao.Termos.Finalizar())
                 return;
 
             LBL_Falha.Text = "";

@@ -101,17 +101,19 @@ namespace PumpConection.Tests
         [Fact]
         public void Parar_a_leitura_de_falhas_deixa_o_teste_de_falhas_ligado()
         {
+            using (Bancada bancada = new Bancada())
             using (var form = Abrir())
             {
+                form.Show();
+                bancada.Conectar(form, conectar: "Conection");
                 C(form, "BTN_TesteFalhas").Clicar();
-                // The state while reading: Ler Falhas shows Finalizar and Teste_Falhas was added
-                // once more. With no bench the closing 'y' cannot be written, after the handler
-                // was put back.
-                C(form, "BTN_LerFalhas").Text = Termos.Finalizar();
-                C(form, "BTN_TesteStartStop").Text = Termos.Finalizar();
-                form.Definir("DelegadoDeTeste", Delegate.Combine(form.Campo<Delegate>("DelegadoDeTeste"), form.Campo<Delegate>("DelegadoDeTeste")));
-
-                Assert.IsType<InvalidOperationException>(Record.Exception(() => form.Chamar("BTN_LerFalhas_Click", null, EventArgs.Empty)));
+                // Ler Falhas adds Teste_Falhas once more and sends 'X'; pressed again it sends
+                // 'y' and takes only that one away.
+                C(form, "BTN_LerFalhas").Clicar();
+                Assert.Equal("X", System.Text.Encoding.ASCII.GetString(bancada.Recebido()));
+                Assert.Equal(Termos.Finalizar(), T(form, "BTN_LerFalhas"));
+                C(form, "BTN_LerFalhas").Clicar();
+                Assert.Equal("y", System.Text.Encoding.ASCII.GetString(bancada.Recebido()));
 
                 Delegate teste = form.Campo<Delegate>("DelegadoDeTeste");
                 Assert.Equal(new[] { "Teste_Falhas" }, teste.GetInvocationList().Select(d => d.Method.Name));
