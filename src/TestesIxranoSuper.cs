@@ -201,7 +201,7 @@ namespace PumpConection
                         {
                             // The first three fields are hex bytes that are packed into one 24-bit
                             // code. For example, "1A", "2B" and "3C" give 0x1A2B3C, which becomes
-                            // "1A2B3C" through X6. A non-hex field throws FormatException, which
+                            // "1A2B3C" through X6. A non-hex, empty or overlong field throws, which
                             // leaves converted false, so the formatted line is not built.
                             int a = Convert.ToInt32(fields[0], 16);
                             int b = Convert.ToInt32(fields[1], 16);
@@ -211,7 +211,7 @@ namespace PumpConection
                             b = b * 256;
                             falhaDTC = (a + b + c).ToString("X6");
                         }
-                        catch (System.FormatException)
+                        catch (Exception ex) when (ex is FormatException || ex is ArgumentException || ex is OverflowException)
                         {
                             converted = false;
                         }

@@ -194,7 +194,7 @@ namespace PumpConection {
 
                             valHexa = (a + b + c).ToString("X6");
                         }
-                        catch (FormatException) {
+                        catch (Exception ex) when (ex is FormatException || ex is ArgumentException || ex is OverflowException) {
                             convert = false;
                         }
                         string type = Traducao.Termos.Passivo();

@@ -237,7 +237,7 @@ namespace PumpConection
 
                                 code = (code1 + code2 + code3).ToString("X6");
                             }
-                            catch (FormatException)
+                            catch (Exception ex) when (ex is FormatException || ex is ArgumentException || ex is OverflowException)
                             {
                                 IsValidHex = false;
                             }
