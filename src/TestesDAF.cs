@@ -160,26 +160,16 @@ namespace PumpConection
             UITeste.UpdateIdentificacao("HWassynumber", end);
         }
         /// <summary>
-        /// Builds a JObject from a resource's raw bytes. Each byte becomes the char with the same
-        /// code, so a UTF-8 two-byte letter arrives as two chars: "ã" (C3 A3) reads as "Ã£".
+        /// Builds a JObject from a resource's raw bytes, which are UTF-8 text.
         /// </summary>
         JObject DataObtained(byte[] bytes)
         {
-            string respons = "";
+            string respons = System.Text.Encoding.UTF8.GetString(bytes);
             JObject obj;
 
-            for (int i = 0; i < bytes.Length; i++) respons += ((char)bytes[i]).ToString();
-
-            // Maps those pairs back to the intended letter, and the order matters. The bare "Ã"
-            // rule must run after every pair, or it would consume their first char. "ç" (C3 A7)
-            // takes two passes: "Ã§" becomes "à§" through the bare rule, and the last pair then
-            // turns it into "ç". "<BR>" becomes a line break.
-            respons = respons
-                        .Replace("Ã£", "ã").Replace("Ãª", "ê").Replace("Ã³", "ó")
-                        .Replace("Ãº", "ú").Replace("Ã©", "é").Replace("Ã¡", "á")
-                        .Replace("Ã¨", "è").Replace("Ã¢", "â").Replace("Ã®", "î")
-                        .Replace("Ã´", "ô").Replace("Ã\u00AD", "í").Replace("Ã", "à")
-                        .Replace("à§", "ç").Replace("<BR>", Environment.NewLine);
+            // Decoded as a whole, every accented letter keeps its form. "<BR>" becomes a line
+            // break.
+            respons = respons.Replace("<BR>", Environment.NewLine);
 
             // The cast needs the top-level JSON to be an object. A top-level array would throw
             // InvalidCastException.

@@ -204,33 +204,10 @@ namespace PumpConection
 
         Newtonsoft.Json.Linq.JObject DataObtained(byte[] bytes)
         {
-            string _data = "";
-
-            // Each byte becomes one char with the same code, 0 to 255, so multi-byte text is not
-            // decoded here.
-            for (int i = 0; i < bytes.Length; i++)
-                _data += ((char)bytes[i]) + "";
-
-            // Each byte was widened to one char, so a UTF-8 accented letter arrives as two chars;
-            // for example, the bytes C3 A3 for "ã" read as "Ã£". These replacements map the pairs
-            // back. Order matters: the bare "Ã" must be replaced after every two-char pair, or
-            // "Ã£" would become "à£". The "à§" to "ç" step must come after it, because "ç" is
-            // first turned into "à§" there.
-            _data = _data
-                .Replace("Ã£", "ã")
-                .Replace("Ãª", "ê")
-                .Replace("Ã³", "ó")
-                .Replace("Ãº", "ú")
-                .Replace("Ã©", "é")
-                .Replace("Ã¡", "á")
-                .Replace("Ã¨", "è")
-                .Replace("Ã¢", "â")
-                .Replace("Ã®", "î")
-                .Replace("Ã´", "ô")
-                .Replace("Ã\u00AD", "í")
-                .Replace("Ã", "à")
-                .Replace("à§", "ç")
-                .Replace("<BR>", Environment.NewLine);
+            // The resource is UTF-8 text, decoded as a whole so every accented letter keeps its
+            // form. "<BR>" markers become line breaks.
+            string _data = System.Text.Encoding.UTF8.GetString(bytes);
+            _data = _data.Replace("<BR>", Environment.NewLine);
 
             // The resource must hold a JSON object at its root, keyed by the hex DTC text; any
             // other root makes this cast throw.
