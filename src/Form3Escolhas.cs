@@ -8,7 +8,7 @@ namespace PumpConection
     /// <summary>
     /// Escolha entre três opções. Cada botão devolve Escolha = "Escolha1", "Escolha2" ou
     /// "Escolha3" com DialogResult.OK. SetBtnOpN(texto, habilitado) define o texto do botão e se
-    /// ele pode ser clicado (o único chamador, FormBombaIxranoSuper.2.cs, passa sempre true).
+    /// ele pode ser clicado (o único chamador, FormBombaIxranoSuper.Testes.cs, passa sempre true).
     /// </summary>
     public class Form3Escolhas : Form
     {

@@ -8,10 +8,11 @@ namespace PumpConection
     /// <summary>
     /// Escolha do injetor (part number) para um teste. Depois de ShowDialog() == OK,
     /// TipoInjetor é o part number escolhido e SelectedTeste é o byte de comando do teste pedido
-    /// no construtor para esse injetor (FormBradetoFase3.3.cs e FormBombaIxranoSuper.3.cs
-    /// mandam "EscorvaBomba" e gravam (byte)SelectedTeste em MsgTesteAtual).
+    /// no construtor para esse injetor (FormBradetoFase3.LeiturasEEventos.cs e
+    /// FormBombaIxranoSuper.Eventos.cs mandam "EscorvaBomba" e gravam (byte)SelectedTeste em
+    /// MsgTesteAtual).
     ///
-    /// Os bytes seguem as tabelas de FormBradetoFase3.2.cs UpdateTesteAtual (entradas _s_central):
+    /// Os bytes seguem as tabelas de FormBradetoFase3.Testes.cs UpdateTesteAtual (entradas _s_central):
     /// 1407039, 1408939 e 1400639 usam os comandos "2CapSens" (família 0xA3..0xA6) e
     /// 1409439 e 1405539 os comandos "_BE3" (família 0xB1..0xB3), exceto a dosagem do 1408939
     /// (Dosagem2CapSens_BE3) e o injetor, que é _BE3 para todos. Valores:
@@ -19,11 +20,11 @@ namespace PumpConection
     ///   grava 0xB1 e a escorva envia 177) e 0xA3 = 163 para os outros (inferido: é o byte
     ///   inicial de MsgTesteAtual em FormBradetoFase3.cs, cujo TipoInjetor inicial "" cai na
     ///   tabela "else", a mesma do 1407039, e a série 0xA4/0xA6 é a dos 2CapSens).
-    /// - Injetor: 165 (FormVW380.2.cs).
+    /// - Injetor: 165 (FormVW380.Testes.cs).
     /// - Desempenho: 164 e 178 (códigos de DesempenhoLorveNia2CCentral, GeradorDeRelatorioFeira.cs,
-    ///   "164" com 1400639 e "178" com 1405539; 178 também em FormVW380.2.cs).
+    ///   "164" com 1400639 e "178" com 1405539; 178 também em FormVW380.Testes.cs).
     /// - Dosagem: 166 e 179 (códigos de DosagemMF3, GeradorDeRelatorioFeira.cs, "166" com 1400639
-    ///   e "179" com 1405539; 179 também em FormVW380.2.cs); 182 = 0xB6 para 1408939 (inferido:
+    ///   e "179" com 1405539; 179 também em FormVW380.Testes.cs); 182 = 0xB6 para 1408939 (inferido:
     ///   é o código de DosagemMF3 que resta, o de Dosagem2CapSens_BE3).
     /// </summary>
     public class FormEscolhaInjetores : Form
