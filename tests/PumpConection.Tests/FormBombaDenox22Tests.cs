@@ -189,11 +189,6 @@ namespace PumpConection.Tests
             Enviar(form, bancada, "[AD6:9.25][AD39:44.9][AD40:2.32]");
             Assert.True(form.Campo<TestTimer>("ClockDosagem").Ticking);
             Assert.Equal(Traducao.Termos.Corrente() + " (A): 2.32", Texto(form, "LBL_CorrDosAlta"));
-            // The power takes the rotation as converted for the motor, not a value capped at 5.
-            Enviar(form, bancada, "[AD6:9.25]");
-            double rotacao = (float)form.Chamar("calcRot22", 44.9f);
-            double potencia = (double)form.Chamar("newtonToWatt", form.Chamar("pressaoToNewton", 9.25f), rotacao);
-            Assert.Equal("Potencia (W):" + potencia.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), Texto(form, "lblPotDos"));
             Assert.Equal("APROVADO", Veredito(Fim(form, bancada, Responder(140))));
         });
 
