@@ -165,10 +165,6 @@ namespace PumpConection
 
             if (BtnInTest())
             {
-                // For the priming test areInTest is set first, so TestEnd passes its guard,
-                // sends "y" and resets the button caption.
-                if (InfoAtual == "Denox22EscBom") areInTest = true;
-
                 TestEnd();
             }
             else
