@@ -20,9 +20,9 @@ namespace PumpConection
             }
             else
             {
-                // TesteAtual holds the name plus any suffix, so after an s_central selection this
-                // compare is always true and the setup block runs again on every click.
-                if (TesteAtual != button.Name)
+                // TesteAtual holds the name plus any suffix, so an s_central selection always runs
+                // the setup block, also when the plain variant of the same button is the active one.
+                if (TesteAtual != button.Name || s_central)
                 {
                     string s_central_str = s_central == false ? "" : "_s_central";
                     TesteAtual = button.Name + s_central_str;
@@ -164,6 +164,7 @@ namespace PumpConection
                     myRelatorio.TesteFalhas = true;
                     break;
                 case MsgsTeste.ECU_ComanEscorveBomba:
+                case MsgsTeste.ECU_ComanEscorveBombaCentral:
                     myRelatorio.TesteEscBom = true;
                     break;
                 case MsgsTeste.ECU_ComanEscorveBomba_BE3:
@@ -191,6 +192,7 @@ namespace PumpConection
                     myRelatorio.DesempenhoLorvenia2CSCentral = lblTempDesemenho.Enabled ? false : true;
                     break;
                 case MsgsTeste.ECU_ComanDosagem2CapSens:
+                case MsgsTeste.ECU_ComanDosagem2CapSensCentral:
                     myRelatorio.TesteDosagem = true;
                     myRelatorio.DosagemLorvenia2CSCentral = lblTempDosagem.Enabled ? false : true;
                     break;

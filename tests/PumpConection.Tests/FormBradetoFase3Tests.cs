@@ -63,6 +63,7 @@ namespace PumpConection.Tests
 
         [Theory]
         [InlineData("1405539", "BTN_TesteEscorvaBomba", 177, "[AD6:7.5]", "LBL_PressEscBom", "7.5 bar")]
+        [InlineData("1407039", "BTN_TesteEscorvaBomba", 163, "[AD6:7.5]", "LBL_PressEscBom", "7.5 bar")]
         [InlineData("1407039", "BTN_TesteInjetor", 165, "[AD40:1.1]", "LBL_CorrInjetor", "1.1")]
         [InlineData("1400639", "BTN_TesteDesempenho", 164, "[AD6:9.6]", "LBL_PressDesp", "9.6 bar")]
         [InlineData("1408939", "BTN_NovoTeste", 183, "[AD6:13.2]", "LBL_PressaoValvPRV", "13.2 bar")]
