@@ -343,7 +343,7 @@ namespace PumpConection
             string Teste_obs_2 = Rel_TesteCircAr ? (CircArAprov ? TxtAprovado() : TxtReprovado()) : "---";
             string Teste_obs_3 = Rel_TesteDosagem ? (DosagemAprov ? TxtAprovado() : TxtReprovado()) : "---";
             string Teste_obs_4 = Rel_TesteDesemp ? (DesempenhoAprov ? TxtAprovado() : TxtReprovado()) : "---";
-            string Teste_obs_15 = Rel_TesteVarPress ? (DesempenhoAprov ? TxtAprovado() : TxtReprovado()) : "---";
+            string Teste_obs_15 = Rel_TesteVarPress ? (VarPress ? TxtAprovado() : TxtReprovado()) : "---";
             // Approval per row, parallel to Teste_23. Rows 2, 3 and 6 (counting from 1) show a
             // result, and the others always print "---".
             string[] Teste_obs_24 = { "---", Teste_obs_4, Teste_obs_15, "---", "---", Teste_obs_3, "---" };

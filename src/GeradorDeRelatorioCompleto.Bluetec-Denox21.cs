@@ -394,7 +394,7 @@ namespace PumpConection
             string b = !Rel_TesteCircAr ? "---" : (CircArAprov == true) ? TxtAprovado() : TxtReprovado();
             string c = !Rel_TesteDosagem ? "---" : (DosagemAprov == true) ? TxtAprovado() : TxtReprovado();
             string d = !Rel_TesteDesemp ? "---" : (DesempenhoAprov == true) ? TxtAprovado() : TxtReprovado();
-            string e = !Rel_TesteVarPress ? "---" : (DesempenhoAprov == true) ? TxtAprovado() : TxtReprovado();
+            string e = !Rel_TesteVarPress ? "---" : (VarPress == true) ? TxtAprovado() : TxtReprovado();
             // Same index order as includer. d sits beside status[2], e beside status[14] and c
             // beside status[3]. The other four rows always print "---".
             string[] auxiliar =

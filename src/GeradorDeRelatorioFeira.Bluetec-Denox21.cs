@@ -374,7 +374,7 @@ namespace PumpConection
             string CircArAprovStatus = (Rel_TesteCircAr == false) ? "---" : CircArAprov ? TxtAprovado() : TxtReprovado();
             string DosagemAprovStatus = (Rel_TesteDosagem == false) ? "---" : DosagemAprov ? TxtAprovado() : TxtReprovado();
             string DesempAprovStatus = (Rel_TesteDesemp == false) ? "---" : DesempenhoAprov ? TxtAprovado() : TxtReprovado();
-            string VarPressAprovStatus = (Rel_TesteVarPress == false) ? "---" : DesempenhoAprov ? TxtAprovado() : TxtReprovado();
+            string VarPressAprovStatus = (Rel_TesteVarPress == false) ? "---" : VarPress ? TxtAprovado() : TxtReprovado();
 
             // The entries line up with ListaStatus and TestesDenox21Iveco. Rows 1, 2 and 5 can
             // show a verdict; rows 0, 3, 4 and 6 always print "---".

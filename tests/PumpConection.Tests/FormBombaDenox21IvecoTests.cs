@@ -39,10 +39,12 @@ namespace PumpConection.Tests
             }
         }
 
-        [Fact]
-        public void Desempenho_vai_ao_relatorio_com_o_veredito_da_pressao()
+        [Theory]
+        [InlineData("Desempenho", "[AD6:9.5][AD39:1800][AD40:2.2]")]
+        [InlineData("Variação de pressão", "[AD6:9.5]")]
+        public void Desempenho_e_variacao_de_pressao_vao_ao_relatorio_com_o_seu_veredito(string teste, string quadros)
         {
-            Bancada.TestarRelatorio(new FormBombaDenox21Iveco(), Traducao.Termos.Desempenho(), "[AD6:9.5][AD39:1800][AD40:2.2]", "LBL_Pressao", null, "Desempenho");
+            Bancada.TestarRelatorio(new FormBombaDenox21Iveco(), teste, quadros, "LBL_Pressao", null, teste);
         }
     }
 }
